@@ -1,0 +1,32 @@
+using System;
+using System.Collections.Generic;
+
+namespace MatIOWrapper.Data
+{
+	/// <summary>
+	/// Defines the interface for Matlab arrays that store the values for each array element explicitly.
+	/// </summary>
+	public class MatlabSingleArray : MatlabFullArray<Single>
+	{
+		/// <summary>
+		/// Gets the Matlab representation of an array containing <see cref="float"/> values.
+		/// </summary>
+		public static string ElementClassString
+		{
+			get { return "single"; }
+		}
+
+		internal MatlabSingleArray(string name, IEnumerable<ulong> dimensions)
+			: base(name, dimensions)
+		{
+		}
+
+		/// <summary>
+		/// Gets a friendly name for the class of elements in the array.
+		/// </summary>
+		public override string ClassString
+		{
+			get { return ElementClassString; }
+		}
+	}
+}

@@ -1,0 +1,18 @@
+namespace SID2Modelica
+{
+    /// <summary>
+    /// Defines the result of the visit function for an element
+    /// </summary>
+	public enum SIDVisitResult
+	{
+		Unknown,
+		Ok,
+		/// <summary>
+		/// Any result other than Ok or GoDown stops the line traversal.
+		/// </summary>
+		Stop,
+		GoUp,
+		GoDown
+	};
+
+}

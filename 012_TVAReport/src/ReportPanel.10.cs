@@ -1,0 +1,121 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using SimX39;
+using Xceed.Words.NET;
+
+namespace TVAReport
+{
+    public partial class ReportPanel : UserControl
+    {
+        /// <summary>
+        /// Builds one table element from a component and returns how many of its parameters matched
+        /// the configuration; bIsEngine is not read here.
+        /// </summary>
+        private int GetTorsionalElement(object ent, bool bIsEngine)
+        {
+            int num = 0;
+            bool flag = false;
+            Element element = new Element(((dynamic)ent).Ident, ((dynamic)ent).BasedOn.Ident);
+            if (bWriteCompleteIdentsToTable.Checked)
+            {
+                // Drops the document ident prefix so the table shows the ident relative to the
+                // document.
+                element.Name = ((string)((dynamic)ent).Ident).Replace(((dynamic)ent).Document.Ident + ".", "");
+            }
+            else
+            {
+                element.Name = ((dynamic)ent).Name;
+            }
+            element.Description = ((dynamic)ent).Comment;
+            foreach (dynamic item in ((dynamic)ent).Parameters)
+            {
+                // Only parameters declared on this component itself are used, so inherited and
+                // hidden ones are skipped.
+                if (item.Parent == ent && !(item.GetProperty(SimProperty.simIsHidden) > 0))
+                {
+                    // Lookup key is the base type's ident plus the parameter name, so the
+                    // configuration applies to every component of the same type.
+                    string item2 = $"{((dynamic)ent).BasedOn.Ident.ToString()}.{item.Name}";
+                    double result;
+                    try
+                    {
+                        try
+                        {
+                            // Empty values and values starting with "{" become NaN without
+                            // parsing; other non-numeric text throws FormatException and is then
+                            // evaluated as a formula.
+                            result = ((item.Value != null && !string.IsNullOrEmpty(item.Value.ToString()) && !item.Value.ToString().StartsWith("{")) ? Convert.ToDouble(item.Value) : double.NaN);
+                            flag = false;
+                        }
+                        catch (FormatException)
+                        {
+                            try
+                            {
+                                result = Convert.ToDouble(item.Eval());
+                                // A value obtained by evaluation is marked as being in SI units
+                                // for inertia, stiffness and b-damping.
+                                flag = true;
+                            }
+                            catch (FormatException)
+                            {
+                                result = double.NaN;
+                            }
+                        }
+                        // Damping is checked first, so a key also listed under inertia, stiffness
+                        // or speed ratio is only counted once, as damping.
+                        if (_conf.Damping.ContainsKey(item2))
+                        {
+                            switch (_conf.Damping[item2].KindOfDamping)
+                            {
+                                case DampingKind.b:
+                                    element.DampingIsInSI = flag;
+                                    element.Damping = result;
+                                    element.UnitDamping = item.Unit;
+                                    break;
+                                case DampingKind.D:
+                                    element.LehrDamping = result;
+                                    break;
+                                case DampingKind.psi:
+                                    element.PsiDamping = result;
+                                    break;
+                            }
+                            num++;
+                        }
+                        else if (_conf.Inertias.Contains(item2))
+                        {
+                            element.InertiaIsInSI = flag;
+                            element.Inertia = result;
+                            element.UnitInertia = item.Unit;
+                            num++;
+                        }
+                        else if (_conf.Stiffnesses.Contains(item2))
+                        {
+                            element.StiffnessIsInSI = flag;
+                            element.Stiffness = result;
+                            element.UnitStiffness = item.Unit;
+                            num++;
+                        }
+                        else if (_conf.SpeedRatio.ContainsKey(item2))
+                        {
+                            element.SpeedRatio = result;
+                            element.KindOfRatio = _conf.SpeedRatio[item2].KindOfRatio;
+                            num++;
+                        }
+                    }
+                    catch (InvalidCastException)
+                    {
+                        Array values = item.Eval();
+                    }
+                }
+            }
+            // Components with no matching parameter are left out of the table.
+            if (num > 0)
+            {
+                _torsionalTable.Elements.Add(element);
+            }
+            return num;
+        }
+    }
+}

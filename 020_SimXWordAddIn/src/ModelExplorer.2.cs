@@ -1,0 +1,72 @@
+using Microsoft.CSharp;
+using System.Management;
+using System.Windows.Forms;
+
+namespace SimXWordAddIn
+{
+  public partial class ModelExplorer : UserControl
+  {
+    public void FillTree(RibbonWord ribbon, object importer)
+    {
+      this.ribbon = ribbon;
+      this.importer = importer;
+      Cursor.Current = Cursors.WaitCursor;
+      treeView1.Nodes.Clear();
+      tsButtonNewChartYt.Enabled = false;
+      tsButtonNewChartYx.Enabled = false;
+      TreeNode nRoot = new TreeNode();
+      dynamic doc = ribbon.GetActiveDocument();
+      if (doc != null)
+      {
+        // The throwaway parent node lets nRoot become the document node, so the document node, not
+        // the placeholder, is what gets added to the tree.
+        nRoot = nRoot.Nodes.Add(doc.Ident, doc.Name, 0, 0);
+        nRoot.Nodes.Add(diagramView, "Diagram View", 7, 7);
+        // add saved results
+        AddResults(doc, nRoot.Nodes);
+        // add components
+        AddComponents(doc, nRoot.Nodes);
+        //add frequency analysis results
+        dynamic document = doc.NaturalFrequencies;
+        document.DoCalculation(false);
+        if (document.Count > 0)
+        {
+          TreeNode efreqNode = nRoot.Nodes.Add(EFTable, Properties.Resources.Frequencies, 9, 9);
+          // Keys are numbered from 1, and both the deviation and energy tables of one entry share
+          // the same suffix.
+          int i = 1;
+          foreach (dynamic dev in document)
+          {
+            efreqNode.Nodes.Add(DeviationTable + i, Properties.Resources.Deviation + RibbonWord.GetFTitle(dev), 6, 6);
+            efreqNode.Nodes.Add(EnergyTable + i, Properties.Resources.Energy + RibbonWord.GetFTitle(dev), 6, 6);
+            i++;
+          }
+        }
+        //add display windows
+        int k = 1;
+        // Window keys count from 1, and page keys restart at 1 for each window, so page keys
+        // repeat across windows.
+        foreach (dynamic displWindow in doc.ResultWindows)
+        {
+          TreeNode displNode = nRoot.Nodes.Add(displWnd + k, displWindow.GetProperty("title").ToString(), 5, 5);
+          //add displays
+          int kk = 1;
+          foreach (dynamic displayPg in displWindow.Pages)
+          {
+            displNode.Nodes.Add(displPage + kk, displayPg.GetProperty("title").ToString(), 6, 6);
+            kk++;
+          }
+          k++;
+        }
+      }
+      // This is only true when a document is open, because the diagram view node is always added
+      // then.
+      if (nRoot.Nodes.Count > 0)
+      {
+        treeView1.Nodes.Add(nRoot);
+        treeView1.Nodes[0].Expand();
+      }
+      Cursor.Current = Cursors.Default;
+    }
+  }
+}

@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+using SID2Modelica;
+
+namespace SID2ModelicaGUI.DataCollector
+{
+    /// <summary>
+    /// Collects typed blocks named "ielastq", the mode data; returning Done marks each visit as
+    /// finished.
+    /// </summary>
+    public class SIDBlockModeVisitor : SIDBlockVisitor
+    {
+        public List<SIDBlock> Blocks { get; set; }
+
+        public SIDBlockModeVisitor()
+        {
+            Blocks = new List<SIDBlock>();
+        }
+        public override VisitContext visit(SIDBlock block)
+        {
+            VisitContext context = new VisitContext(this, SIDVisitResult.Continue, block);
+
+            if (block.sidType != null && block.name == "ielastq")
+            {
+                Blocks.Add(block);
+            }
+
+            context.result = SIDVisitResult.Done;
+            return context;
+        }
+    }
+}
