@@ -465,7 +465,7 @@ namespace SID2Modelica
         {
             if (sidType == null)
                 return false;
-            if (sidType.type == SIDStructure.SIDType.Root)
+            if (sidType.type == SIDStructure.SIDType.File)
             {
                 if (asModel)
                     mslString += "model Model1";

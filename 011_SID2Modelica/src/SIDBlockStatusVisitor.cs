@@ -3,12 +3,6 @@ using System;
 namespace SID2Modelica
 {
 
-	public enum BlockStatus
-	{
-		None,
-		ToBeWritten,
-		Written
-	}
 
 
 	/// <summary>

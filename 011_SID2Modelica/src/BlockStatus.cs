@@ -1,0 +1,9 @@
+namespace SID2Modelica
+{
+	public enum BlockStatus
+	{
+		None,
+		ToBeWritten,
+		Written
+	}
+}
