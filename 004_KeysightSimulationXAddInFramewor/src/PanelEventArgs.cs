@@ -24,7 +24,7 @@ namespace Keysight.SimulationX.AddIn.Framework
             this.document = document;
         }
 
-        public object Document => document;
+        public dynamic Document => document;
 
         public object AddinName => addinName;
 

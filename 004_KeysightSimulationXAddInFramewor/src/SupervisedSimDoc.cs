@@ -350,7 +350,7 @@ namespace Keysight.SimulationX.AddIn.Framework
         /// <summary>
         /// Gets the parameters.
         /// </summary>
-        public object Parameters
+        public dynamic Parameters
         {
             get
             {
@@ -375,7 +375,7 @@ namespace Keysight.SimulationX.AddIn.Framework
         /// <summary>
         /// Gets the results.
         /// </summary>
-        public object Results
+        public dynamic Results
         {
             get
             {

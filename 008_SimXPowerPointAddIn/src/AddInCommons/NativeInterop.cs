@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 namespace AddInCommons
 {
 
-    internal class NativeInterop
+    public class NativeInterop
     {
 
         [DllImport("uxtheme.dll", CharSet = CharSet.Unicode, ExactSpelling = false, EntryPoint = "SetWindowTheme")]
