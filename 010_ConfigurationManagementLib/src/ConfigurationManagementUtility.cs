@@ -184,27 +184,28 @@ namespace ConfigurationManagementLib
 
         /// <summary>
         /// Lists registry values whose content changes during normal use of toolbars and docking
-        /// windows, so Compare skips them. keyPath is matched by its ending or last segment, so a
-        /// full key name such as the result of RegistryKey.ToString works.
+        /// windows, so Compare skips them. keyPath is matched by its ending or last segment, ignoring
+        /// case like the registry does, so a full key name such as the result of RegistryKey.ToString works.
         /// </summary>
         public static bool ExcludeRegistryEntry(String keyPath, String name)
         {
-            if (keyPath.EndsWith(@"\BCGToolbarParameters"))
+            keyPath = keyPath.TrimEnd('\\'); // Mono keeps the trailing separator of the opened path
+            if (keyPath.EndsWith(@"\BCGToolbarParameters", StringComparison.OrdinalIgnoreCase))
             {
                 if (name == "CommandsUsage") return true;
             }
 
-            if (keyPath.EndsWith(@"\BCGRibbonBar-59398"))
+            if (keyPath.EndsWith(@"\BCGRibbonBar-59398", StringComparison.OrdinalIgnoreCase))
             {
                 if (name == "CustomizationData") return true;
             }
 
-            if (keyPath.Split('\\').Last().StartsWith("BCGPControlBar-"))
+            if (keyPath.Split('\\').Last().StartsWith("BCGPControlBar-", StringComparison.OrdinalIgnoreCase))
             {
                 if (name == "RectRecentFloat" || name == "RectRecentDocked") return true;
             }
 
-            if (keyPath.Split('\\').Last().StartsWith("BCGPDockManager-"))
+            if (keyPath.Split('\\').Last().StartsWith("BCGPDockManager-", StringComparison.OrdinalIgnoreCase))
             {
                 if (name == "DockingCBAndSliders") return true;
             }

@@ -156,9 +156,7 @@ namespace SID2Modelica
                 var modalBlock = findModalBlock();
                 foreach (var block in modalBlock.blockChildren)
                 {
-                    // A child with no known type has a null sidType, so this throws and skips the
-                    // remaining trims and the frame check.
-                    if (block.sidType.type == SIDStructure.SIDType.Taylor)
+                    if (block.sidType?.type == SIDStructure.SIDType.Taylor)
                     {
                         block.TrimTaylorOrder();
                     }
