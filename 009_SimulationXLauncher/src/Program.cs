@@ -72,9 +72,9 @@ namespace SimulationXLauncher
                 {
                     var result = MessageBox.Show(SimulationXLauncher.Properties.Resources.NoInstalledVersionError, SimulationXLauncher.Properties.Resources.MessageBoxTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Error);
 
-                    // If the user declines or cancels, launching stops; if the dialog returns OK,
-                    // the run goes on with whatever preferred version it stored.
-                    if (result == DialogResult.Yes && new SettingsDialog().ShowDialog() != DialogResult.OK)
+                    // Yes opens the settings dialog. No, or leaving the dialog without OK, stops
+                    // launching; OK goes on with whatever preferred version the dialog stored.
+                    if (result != DialogResult.Yes || new SettingsDialog().ShowDialog() != DialogResult.OK)
                     {
                         return;
                     }

@@ -25,7 +25,7 @@ namespace SimulationXLauncher
             TaskDialog dlg = CreateTaskDialog();
             if (dlg.Show() == TaskDialogResult.Ok)
             {
-                Settings.Default.AskForVersion = dlg.FooterCheckBoxChecked.GetValueOrDefault();
+                Settings.Default.AskForVersion = !dlg.FooterCheckBoxChecked.GetValueOrDefault();
                 Settings.Default.Save();
                 return true;
             }
@@ -46,7 +46,7 @@ namespace SimulationXLauncher
 
                 StandardButtons = TaskDialogStandardButtons.Cancel,
 
-                FooterCheckBoxChecked = true,
+                FooterCheckBoxChecked = false,
                 FooterCheckBoxText = Resources.VersionSelectorAsk
             };
             // With an empty list the dialog shows only Cancel, so it can only return false.

@@ -123,11 +123,10 @@ namespace WebClientLib.Controls
             // The trailing slash is trimmed so "/ws/users/login" is not joined into a double
             // slash.
             m_baseURL = m_baseURL.TrimEnd('/');
-            // A timeout of TimeSpan.MaxValue ticks means the call waits for the server
-            // indefinitely.
+            // An infinite timeout means the call waits for the server indefinitely.
             RestClientOptions options = new RestClientOptions(m_baseURL)
             {
-                Timeout = new TimeSpan(TimeSpan.MaxValue.Ticks)
+                Timeout = Timeout.InfiniteTimeSpan
             };
 
             var client = new RestClient(options);
@@ -185,7 +184,7 @@ namespace WebClientLib.Controls
                 subType = "CAEPROJECT",
                 status = "Active",
                 accessControlPolicy = "VCS",
-                metaData = "{ \"project Type\":{ \"value\":\"Modelica\",\"metaDataType\":\"String\"},\"Description\":{ \"value\":\"Project for simulating a model using API's\",\"metaDataType\":\"String\"},\"Company\":{ \"value\":\"Examplecorp\",\"metaDataType\":\"String\"},\"Purpose\":{ \"value\":\"Use Case\",\"\"metaDataType\":\"String\"}}"
+                metaData = "{ \"project Type\":{ \"value\":\"Modelica\",\"metaDataType\":\"String\"},\"Description\":{ \"value\":\"Project for simulating a model using API's\",\"metaDataType\":\"String\"},\"Company\":{ \"value\":\"Examplecorp\",\"metaDataType\":\"String\"},\"Purpose\":{ \"value\":\"Use Case\",\"metaDataType\":\"String\"}}"
 
             };
 
@@ -273,7 +272,7 @@ namespace WebClientLib.Controls
 
             RestClientOptions options = new RestClientOptions(m_baseURL)
             {
-                Timeout = new TimeSpan(TimeSpan.MaxValue.Ticks)
+                Timeout = Timeout.InfiniteTimeSpan
             };
 
             var client = new RestClient(options);
@@ -295,7 +294,7 @@ namespace WebClientLib.Controls
                 compilationReference = "",
                 version = "",
                 name = project_name + "." + model_name,
-                metaData = "{\"description\":{\"value\":\"\",\"displayName:\"Description,\"metaDataType\":\"String\"},\"label\":{\"value\":\"DoubleClutchTransmission7Speed_Profile2\",\"displayName\":\"label\",\"metaDataType\":\"String\"}}",
+                metaData = "{\"description\":{\"value\":\"\",\"displayName\":\"Description\",\"metaDataType\":\"String\"},\"label\":{\"value\":\"DoubleClutchTransmission7Speed_Profile2\",\"displayName\":\"label\",\"metaDataType\":\"String\"}}",
                 parent = project_name
             };
 
@@ -403,7 +402,7 @@ namespace WebClientLib.Controls
 
             var request = new RestRequest("/VSC/" + m_user + "/dsfdfs/Project/" + project_name + "/Study/" + study_name + "/Run/" + run_name + "/Simulate", Method.Post);
 
-            request.AddParameter("application/json", m_modelMetaData, ParameterType.RequestBody);
+            request.AddParameter("application/json", m_modelMetaData.ToString(), ParameterType.RequestBody);
 
 
             RestResponse response = client.Execute(request);
@@ -425,7 +424,7 @@ namespace WebClientLib.Controls
 
             var request = new RestRequest("/SO/" + m_user + "/dsfdfs/submit/", Method.Post);
 
-            request.AddParameter("application/json", m_simulationMetaData, ParameterType.RequestBody);
+            request.AddParameter("application/json", m_simulationMetaData.ToString(), ParameterType.RequestBody);
 
 
             RestResponse response = client.Execute(request);
@@ -445,7 +444,7 @@ namespace WebClientLib.Controls
 
             RestClientOptions options = new RestClientOptions(m_baseURL)
             {
-                Timeout = new TimeSpan(TimeSpan.MaxValue.Ticks)
+                Timeout = Timeout.InfiniteTimeSpan
             };
 
             var client = new RestClient(options);
