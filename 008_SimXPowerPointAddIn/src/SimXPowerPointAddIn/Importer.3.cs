@@ -9,7 +9,7 @@ namespace SimXPowerPointAddIn
     /// Builds one slide table per call from a model's visible, unprotected parameters. The title
     /// argument is not read.
     /// </summary>
-    class Importer
+    partial class Importer
     {
         /// <summary>
         /// Creates a new table with all parameter comments, names, units and values of the given model.
@@ -46,7 +46,7 @@ namespace SimXPowerPointAddIn
             if (String.IsNullOrEmpty(altName.Trim()))
                 altName = d.Name;
 
-            tabelle.AlternativeText = "parameters:" + altName;
+            tableShape.AlternativeText = "parameters:" + altName;
 
             //Resize Table for better increasing size:
             tabelle.Columns[1].Width += tabelle.Columns[1].Width;

@@ -5,9 +5,7 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 using ppt = Microsoft.Office.Interop.PowerPoint;
 using System.Windows.Forms;
-using COMShim;
 using SimXPowerPointAddIn.Properties;
-using SimXPowerPointAddIn.Widgets;
 
 namespace SimXPowerPointAddIn
 {

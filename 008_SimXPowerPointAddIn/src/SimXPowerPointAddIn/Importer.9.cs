@@ -13,7 +13,7 @@ namespace SimXPowerPointAddIn
     /// Refreshes every tagged shape on every slide of the active presentation from a loaded model;
     /// shapes whose alt text does not start with a recognised tag are left untouched.
     /// </summary>
-    class Importer
+    partial class Importer
     {
         #region Methods
 

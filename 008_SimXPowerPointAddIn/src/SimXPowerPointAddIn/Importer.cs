@@ -4,9 +4,7 @@ using Microsoft.Office.Interop.Word;
 using System.Collections.Generic;
 using System.Linq;
 using System.Timers;
-using MSO;
 using Excel = Microsoft.Office.Interop.Excel;
-using SimulationXPowerPointAddIn;
 using System.Windows.Forms;
 
 

@@ -83,7 +83,7 @@ namespace SimXPowerPointAddIn
                         {
                             if ( Globals.ThisAddIn.Application.ActiveWindow.Selection.SlideRange.Count == 1 )
                             {
-                                importer.CreateFrequenciesTable(Globals.ThisAddIn.Application.ActiveWindow.Selection.SlideRange[1], Properties.Resources.Frequencies,  slSim);
+                                importer.CreateFrequenciesTable(Globals.ThisAddIn.Application.ActiveWindow.Selection.SlideRange[1], Properties.Resources.Frequencies,  slSim.NaturalFrequencies);
                             }
                         }
                     }

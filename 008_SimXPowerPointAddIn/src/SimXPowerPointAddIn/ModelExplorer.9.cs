@@ -32,12 +32,12 @@ namespace SimXPowerPointAddIn
                         // result, the order is swapped so selectedData[0] goes last.
                         if (selectedVar == selectedData[1]) {
                             // Slide mit XY-Chart befüllen
-                            importer.CreateChart(Globals.ThisAddIn.Application.ActiveWindow.Selection.SlideRange[1], "Y-X-Chart",
+                            importer.CreateChart(Globals.ThisAddIn.Application.ActiveWindow.Selection.SlideRange[1],
                                 selectedData[0].Comment, selectedData[0], selectedData[1]);
                         }
                         else {
                             // Slide mit XY-Chart befüllen
-                            importer.CreateChart(Globals.ThisAddIn.Application.ActiveWindow.Selection.SlideRange[1], "Y-X-Chart",
+                            importer.CreateChart(Globals.ThisAddIn.Application.ActiveWindow.Selection.SlideRange[1],
                                 selectedData[1].Comment, selectedData[1], selectedData[0]);
                         }
 
@@ -62,7 +62,7 @@ namespace SimXPowerPointAddIn
                         // Slide mit XY-Chart befüllen
                         if (Globals.ThisAddIn.Application.ActiveWindow.Selection.SlideRange.Count == 1) {
                             title = selectedData[0].Comment;
-                            importer.CreateChart(Globals.ThisAddIn.Application.ActiveWindow.Selection.SlideRange[1], "Y-X-Chart",
+                            importer.CreateChart(Globals.ThisAddIn.Application.ActiveWindow.Selection.SlideRange[1],
                                 title, doc.Results("t"), selectedData);
                         }
                     } else {
@@ -75,7 +75,7 @@ namespace SimXPowerPointAddIn
                                 Globals.ThisAddIn.Application.ActiveWindow.View.GotoSlide(rInd);
 
                                 // Slide mit XY-Chart befüllen
-                                importer.CreateChart(newSlide, "Y-X-Chart", data.Comment, doc.Results("t"), data);
+                                importer.CreateChart(newSlide, data.Comment, doc.Results("t"), data);
                             }
                         }
                     }

@@ -91,6 +91,6 @@ namespace SimXPowerPointAddIn
         }
 
         private RibbonPowerPoint ribbon = null;
-        private object importer = null;
+        private Importer importer = null;
     }
 }

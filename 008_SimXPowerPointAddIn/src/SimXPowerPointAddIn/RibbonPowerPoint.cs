@@ -222,9 +222,9 @@ namespace SimXPowerPointAddIn
 
                 foreach (dynamic disp in simXApp.ResultWindows)
                 {
-                    // Page index counted by hand, starting at 0, as Save takes the page by
+                    // Page index counted by hand, starting at 1, as Save takes the page by
                     // position.
-                    int nPage = 0;
+                    int nPage = 1;
                     foreach (dynamic page in disp.Pages)
                     {
                         disp.Save(title, nPage);
@@ -346,7 +346,7 @@ namespace SimXPowerPointAddIn
         /// Needs both Tag (name) and Label (comment) to match, so a renamed document gives null and
         /// the callers return quietly.
         /// </summary>
-        public object GetActiveDocument()
+        public dynamic GetActiveDocument()
         {
             dynamic simXApp = Globals.ThisAddIn.SimXApp;
             if (simXApp != null)
