@@ -11,7 +11,7 @@ using SimXWordAddIn;
 
 namespace SimXWordAddIn
 {
-    class Importer //Importer-Klasse
+    partial class Importer //Importer-Klasse
     {
         /// <summary>
         /// Builds a table with one header row plus one row per visible parameter of d. With bAppend
@@ -28,9 +28,9 @@ namespace SimXWordAddIn
             }
             else
             {
-                Selection Sel =
+                Selection Selection =
                     doc.Application.Selection;
-                Rng = Sel.Range;
+                Rng = Selection.Range;
             }
 
             if (title.Length > 0)

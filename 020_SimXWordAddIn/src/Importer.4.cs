@@ -9,7 +9,7 @@ namespace SimXWordAddIn
     /// Builds a Word table listing the model's visible result values, with a header row plus one
     /// row per result.
     /// </summary>
-    class Importer
+    partial class Importer
     {
         public void CreateResultsTable (Word.Document doc, string title, dynamic d, bool bAppend)
         {

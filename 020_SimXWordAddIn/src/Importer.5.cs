@@ -38,7 +38,7 @@ namespace SimXWordAddIn
             // the header.
             Table table1 = objRange.Tables.Add(objRange, objectLength + 1, 5);
             object builtIn1 = WdBuiltinStyle.wdStyleTableLightShadingAccent1;
-            table1.set_Style(ref builtIn1);
+            table1.Style = builtIn1;
             table1.Columns.DistributeWidth();
            
             int col = 1;

@@ -11,7 +11,7 @@ using System.Reflection;
 
 namespace SimXWordAddIn
 {
-    class Importer{
+    partial class Importer{
 
         /// <summary>
         /// Refreshes the active document from the model: tables whose description is

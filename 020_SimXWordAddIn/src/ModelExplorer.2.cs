@@ -9,7 +9,7 @@ namespace SimXWordAddIn
     public void FillTree(RibbonWord ribbon, object importer)
     {
       this.ribbon = ribbon;
-      this.importer = importer;
+      this.importer = (Importer)importer;
       Cursor.Current = Cursors.WaitCursor;
       treeView1.Nodes.Clear();
       tsButtonNewChartYt.Enabled = false;

@@ -5,8 +5,6 @@ using System.Resources;
 using System.Windows.Forms;
 
 using SimX39;
-using SimXWordAddIn.Resources;
-using SimX39.Forms;
 
 namespace SimXWordAddIn{
     public partial class ModelExplorer : UserControl
@@ -20,7 +18,7 @@ namespace SimXWordAddIn{
             foreach (var component in env.SimObjects)
                 if (IsVisible(component))
                 {
-                    string key = component.Ident.Type;
+                    string key = component.Type.Ident;
                     Bitmap img = null;
                     // Icons are cached per component type, so the bitmap is built only for the
                     // first component of each type and later ones reuse the stored index.

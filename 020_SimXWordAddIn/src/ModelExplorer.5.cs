@@ -27,9 +27,8 @@ namespace SimXWordAddIn
 				bool enab = false;
 				if (sobj != null)
 				{
-					// Both operands test the same class, so only simulation objects enable the
-					// commands.
-					if (sobj.IsA(SimEntityClass.simSimObject) != 0 || sobj.IsA(SimEntityClass.simSimObject) != 0)
+					// Simulation objects and connections have parameter and result tables.
+					if (sobj.IsA(SimEntityClass.simSimObject) != 0 || sobj.IsA(SimEntityClass.simConnection) != 0)
 						enab = true;
 				}
 				cmdInsertParamTable.Enabled = enab;

@@ -78,7 +78,7 @@ namespace SimXWordAddIn
                 DragDropEffects dde = DoDragDrop(" ", DragDropEffects.Copy);
                 if (dde == DragDropEffects.Copy)
                 {
-                    importer.CreateFrequenciesTable(Globals.ThisAddIn.Application.ActiveDocument, Properties.Resources.Frequencies, currWordDoc, true);
+                    importer.CreateFrequenciesTable(Globals.ThisAddIn.Application.ActiveDocument, Properties.Resources.Frequencies, currWordDoc.NaturalFrequencies, true);
                 }
             }
             else if (name.StartsWith(DeviationTable))

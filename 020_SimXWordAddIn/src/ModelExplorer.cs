@@ -5,7 +5,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Microsoft.VisualStudio.Tools.Applications.Runtime;
 using Office = Microsoft.Office.Core;
 using Word = Microsoft.Office.Interop.Word;
 
@@ -14,15 +13,15 @@ namespace SimXWordAddIn
     public partial class ModelExplorer : UserControl
     {
         /// <summary>
-        /// Held as object so the COM importer can be bound late, without a compile-time interop
-        /// type.
+        /// The ribbon's importer, handed over by FillTree; it writes the inserts into the document.
         /// </summary>
-        private object importer = null;
+        private Importer importer = null;
         private const int iImageModel = 0;
         private const int iImageParameter = 1;
         private const int iImageResult = 2;
         private const int iImageConnection = 3;
         private const int iImageElement = 4;
+        private enum smallImgIndex { connection = iImageConnection, obj = iImageElement }
         private const int iImageDisplWnd = 5;
         private const int iImageDisplPage = 6;
         private const int iImageDiagramView = 7;

@@ -185,6 +185,10 @@ namespace SimXWordAddIn
         internal Microsoft.Office.Tools.Ribbon.RibbonTab tabSimulationX;
         internal Microsoft.Office.Tools.Ribbon.RibbonGroup groupReporting;
         internal Microsoft.Office.Tools.Ribbon.RibbonGroup groupConnection;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton buttonConnect;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton buttonImport;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton buttonUpdate;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton buttonHelp;
         internal Microsoft.Office.Tools.Ribbon.RibbonSeparator separator2;
         internal Microsoft.Office.Tools.Ribbon.RibbonDropDown dropDownModel;
         internal Microsoft.Office.Tools.Ribbon.RibbonGroup groupView;

@@ -134,8 +134,8 @@ namespace SimXWordAddIn
                 foreach (var window in root.ResultWindows)
                 {
                     // Counts pages in step with the enumeration, because Save addresses a page by
-                    // its position in the window.
-                    int pageIndex = 0;
+                    // its position in the window, from 1.
+                    int pageIndex = 1;
 
                     foreach (var page in window.Pages)
                     {
@@ -173,7 +173,7 @@ namespace SimXWordAddIn
 
             dropDownModel.Items.Clear();
 
-            if (Globals.ThisAddIn.SimXApp.Documents.Count > 0)
+            if (Globals.ThisAddIn.SimXApp != null && Globals.ThisAddIn.SimXApp.Documents.Count > 0)
             {
                 buttonImport.Enabled = true;
                 buttonUpdate.Enabled = true;
