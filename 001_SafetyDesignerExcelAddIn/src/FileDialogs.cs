@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.IO;
 using System.Windows.Forms;
 using SafetyDesignerExcelAddIn.Properties;
+using SimX39;
 
 namespace SafetyDesignerExcelAddIn
 {

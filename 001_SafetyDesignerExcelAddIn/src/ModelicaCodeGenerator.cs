@@ -1,5 +1,6 @@
 using Microsoft.Office.Interop.Excel;
 using SafetyDesignerExcelAddIn.Properties;
+using SimX39;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -16,6 +16,15 @@ namespace SafetyDesignerExcelAddIn
         internal RibbonGroup groupCreateModels;
         internal RibbonGroup groupCreateVariants;
         internal RibbonGroup groupHelp;
+        internal RibbonButton buttonImport;
+        internal RibbonButton buttonConnect;
+        internal RibbonButton buttonMapping;
+        internal RibbonButton buttonModelExamine;
+        internal RibbonButton buttonCommit;
+        internal RibbonButton buttonCommitAll;
+        internal RibbonButton buttonVariantExamine;
+        internal RibbonButton buttonCreateVariantsDocument;
+        internal RibbonButton buttonHelp;
 
         private readonly IApplicationService excelService = new ExcelApplicationService();
         private readonly IApplicationService simxService = new SimulationXApplicationService();

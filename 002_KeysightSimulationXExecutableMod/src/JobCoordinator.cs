@@ -134,9 +134,8 @@ namespace Keysight.SimulationX.ExecutableModelCoordinator.Parallelization
                     case WorkerEventArgs.EventType.AllIsReady: if (allIsReadyDone == false && IsAllReady() == true) { allIsReadyDone = true; _ = Task.Run(() => { finishWorker(); }); JobCoordinatorEvent?.Invoke(this, new JobCoordinatorEventArgs(workerNumber, hasJobsInQueue, "", JobCoordinatorEventArgs.EventType.AllFinished)); } break;
                     case WorkerEventArgs.EventType.JobFinished: JobCoordinatorEventArgs newArgs = new JobCoordinatorEventArgs(workerNumber, hasJobsInQueue, "", JobCoordinatorEventArgs.EventType.JobFinished); JobCoordinatorEvent?.Invoke(this, newArgs); OnJobFinished(lastVariant, workerArgs); break;
                     case WorkerEventArgs.EventType.Message: JobCoordinatorEvent?.Invoke(this, new JobCoordinatorEventArgs(workerNumber, hasJobsInQueue, workerArgs.Message, JobCoordinatorEventArgs.EventType.Message)); break;
-                    // The sender here is the job object passed through by JobWorker, and its data
-                    // is requeued for another worker.
-                    case WorkerEventArgs.EventType.GiveBackJobData: AddDataToJobData((JobData)sender); break;
+                    // The job's data is requeued for another worker.
+                    case WorkerEventArgs.EventType.GiveBackJobData: AddDataToJobData(((JobWorker)sender).CurrentJobData); break;
                     case WorkerEventArgs.EventType.TaskCanceledByError: CanceledByError(); break;
                     case WorkerEventArgs.EventType.ProjectCanceledByError: JobCoordinatorEvent?.Invoke(this, new JobCoordinatorEventArgs(workerNumber, hasJobsInQueue, workerArgs.Message, JobCoordinatorEventArgs.EventType.ProjectCanceledByError)); break;
                 }

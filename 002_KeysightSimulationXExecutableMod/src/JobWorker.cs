@@ -33,6 +33,7 @@ namespace Keysight.SimulationX.ExecutableModelCoordinator.Parallelization
         public int LastStartedVariant { get; set; }
         public bool IsAllReady { get { return allIsReady; } }
         public Task ThisTask { get { return task; } }
+        public JobData CurrentJobData { get { return job.Data; } }
 
         public JobWorker(BaseJob job)
         {
@@ -77,9 +78,10 @@ namespace Keysight.SimulationX.ExecutableModelCoordinator.Parallelization
             isWorking = false;
             task = null;
             // task is cleared, so StartWorking could begin again, but the token may already be
-            // cancelled.
-            WorkerCleanUpJob();
+            // cancelled. Finished goes out before the clean-up, whose AllIsReady lets the
+            // coordinator unbind its workers.
             WorkerEvent?.Invoke(this, new WorkerEventArgs("", new JobState(JobState.State.Undefined), WorkerEventArgs.EventType.Finished));
+            WorkerCleanUpJob();
         }
 
         public void StopWorking(CancelKinds cancelKind)
@@ -161,9 +163,9 @@ namespace Keysight.SimulationX.ExecutableModelCoordinator.Parallelization
                 case JobEventArgs.EventType.Started:
                     var startArgs = new WorkerEventArgs(jobArgs.Message, jobArgs.State, WorkerEventArgs.EventType.JobStarted);
                     int lVariant = 0;
-                    // The variant number is taken from a "Variant N" start message. A message in
-                    // any other format gives 0.
-                    Int32.TryParse(jobArgs.Message.Replace("Variant ", "").Trim(), out lVariant);
+                    // The variant number is taken from the "Variant N" part of the start message
+                    // (SendEvent may prefix it with "Instance n: "). A message without it gives 0.
+                    Int32.TryParse(System.Text.RegularExpressions.Regex.Match(jobArgs.Message, @"Variant (\d+)").Groups[1].Value, out lVariant);
                     LastStartedVariant = lVariant;
                     WorkerEvent?.Invoke(this, startArgs);
                     break;
@@ -177,8 +179,8 @@ namespace Keysight.SimulationX.ExecutableModelCoordinator.Parallelization
                     break;
                 case JobEventArgs.EventType.GiveBackJobData:
                     var giveBackJobData = new WorkerEventArgs(jobArgs.Message, jobArgs.State, WorkerEventArgs.EventType.GiveBackJobData);
-                    // The job itself is passed as sender, and the coordinator casts it to JobData.
-                    WorkerEvent?.Invoke(obj, giveBackJobData);
+                    // The worker is the sender; the coordinator requeues its CurrentJobData.
+                    WorkerEvent?.Invoke(this, giveBackJobData);
                     break;
                 case JobEventArgs.EventType.ProjectCanceledByError:
                     var projectCancelArgs = new WorkerEventArgs(jobArgs.Message, jobArgs.State, WorkerEventArgs.EventType.ProjectCanceledByError);

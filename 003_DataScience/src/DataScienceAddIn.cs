@@ -54,6 +54,8 @@ namespace DataScience
                 else { this.workingDir = DataScience.Properties.Settings.Default.WorkingDir; }
                 if (templDir.Length > 0) { this.templDir = templDir; }
                 else { this.templDir = DataScience.Properties.Settings.Default.TemplDir; }
+                // Started by the SRA add-in (/w: and /t: given), the add-in's directories are kept.
+                IsConnectedToSRAAddIn = workingDir.Length > 0 && templDir.Length > 0;
                 if (this.workingDir.Length == 0) { this.workingDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal)); }
                 if(graphwizDir.Length == 0) { graphwizDir = DataScience.Properties.Settings.Default.GraphwizDir; }
                 if (pythonDir.Length > 0) { pythonDir = Path.Combine(pythonDir, "python.exe"); }
@@ -488,17 +490,17 @@ namespace DataScience
                =========================================================================================== */
 
                 // ============ Part I., initialize the selections in the dataHandler ============
-            foreach (DataEntry e in dataHandler.Requirements)
+            foreach (DataEntry d in dataHandler.Requirements)
             {
-                e.selected = false;
+                d.selected = false;
             }
-            foreach (DataEntry e in dataHandler.Monitors)
+            foreach (DataEntry d in dataHandler.Monitors)
             {
-                e.selected = false;
+                d.selected = false;
             }
-            foreach (DataEntry e in dataHandler.Faults)
+            foreach (DataEntry d in dataHandler.Faults)
             {
-                e.selected = false;
+                d.selected = false;
             }
             dataHandler.groupSelected = false;
             // ============ Part I., set selections in the dataHandler  =====s===============
@@ -527,15 +529,15 @@ namespace DataScience
                     dataHandler.groupSelected = false;
                     // Only the fault whose name matches the chosen target is marked. Every other
                     // fault is cleared, so exactly one fault column is written.
-                    foreach (DataEntry e in dataHandler.Faults)
+                    foreach (DataEntry d in dataHandler.Faults)
                     {
-                        if (e.name.Equals(cbOutputs.SelectedItem.ToString()))
+                        if (d.name.Equals(cbOutputs.SelectedItem.ToString()))
                         {
-                            e.selected = true;
+                            d.selected = true;
                         }
                         else
                         {
-                            e.selected = false;
+                            d.selected = false;
                         }
                     }
                 }

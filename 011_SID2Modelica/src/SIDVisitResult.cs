@@ -12,7 +12,10 @@ namespace SID2Modelica
 		/// </summary>
 		Stop,
 		GoUp,
-		GoDown
+		GoDown,
+		/// <summary>Block visits of the import window: like Ok, the traversal goes on.</summary>
+		Continue,
+		Done
 	};
 
 }

@@ -26,7 +26,7 @@ public class HTK_Clip_Region : TK_Clip_Region {
   }
 
   public static System.Runtime.InteropServices.HandleRef getCPtr(HTK_Clip_Region obj) {
-    return (obj == null) ? new System.Runtime.InteropServices.HandleRef(null, nint.Zero) : obj.swigCPtr;
+    return (obj == null) ? new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero) : obj.swigCPtr;
   }
 
   /// <summary>
@@ -42,7 +42,7 @@ public class HTK_Clip_Region : TK_Clip_Region {
       obj.Dispose();
       return ptr;
     } else {
-      return new System.Runtime.InteropServices.HandleRef(null, nint.Zero);
+      return new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
     }
   }
 
@@ -50,12 +50,12 @@ public class HTK_Clip_Region : TK_Clip_Region {
     // The lock keeps two Dispose calls from both deleting the native object. The zeroed handle
     // makes any later call do nothing here.
     lock(this) {
-      if (swigCPtr.Handle != nint.Zero) {
+      if (swigCPtr.Handle != System.IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
           HCSSTREAMPINVOKE.delete_HTK_Clip_Region(swigCPtr);
         }
-        swigCPtr = new System.Runtime.InteropServices.HandleRef(null, nint.Zero);
+        swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
       }
       base.Dispose(disposing);
     }
@@ -179,7 +179,7 @@ public class HTK_Clip_Region : TK_Clip_Region {
   private bool SwigDirectorMethodMatch_Instance(nint tk, nint instance) {
     // A zero native pointer reaches the override as null instead of as a wrapper around address
     // zero.
-    return Match_Instance(new BStreamFileToolkit(tk, false), instance == nint.Zero ? null : new Recorded_Instance(instance, false));
+    return Match_Instance(new BStreamFileToolkit(tk, false), instance == System.IntPtr.Zero ? null : new Recorded_Instance(instance, false));
   }
 
   private bool SwigDirectorMethodNeedsContext(nint tk) {

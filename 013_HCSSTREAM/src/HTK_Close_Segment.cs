@@ -31,7 +31,7 @@ public class HTK_Close_Segment : TK_Close_Segment {
   /// code throwing.
   /// </summary>
   public static System.Runtime.InteropServices.HandleRef getCPtr(HTK_Close_Segment obj) {
-    return (obj == null) ? new System.Runtime.InteropServices.HandleRef(null, nint.Zero) : obj.swigCPtr;
+    return (obj == null) ? new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero) : obj.swigCPtr;
   }
 
   /// <summary>
@@ -47,7 +47,7 @@ public class HTK_Close_Segment : TK_Close_Segment {
       obj.Dispose();
       return ptr;
     } else {
-      return new System.Runtime.InteropServices.HandleRef(null, nint.Zero);
+      return new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
     }
   }
 
@@ -55,12 +55,12 @@ public class HTK_Close_Segment : TK_Close_Segment {
     // The native delete runs only when this wrapper owns the memory. The handle is cleared either
     // way, so a borrowed object can be disposed without freeing it.
     lock(this) {
-      if (swigCPtr.Handle != nint.Zero) {
+      if (swigCPtr.Handle != System.IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
           HCSSTREAMPINVOKE.delete_HTK_Close_Segment(swigCPtr);
         }
-        swigCPtr = new System.Runtime.InteropServices.HandleRef(null, nint.Zero);
+        swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
       }
       base.Dispose(disposing);
     }
@@ -185,7 +185,7 @@ public class HTK_Close_Segment : TK_Close_Segment {
   private bool SwigDirectorMethodMatch_Instance(nint tk, nint instance) {
     // Match_Instance gets null for a zero instance pointer. Otherwise it gets a non-owning wrapper
     // that must not outlive the native record.
-    return Match_Instance(new BStreamFileToolkit(tk, false), instance == nint.Zero ? null : new Recorded_Instance(instance, false));
+    return Match_Instance(new BStreamFileToolkit(tk, false), instance == System.IntPtr.Zero ? null : new Recorded_Instance(instance, false));
   }
 
   private bool SwigDirectorMethodNeedsContext(nint tk) {

@@ -658,7 +658,8 @@ namespace FaultAugmenterTools
 
       int maxOutputIndex = 0;
       string outPrefix = "outputs";
-      var outFiles = Directory.GetFiles(workingDir, outPrefix + "*.*");
+      // Sorted by name (outputs1.txt first), whatever order the file system lists them in.
+      var outFiles = Directory.GetFiles(workingDir, outPrefix + "*.*").OrderBy(f => f, StringComparer.Ordinal).ToArray();
       foreach (var file in outFiles)
       {
         int currentOutputIndex = 0;

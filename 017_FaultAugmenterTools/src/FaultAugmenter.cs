@@ -1,4 +1,3 @@
-using FAUDIT;
 using System;
 using System.CodeDom.Compiler;
 using System.Collections.Generic;
@@ -553,17 +552,17 @@ namespace FaultAugmenterTools
             }
             if (connectiblePins.Count > 2)
             {
-                //more than 2 candidate pins: take the first pair whose alignment is undefined or Y,
+                //more than 2 candidate pins: take the first pair whose alignment is None or Y,
                 //otherwise take the first two pins
                 for (int i = 0; i < connectiblePins.Count - 1; i++)
                 {
                     for (int j = i + 1; j < connectiblePins.Count; j++)
                     {
-                        // The first pair, in pin order, whose alignment is UNDEFINED or Y is
+                        // The first pair, in pin order, whose alignment is None or Y is
                         // chosen; for example with four pins the pairs are tried in the order
                         // (0,1), (0,2), (0,3), (1,2) and so on.
                         FaultPositionComputer.AlignDirection align = positionComputer.ComputePairwiseAlignment(connectiblePins.ElementAt(i).Parent, connectiblePins.ElementAt(j).Parent);
-                        if (align == FaultPositionComputer.AlignDirection.UNDEFINED || align == FaultPositionComputer.AlignDirection.Y)
+                        if (align == FaultPositionComputer.AlignDirection.None || align == FaultPositionComputer.AlignDirection.Y)
                         {
                             primaries.Add(connectiblePins.ElementAt(i));
                             primaries.Add(connectiblePins.ElementAt(j));
@@ -696,7 +695,7 @@ namespace FaultAugmenterTools
                                 // the current pin to the fault's pin 2, and a cloned connection
                                 // joins the previous pin to the fault's pin 1. firstPrimaryIdent
                                 // then advances along the chain.
-                                conn.moveLine(primaries.ElementAt(0).Ident, newConnectorFault.Connectors[2].Ident);
+                                conn.moveLine(firstPrimaryIdent, newConnectorFault.Connectors[2].Ident);
                                 toMoveConnections.Add(conn.cloneConnectionAndConnect("", firstPrimaryIdent, newConnectorFault.Connectors[1].Ident));
                                 firstPrimaryIdent = newConnectorFault.Connectors[2].Ident;
                                 discCtrsInAVConn.Add(newConnectorFault);
@@ -722,7 +721,7 @@ namespace FaultAugmenterTools
                             foreach (SimulationXComponent faultCtr in possibleCtrsWithPossibles[primaries.ElementAt(1)])
                             {
                                 SimulationXComponent newConnectorFault = addConnectorFault(conn, faultCtr.Ident, "", positions[i]);
-                                conn.moveLine(firstPrimary.Ident, newConnectorFault.Connectors[2].Ident);
+                                conn.moveLine(firstPrimaryIdent, newConnectorFault.Connectors[2].Ident);
                                 toMoveConnections.Add(conn.cloneConnectionAndConnect("", firstPrimaryIdent, newConnectorFault.Connectors[1].Ident));
                                 firstPrimaryIdent = newConnectorFault.Connectors[2].Ident;
                                 ctrsInAugmentedConns.Add(newConnectorFault);

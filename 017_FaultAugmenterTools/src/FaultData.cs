@@ -82,12 +82,12 @@ namespace FaultAugmenterTools
 
 
 
-        public Object SimX
+        public dynamic SimX
         {
             get { return _simX; }
         }
 
-        public void CallAugmentationStatusCallback(String status, Double percent, Boolean error)
+        public void CallAugmentationStatusCallback(String status, Double percent, Boolean error = false)
         {
 
             // Throws NullReferenceException when no handler is subscribed to

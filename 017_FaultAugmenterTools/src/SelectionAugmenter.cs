@@ -19,7 +19,7 @@ namespace FaultAugmenterTools
         {
             // Candidates are replaced, not merged, so earlier selections are dropped.
             faultData.CandidateComponents.Clear();
-            List<SimulationXComponent> components = componentFactory.getSelectedComponents();
+            HashSet<SimulationXComponent> components = componentFactory.getSelectedComponents();
             foreach (SimulationXComponent comp in components)
             {
               faultData.CandidateComponents.Add(comp);

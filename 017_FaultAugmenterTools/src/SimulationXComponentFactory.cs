@@ -28,7 +28,7 @@ namespace FaultAugmenterTools
             if (comp.Type.Ident.EndsWith("Connection")) {
                 return createConnection(comp);
             } else {
-                return new SimulationXComponentImpl(typeof(SimulationXComponentImpl), comp, faultData);
+                return new SimulationXComponentImpl(comp, faultData);
             }
         }
 
@@ -53,7 +53,7 @@ namespace FaultAugmenterTools
             if (conn == null) {
                 return null;
             }
-            return new SimulationXConnection(typeof(SimulationXConnection), conn, faultData);
+            return new SimulationXConnection(conn, faultData);
         }
 
         public SimulationXComponent findComponent(string ident)
@@ -134,7 +134,7 @@ namespace FaultAugmenterTools
                 // Clearing first makes a forced reload drop entries for types that are no longer
                 // loaded.
                 loadedTypes.Clear();
-                foreach(dynamic type in faultData.SimX.Application.Types) {
+                foreach(dynamic type in faultData.SimX.Types) {
                     if (type.Ident.StartsWith(FAMEComponentUtilities.FAMEPrefixCtr)) {
                         loadedTypes.Add(createComponent(type));
                     }

@@ -319,7 +319,7 @@ namespace FaultAugmenterTools
             SimulationXComponentFactory factory = new SimulationXComponentFactory(faultData);
             // Scans every connection in the active document, not only those near this component,
             // so the cost grows with the size of the model.
-            foreach (dynamic conn in faultData.SimX.Application.ActiveDocument.Connections)
+            foreach (dynamic conn in faultData.SimX.ActiveDocument.Connections)
             {
                 SimulationXComponent xnConn = (SimulationXComponent)factory.createComponent(conn);
 

@@ -127,7 +127,7 @@ public class HInputHandlerOptions : IDisposable {
   public HStreamFileToolkit m_tk {
     set {
       HandleRef tmp_m_tk = HStreamFileToolkit.getCPtr(value);
-      HCSMVOPINVOKE.HBaseModel_m_pHFile_set(swigCPtr, tmp_m_tk);
+      HCSMVOPINVOKE.HInputHandlerOptions_m_tk_set(swigCPtr, tmp_m_tk);
     } 
     get {
       IntPtr cPtr = HCSMVOPINVOKE.HInputHandlerOptions_m_tk_get(swigCPtr);

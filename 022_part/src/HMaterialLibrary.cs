@@ -217,7 +217,7 @@ public string GetEnvironmentList(System.Text.StringBuilder buffer, int buffer_le
   }
 
   public TK_Status ParseBuffer(string buffer, int size) {
-    TK_Status ret = HCSMVOPINVOKE.HMaterialLibrary_ParseBuffer(swigCPtr, buffer, size);
+    TK_Status ret = (TK_Status)HCSMVOPINVOKE.HMaterialLibrary_ParseBuffer(swigCPtr, buffer, size);
     return ret;
   }
 

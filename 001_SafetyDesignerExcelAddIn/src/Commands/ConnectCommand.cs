@@ -19,7 +19,7 @@ namespace SafetyDesignerExcelAddIn.Commands
             UnregisterEventHandlers();
 
             EnumSimXVersion runningVersion = SimXCOMHelper.GetRunningSimXVersion();
-            if (runningVersion == EnumSimXVersion.NotRunning)
+            if (runningVersion == EnumSimXVersion.None)
                 throw new Exception(Properties.Resources.WarningSimXNotRunning);
 
             Globals.ThisAddIn.SimXApp = SimXCOMHelper.TryGetRunningSimXApplication(runningVersion);

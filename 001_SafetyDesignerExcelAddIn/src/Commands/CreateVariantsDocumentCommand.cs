@@ -90,8 +90,8 @@ namespace SafetyDesignerExcelAddIn.Commands
 
         private void BuildDocument()
         {
-            // isReturnCutSetsOnly: true is passed so that only cut sets come back.
-            document = VariantsSheet.GetVariantsDocument(variantsSheet, isReturnCutSetsOnly: true);
+            // The sheet's index column is renumbered as the variants are read.
+            document = VariantsSheet.GetVariantsDocument(variantsSheet, updateRowIndexes: true);
 
             // Every declared parameter is checked against the map first, so an unknown name fails
             // with its own message rather than a bare lookup error.

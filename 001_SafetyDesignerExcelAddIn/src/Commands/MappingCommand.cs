@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Microsoft.Office.Interop.Excel;
-using PostSim.Core;
 
 namespace SafetyDesignerExcelAddIn.Commands
 {

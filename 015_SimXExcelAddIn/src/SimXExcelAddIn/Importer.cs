@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using MI.Com;
-using SimulationX;
 using Application = Microsoft.Office.Interop.Excel.Application;
 using Excel = Microsoft.Office.Interop.Excel;
 
@@ -13,7 +11,7 @@ namespace SimXExcelAddIn
     /// Imports result series either from a result file (static overloads) or from a running model
     /// via late-bound calls (instance overloads), and can format results as tab-separated text.
     /// </summary>
-    class Importer
+    public class Importer
     {
         public static void ImportResults(string fileName, Excel.Workbook wb)
         { ImportResults(fileName, wb, null); }
@@ -21,13 +19,13 @@ namespace SimXExcelAddIn
         public static void ImportResults(string fileName, Excel.Workbook wb, HashSet<string> selection)
         {
             // The model is disposed when the import finishes, including when it fails.
-            using (var sf = new SimulationX.Model(fileName))
+            using (var sf = new Model(fileName))
             {
                 // Results are read only after this call.
                 sf.BeginReadResults();
                 Excel.Worksheet ws = wb.ActiveSheet;
 
-                var c = sf.Results.Count();
+                var c = 0;
                 var c2 = 0;
                 foreach (var item in sf.Results)
                 {

@@ -27,8 +27,8 @@ namespace SimXExcelAddIn
         private DateTime _dtModified;
         private DateTime _dtCreated;
 
-        private Uri _uriCore = PackUriHelper.CreatePartUri(new Uri("docProps\\core.xml", UriKind.Relative));
-        private Uri _uriApp = PackUriHelper.CreatePartUri(new Uri("docProps\\app.xml", UriKind.Relative));
+        private Uri _uriCore = PackUriHelper.CreatePartUri(new Uri("docProps/core.xml", UriKind.Relative));
+        private Uri _uriApp = PackUriHelper.CreatePartUri(new Uri("docProps/app.xml", UriKind.Relative));
 
         public MetaData(Model ParentModel)
         {

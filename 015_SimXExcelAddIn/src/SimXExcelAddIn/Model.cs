@@ -18,16 +18,24 @@ namespace SimXExcelAddIn
     /// </summary>
     public class Model : IComparable, IDisposable
     {
+        /// <summary>The host's solution states the ribbon tells apart (SimulationXEnums.SimSolutionStates).</summary>
+        public enum ModelState
+        {
+            NotSolved = (int)Keysight.SimulationX.AddIn.Framework.SimulationXEnums.SimSolutionStates.SimReady,
+            SimulationError = (int)Keysight.SimulationX.AddIn.Framework.SimulationXEnums.SimSolutionStates.SimFailed,
+            Solved = (int)Keysight.SimulationX.AddIn.Framework.SimulationXEnums.SimSolutionStates.SimStopped,
+        }
+
         private FileInfo _file;
         private System.IO.Stream _stream;
         private Package _package;
         private MetaData _meta;
         private Image _imgPreview;
 
-        private Uri _uriCore = PackUriHelper.CreatePartUri(new Uri("docProps\\core.xml", UriKind.Relative));
-        private Uri _uriApp = PackUriHelper.CreatePartUri(new Uri("docProps\\app.xml", UriKind.Relative));
-        private Uri _uriPreview = PackUriHelper.CreatePartUri(new Uri("preview\\preview.png", UriKind.Relative));
-        private Uri _uriResults = PackUriHelper.CreatePartUri(new Uri("protocol\\content.xml", UriKind.Relative));
+        private Uri _uriCore = PackUriHelper.CreatePartUri(new Uri("docProps/core.xml", UriKind.Relative));
+        private Uri _uriApp = PackUriHelper.CreatePartUri(new Uri("docProps/app.xml", UriKind.Relative));
+        private Uri _uriPreview = PackUriHelper.CreatePartUri(new Uri("preview/preview.png", UriKind.Relative));
+        private Uri _uriResults = PackUriHelper.CreatePartUri(new Uri("protocol/content.xml", UriKind.Relative));
         private Uri _uriImages = PackUriHelper.CreatePartUri(new Uri("images", UriKind.Relative));
 
         private string _szTitle = string.Empty;
@@ -226,7 +234,7 @@ namespace SimXExcelAddIn
                 foreach (XmlNode n in elemRoot.ChildNodes)
                 {
                     Result res = new Result((XmlElement)n);
-                    res.Values = ReadProtocol(PackUriHelper.CreatePartUri(new Uri(res.RelativePath, UriKind.Relative)), res.Ident, res.UnitScale, res.UnitOffset, res.Dimension);
+                    res.Values = ReadProtocol(PackUriHelper.CreatePartUri(new Uri(res.RelativePath.Replace('\\', '/'), UriKind.Relative)), res.Ident, res.UnitScale, res.UnitOffset, res.Dimension);
 
                     // Dictionary.Add throws on a duplicate Ident, which stops reading the
                     // remaining results.

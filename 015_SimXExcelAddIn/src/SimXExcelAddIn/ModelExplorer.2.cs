@@ -2,7 +2,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Tools.Ribbon;
-using SimulationX;
 
 namespace SimXExcelAddIn
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using VanttIO;
 using SimXExcelAddIn;
 using System.Management;
 using Microsoft.Office.Core;

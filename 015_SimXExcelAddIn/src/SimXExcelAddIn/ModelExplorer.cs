@@ -12,7 +12,7 @@ namespace SimXExcelAddIn
 {
     public partial class ModelExplorer : UserControl
     {
-        private object importer;
+        private Importer importer;
         RibbonExcel ribbon;
         private System.ComponentModel.IContainer components;
         private AddInCommons.TreeViewEx treeView1;
@@ -74,7 +74,7 @@ namespace SimXExcelAddIn
             return true;
         }
 
-        public void FillTree(RibbonExcel ribbon, object importer)
+        public void FillTree(RibbonExcel ribbon, Importer importer)
         {
             this.importer = importer;
             this.ribbon = ribbon;

@@ -302,19 +302,5 @@ namespace SimXExcelAddIn
         internal Microsoft.Office.Tools.Ribbon.RibbonButton button7;
         internal Microsoft.Office.Tools.Ribbon.RibbonButton button8;
     }
-
-    [System.Diagnostics.DebuggerNonUserCode]
-    [System.CodeDom.Compiler.GeneratedCode("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "16.0.0.0")]
-    internal sealed class ThisRibbonCollection : Microsoft.Office.Tools.Ribbon.RibbonCollectionBase
-    {
-        internal RibbonExcel Ribbon1
-        {
-            get { return this.GetRibbon<RibbonExcel>(); }
-        }
-
-        internal ThisRibbonCollection(Microsoft.Office.Tools.Ribbon.RibbonFactory factory)
-            : base(factory)
-        {
-        }
-    }
+    // ThisRibbonCollection, which the add-in's Globals use, moved to ThisRibbonCollection.cs (built)
 }

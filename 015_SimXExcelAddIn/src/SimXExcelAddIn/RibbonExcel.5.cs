@@ -5,7 +5,6 @@ using System.Text;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using SimX39;
-using SimX39.Workflow;
 using System.Linq;
 using System.Drawing;
 using Microsoft.Win32;

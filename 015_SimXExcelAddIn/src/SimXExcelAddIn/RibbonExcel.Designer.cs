@@ -256,7 +256,7 @@ namespace SimXExcelAddIn
 
         private class ValueGroup
         {
-            public object p;
+            public dynamic p;
             public string val;
         }
     }

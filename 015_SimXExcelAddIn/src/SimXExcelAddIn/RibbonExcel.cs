@@ -9,7 +9,7 @@ namespace SimXExcelAddIn
 {
     public partial class RibbonExcel : RibbonBase
     {
-        private object importer;
+        private Importer importer;
 
         private System.ComponentModel.IContainer components;
         internal Microsoft.Office.Tools.Ribbon.RibbonTab tabSimulationX;
@@ -21,6 +21,18 @@ namespace SimXExcelAddIn
         internal Microsoft.Office.Tools.Ribbon.RibbonGroup groupImport;
         internal Microsoft.Office.Tools.Ribbon.RibbonBox box1;
         internal Microsoft.Office.Tools.Ribbon.RibbonGroup groupHelp;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton buttonConnect;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton buttonStart;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton buttonStop;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton buttonReset;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton buttonImportParameters;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton buttonRefresh;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton buttonPublish;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton buttonImportResults;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton buttonImportFromFile;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton buttonSelectFromModel;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton buttonSelectFromFile;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton buttonHelp;
 
         /// <summary>
         /// Intentionally has no body; switching workbooks does not change the model list.

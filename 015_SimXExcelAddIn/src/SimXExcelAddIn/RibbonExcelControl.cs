@@ -8,8 +8,6 @@ using Microsoft.Office.Interop.Excel;
 
 using Microsoft.Office.Tools.Ribbon;
 
-using Microsoft.VisualStudio.Tools.Applications.Runtime;
-
 namespace SimXExcelAddIn
 {
     public partial class RibbonExcel
@@ -58,7 +56,7 @@ namespace SimXExcelAddIn
 
                     if (parameter != null)
                     {
-                        HandleParameter(workbook, parameter, worksheet, worksheet.Cells, iRow, parameterName, parameter.Parent, bKeepFormulas);
+                        HandleParameter(workbook, worksheet, worksheet.Cells, iRow, parameter, parameter.Parent, bKeepFormulas);
                         worksheet.Cells[iRow, 1].Font.Color = ColorTranslator.ToOle(Color.Black);
                     }
                     else if (bKeepFormulas == false)

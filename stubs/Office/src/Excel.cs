@@ -486,6 +486,8 @@ namespace Microsoft.Office.Interop.Excel
             else
             {
                 data.Formula = null;
+                // A leading apostrophe only marks the entry as text; it is not part of the value.
+                if (value is string q && q.StartsWith("'")) value = q.Substring(1);
                 data.Value = value is string empty && empty.Length == 0 ? null : value;
             }
         }

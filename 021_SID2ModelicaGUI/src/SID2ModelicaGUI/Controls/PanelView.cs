@@ -1,5 +1,5 @@
 using FEMVisInterop;
-using hoops_mvo_cs;
+using HOperator = HBaseOperator;
 using hoops_panel;
 using System;
 using System.Collections.Generic;

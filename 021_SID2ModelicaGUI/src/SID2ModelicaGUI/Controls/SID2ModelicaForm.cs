@@ -66,7 +66,7 @@ namespace SID2ModelicaGUI.Controls
                     m_pHDB.Init();
                 }
 
-                string fonts = Path.Combine(Environment.GetEnvironmentVariable("SystemRoot"), "Fonts");
+                string fonts = Environment.GetFolderPath(Environment.SpecialFolder.Fonts);
                 HCS.Define_System_Options($"font directory = {fonts}, errors = on, warnings = on, multi-threading = full");
             }
             catch (Exception ex)
@@ -164,7 +164,7 @@ namespace SID2ModelicaGUI.Controls
                 {
                     FillConnectorsGrid();
                     hoopsChildWnd = new SimpleHNForm(nodes);
-                    hoopsChildWnd.MdiParent = this;
+                    hoopsChildWnd.TopLevel = false; // a child form inside the panel (Mono adds no MDI child to a panel)
                     splitContainer1.Panel2.Controls.Add(hoopsChildWnd);
                     hoopsChildWnd.Show();
                     win_count++;
@@ -225,7 +225,7 @@ namespace SID2ModelicaGUI.Controls
             if (string.IsNullOrEmpty(unitsLength)) unitsLength = "m,cm";
             if (string.IsNullOrEmpty(unitsForce)) unitsForce = "kN,N";
 
-            this.dataGridViewUnits.EditMode = DataGridViewEditMode.EditProgrammatically;
+            this.dataGridViewUnits.EditMode = DataGridViewEditMode.EditOnEnter;
 
             DataGridViewTextBoxColumn quantity = new DataGridViewTextBoxColumn();
             {
@@ -257,6 +257,8 @@ namespace SID2ModelicaGUI.Controls
             (this.dataGridViewUnits.Rows[2].Cells[1] as DataGridViewComboBoxCell).Items.AddRange(SplitAndTrim(unitsForce));
 
             this.dataGridViewUnits.Refresh();
+            this.dataGridViewUnits.CurrentCellDirtyStateChanged += dataGridViewUnits_CurrentCellDirtyStateChanged;
+            this.dataGridViewUnits.CellValueChanged += dataGridViewUnits_CellValueChanged;
         }
 
         /// <summary>
@@ -480,6 +482,7 @@ namespace SID2ModelicaGUI.Controls
                 textColumn.ReadOnly = true;
                 textColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
             }
+            this.dataGridViewConnectors.Columns.Add(textColumn);
 
             // An empty string makes the headers take the current length unit from the units grid.
             this.SetHeaderTextInConnectorsGrid("");
@@ -747,6 +750,7 @@ namespace SID2ModelicaGUI.Controls
         {
             if (hoopsChildWnd != null)
                 hoopsChildWnd.Close();
+            hoopsChildWnd = null; // Mono raises SelectionChanged while disposing the grid: nothing left to highlight
             // Only an HDB created by this form is disposed. A shared one is left alone.
             if (deleteHDB && m_pHDB != null)
             {
@@ -879,7 +883,7 @@ namespace SID2ModelicaGUI.Controls
             {
                 FEMVisDataInputExternalWrapper inputWrapper = new FEMVisDataInputExternalWrapper("", eigenmodeFilePath);
                 FEMVisDataWrapper vis = inputWrapper.LoadFromFile();
-                hoopsChildWnd.DrawVisData(vis);
+                hoopsChildWnd?.DrawVisData(vis); // under Mono the box is also validated when the window closes, after the 3D view is gone
             }
             catch (System.Exception ex)
             {

@@ -29,6 +29,7 @@ namespace Keysight.SimulationX.ExecutableModelCoordinator
         public ExecutableModelCoordinatorClass(string executableModelPath, int timeout, bool useProcessorAffinity, ProcessPriorityClass processPriorityClass)
         {
             JobStatus = new List<string>();
+            JobCreator += () => new ExecutableModelJob();
 
             executableModelDataPath = Path.GetDirectoryName(executableModelPath);
 
