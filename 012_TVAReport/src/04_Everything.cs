@@ -6,7 +6,6 @@ using System.Drawing.Imaging;
 using System.Drawing.Text;
 using CommandLine;
 
-using Xceed.Words.NET;
 
 namespace TVAReport
 {

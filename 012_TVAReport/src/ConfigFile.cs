@@ -324,9 +324,9 @@ namespace TVAReport
         private void ReadSettings(string reader)
         {
             Section currentSection = Section.Undefined;
-            // Splitting on each character of Environment.NewLine turns "\r\n" into two breaks,
-            // leaving empty entries between lines; the length check below skips them.
-            string[] contentLines = reader.Split(Environment.NewLine.ToCharArray());
+            // Splitting on both '\r' and '\n' reads Windows and Unix line ends alike; "\r\n" leaves
+            // empty entries between lines, and the length check below skips them.
+            string[] contentLines = reader.Split(new[] { '\r', '\n' });
             foreach (string line in contentLines)
             {
                 // Whole-line comments start with '#' or ';' in the first column only; a line that

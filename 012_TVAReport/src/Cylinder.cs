@@ -18,7 +18,7 @@ namespace TVAReport
 
         protected double _dVeeAngle;
 
-        public object CylinderObject => _simObject;
+        public dynamic CylinderObject => _simObject;
 
         public string Ident
         {

@@ -264,7 +264,7 @@ namespace TVAReport
     public class VEngine : Engine
     {
         public VEngine(dynamic engine, string Parameters)
-            : base(engine)
+            : base((object)engine)
         {
             // A failed read surfaces as ArgumentException, so no engine is built from a malformed
             // parameter string.
@@ -281,7 +281,7 @@ namespace TVAReport
     public class LEngine : Engine
     {
         public LEngine(dynamic engine, string Parameters)
-            : base(engine)
+            : base((object)engine)
         {
             if (!ReadParameters(Parameters))
             {

@@ -2,9 +2,6 @@ using System;
 using Microsoft.Win32;
 using System.Management;
 using System.Windows.Forms;
-using Xceed.Words.NET;
-using Xceed.Document.NET;
-using XceedImage = Xceed.Document.NET.Image;
 using System.Drawing;
 using System.Drawing.Imaging;
 

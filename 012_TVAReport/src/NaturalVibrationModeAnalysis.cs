@@ -1,6 +1,3 @@
-using Xceed.Words.NET;
-using Xceed.Document.NET;
-using XceedImage = Xceed.Document.NET.Image;
 
 namespace TVAReport
 {

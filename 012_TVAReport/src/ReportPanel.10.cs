@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using SimX39;
-using Xceed.Words.NET;
 
 namespace TVAReport
 {

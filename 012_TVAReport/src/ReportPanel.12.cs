@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using TVAReport.Properties;
-using TVAReportLib;
 
 namespace TVAReport
 {
@@ -78,7 +77,7 @@ namespace TVAReport
                 // the sections are read again.
                 ConnectToSimX();
             }
-            ReadFromSimX();
+            ReadFromSimX(null);
         }
 
         #endregion

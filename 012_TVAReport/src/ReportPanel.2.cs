@@ -143,7 +143,7 @@ namespace TVAReport
             if (objSimulationData != null)
             {
                 this.ProcessProgress("Compute resonance speeds ...", 75);
-                TreeNode trSpeeds = this.GetSpeeds(trFinalReport, trVibrationModes, objSimulationData);
+                TreeNode trSpeeds = this.GetSpeeds(trFinalReport, objSimulationData);
                 if (trSpeeds != null)
                 {
                     trSpeeds.Text = intChapterStructure++ + " " + trSpeeds.Text;

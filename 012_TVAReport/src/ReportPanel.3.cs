@@ -3,9 +3,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using TVAReport.Logic;
-using TVAReport.Repositories;
-using TVAReport.Support;
 
 namespace TVAReport
 {

@@ -1,9 +1,4 @@
 using CommandLine;
-using Microsoft.BujarINTUM.Framework.DatenHaltung30;
-using Microsoft.BujarINTUM.Framework.DatenHaltung90;
-using Microsoft.BujarINTUM.Framework.ViewWindowAPI10;
-using Microsoft.BujarINTUM.Framework.ViewWindowAPI90;
-using Microsoft.BujarINTUM.IntegratedTVA.DatenAPI90;
 using Novacode;
 using System;
 using System.Diagnostics;

@@ -5,13 +5,12 @@ using System.Collections.Generic;
 using TVAReport.Tables;
 using System.Linq;
 using System.Collections;
-using static TVAReport.simXCreator;
 
 
 
 namespace TVAReport
 {
-    public class ReportPanel : UserControl
+    public partial class ReportPanel : UserControl
     {
 
         /// <summary>

@@ -12,6 +12,8 @@ namespace GUILib
     {
         NotSet = 0,
 
+        None = 0,
+
         Error = 1 << 0,
 
         Warning = 1 << 1,

@@ -662,7 +662,7 @@ namespace MatIOWrapper.Marshaling
 
             // LongCount is compared with LongLength so that large arrays are not truncated to int
             // during the check.
-            if (array.LongCount != data.LongLength)
+            if (array.LongCount != (ulong)data.LongLength)
                 throw new ArgumentException(String.Format(Resources.ArrayDataLengthMismatch, array.LongCount, data.LongLength), "data");
         }
 

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 
-namespace ElneTix
+namespace TVAReport
 {
 	public partial class ReportPanel : UserControl
 	{

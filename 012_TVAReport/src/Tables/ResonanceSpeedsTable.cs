@@ -121,9 +121,9 @@ namespace TVAReport.Tables
             }
 
             int modesPerTable = 4;
-            // Integer division happens before rounding, so the rounding has no effect. With 9
-            // modes, 9 / 4 = 2, giving tables 0..2 that cover modes 0-3, 4-7 and 8.
-            int lastTableIndex = (int)Math.Round((double)(lFrequencies.Count / modesPerTable), MidpointRounding.AwayFromZero);
+            // One table per four modes: with 9 modes, (9 - 1) / 4 = 2, giving tables 0..2 that
+            // cover modes 0-3, 4-7 and 8; with 8 modes no empty third table follows.
+            int lastTableIndex = (lFrequencies.Count - 1) / modesPerTable;
             int firstMode = 0;
             for (int i = 0; i <= lastTableIndex; i++)
             {

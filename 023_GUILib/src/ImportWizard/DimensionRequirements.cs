@@ -64,7 +64,7 @@ namespace GUILib.ImportWizard {
 				}
 				// Every dimension other than the last two is a page dimension; the pages are fixed
 				// only when all of them are fixed.
-				return isFixed.Reverse().Skip(2).Aggregate(true, (seed, tf) => seed & tf);
+				return Enumerable.Reverse(isFixed).Skip(2).Aggregate(true, (seed, tf) => seed & tf);
 			}
 		}
 
@@ -78,7 +78,7 @@ namespace GUILib.ImportWizard {
 				}
 				// The page count is the product of all outer dimensions, e.g. sizes [2, 3, 4, 5]
 				// give 2 * 3 = 6 pages.
-				return dimensions.Reverse().Skip(2).Aggregate(1, (seed, d) => seed * d);
+				return Enumerable.Reverse(dimensions).Skip(2).Aggregate(1, (seed, d) => seed * d);
 			}
 		}
 

@@ -11,5 +11,6 @@ namespace GUILib.ImportWizard
         /// Chart styles offered for displaying a table.
         /// </summary>
         ThreeDChart, //3D-Diagramm
+        CurveConstant,
     }
 }

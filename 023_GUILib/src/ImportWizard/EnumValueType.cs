@@ -11,6 +11,7 @@ namespace GUILib.ImportWizard
         Real,
         String,
         Record,
-        Undefined
+        Undefined,
+        Char
     }
 }

@@ -5,7 +5,6 @@ using System.Data;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
-using GUILib.Explorer;
 using GUILib.Properties;
 
 namespace GUILib.ImportWizard

@@ -488,7 +488,7 @@ namespace GUILib.ImportWizard
 
                 // Holding Ctrl moves only Y. Bar charts use indexed X and never move along X. X is
                 // a shared column, so it is moved in every series.
-                if (ModifierKeys != Keys.Control && DiagramStyle != EnumDiagramStyle.Bar)
+                if (ModifierKeys != Keys.Control && DiagramStyle != EnumDiagramStyle.Bar && DiagramStyle != EnumDiagramStyle.CurveConstant)
                 {
                     foreach (Series currentSeries in msChart2D.Series)
                     {
@@ -745,6 +745,12 @@ namespace GUILib.ImportWizard
                 case EnumDiagramStyle.Curve:
                     BindChart2D(true, false);
                     break;
+                case EnumDiagramStyle.CurveConstant:
+                    // Curves over the row number: the X column is implicit, like the bars' X.
+                    BindChart2D(true, false);
+                    foreach (Series currentSeries in msChart2D.Series)
+                        currentSeries.IsXValueIndexed = true;
+                    break;
                 case EnumDiagramStyle.Points:
                     BindChart2D(false, false);
                     break;
@@ -877,13 +883,13 @@ namespace GUILib.ImportWizard
             if (DiagramStyle == EnumDiagramStyle.Bar ||
                 (XArgument > 0 && XArgument <= Matrix.Columns.Count))
             {
-                if (DiagramStyle == EnumDiagramStyle.Bar)
+                if (DiagramStyle == EnumDiagramStyle.Bar || DiagramStyle == EnumDiagramStyle.CurveConstant)
                 {
                     minimumX = 0;
                     maximumX = Matrix.Rows.Count + 1;
 
-                    minimumY = 0;
-                    maximumY = 0;
+                    minimumY = DiagramStyle == EnumDiagramStyle.Bar ? 0 : minimumY;
+                    maximumY = DiagramStyle == EnumDiagramStyle.Bar ? 0 : maximumY;
                 }
                 else
                 { 
@@ -1011,7 +1017,7 @@ namespace GUILib.ImportWizard
         private int GetSeriesIndex(int columnIndex)
         {
             // columnIndex is 0-based, but XArgument and YValues are 1-based.
-            if (columnIndex + 1 == XArgument && DiagramStyle != EnumDiagramStyle.Bar)
+            if (columnIndex + 1 == XArgument && DiagramStyle != EnumDiagramStyle.Bar && DiagramStyle != EnumDiagramStyle.CurveConstant)
                 return 0;
 
             int index = 1;

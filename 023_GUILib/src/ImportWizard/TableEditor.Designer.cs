@@ -20,8 +20,8 @@ namespace GUILib.ImportWizard
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TableEditor));
             this.toolStripContainer1 = new System.Windows.Forms.ToolStripContainer();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
-            this.dataTablesView = new GUILib.ModelicaMatricesView();
-            this.diagramView = new GUILib.ModelicaMatrixDiagramView();
+            this.dataTablesView = new GUILib.ImportWizard.ModelicaMatricesView();
+            this.diagramView = new GUILib.ImportWizard.ModelicaMatrixDiagramView();
             this.panelTablesSetup = new System.Windows.Forms.Panel();
             this.panelDiagramSetup = new System.Windows.Forms.Panel();
             this.numericUpDownPages = new System.Windows.Forms.NumericUpDown();
@@ -46,7 +46,7 @@ namespace GUILib.ImportWizard
             this.buttonCopy = new System.Windows.Forms.ToolStripButton();
             this.buttonPaste = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-            this.unitSelector = new GUILib.UnitSelector();
+            this.unitSelector = new GUILib.ImportWizard.UnitSelector();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.buttonInsertRow = new System.Windows.Forms.ToolStripButton();
             this.buttonRemoveRows = new System.Windows.Forms.ToolStripButton();
@@ -130,13 +130,13 @@ namespace GUILib.ImportWizard
             // diagramView
             // 
             resources.ApplyResources(this.diagramView, "diagramView");
-            this.diagramView.DiagramStyle = GUILib.EnumDiagramStyle.Curve;
+            this.diagramView.DiagramStyle = GUILib.ImportWizard.EnumDiagramStyle.Curve;
             this.diagramView.Name = "diagramView";
             this.diagramView.EnableZoomingChanged += new System.EventHandler(this.diagramView_EnableZoomingChanged);
             this.diagramView.LockAxesChanged += new System.EventHandler(this.diagramView_LockAxesChanged);
             this.diagramView.SelectedDataPointChanged += new System.EventHandler(this.diagramView_SelectedDataPointChanged);
-            this.diagramView.SelectedXValueChanged += new GUILib.ValueChangedEventHandler(this.diagramView_SelectedXValueChanged);
-            this.diagramView.SelectedYValueChanged += new GUILib.ValueChangedEventHandler(this.diagramView_SelectedYValueChanged);
+            this.diagramView.SelectedXValueChanged += new GUILib.ImportWizard.ValueChangedEventHandler(this.diagramView_SelectedXValueChanged);
+            this.diagramView.SelectedYValueChanged += new GUILib.ImportWizard.ValueChangedEventHandler(this.diagramView_SelectedYValueChanged);
             // 
             // panelTablesSetup
             // 
@@ -332,7 +332,7 @@ namespace GUILib.ImportWizard
             // unitSelector
             // 
             this.unitSelector.Name = "unitSelector";
-            this.unitSelector.SelectedUnitChanging += new GUILib.UnitChangingEventHandler(this.unitSelector_SelectedUnitChanging);
+            this.unitSelector.SelectedUnitChanging += new GUILib.ImportWizard.UnitChangingEventHandler(this.unitSelector_SelectedUnitChanging);
             // 
             // toolStripSeparator3
             // 
@@ -479,7 +479,7 @@ namespace GUILib.ImportWizard
         private System.Windows.Forms.ToolStripButton buttonCopy;
         private System.Windows.Forms.ToolStripButton buttonPaste;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
-        private GUILib.UnitSelector unitSelector;
+        private GUILib.ImportWizard.UnitSelector unitSelector;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
         private System.Windows.Forms.ToolStripButton buttonZoom;
@@ -507,8 +507,8 @@ namespace GUILib.ImportWizard
         private System.Windows.Forms.TextBox textBoxYValues;
         private System.Windows.Forms.TextBox textBoxXArgument;
         private System.Windows.Forms.Panel panelDialogButtons;
-        private GUILib.ModelicaMatricesView dataTablesView;
-        private GUILib.ModelicaMatrixDiagramView diagramView;
+        private GUILib.ImportWizard.ModelicaMatricesView dataTablesView;
+        private GUILib.ImportWizard.ModelicaMatrixDiagramView diagramView;
         private System.Windows.Forms.SaveFileDialog saveFileDialog1;
         private System.Windows.Forms.OpenFileDialog openFileDialog1;
     }

@@ -37,11 +37,11 @@ namespace GUILib.ImportWizard.Filter
         {
             switch (valueType)
             {
-                case GUILib.EnumValueType.Boolean:
+                case GUILib.ImportWizard.EnumValueType.Boolean:
                     return classString == MatlabSparseLogicalArray.ElementClassString ||
                         classString == MatlabLogicalArray.ElementClassString;
-                case GUILib.EnumValueType.Integer:
-                case GUILib.EnumValueType.Real:
+                case GUILib.ImportWizard.EnumValueType.Integer:
+                case GUILib.ImportWizard.EnumValueType.Real:
                     return classString == MatlabSparseDoubleArray.ElementClassString ||
                         classString == MatlabDoubleArray.ElementClassString ||
                         classString == MatlabSingleArray.ElementClassString ||
@@ -53,11 +53,11 @@ namespace GUILib.ImportWizard.Filter
                         classString == MatlabInt16Array.ElementClassString ||
                         classString == MatlabUInt8Array.ElementClassString ||
                         classString == MatlabInt8Array.ElementClassString;
-                case GUILib.EnumValueType.Record:
-                case GUILib.EnumValueType.Enum:
+                case GUILib.ImportWizard.EnumValueType.Record:
+                case GUILib.ImportWizard.EnumValueType.Enum:
                     return false; // Not supported.
-                case GUILib.EnumValueType.String:
-                case GUILib.EnumValueType.Undefined:
+                case GUILib.ImportWizard.EnumValueType.String:
+                case GUILib.ImportWizard.EnumValueType.Undefined:
                 default:
                     return classString != MatlabStruct.ElementClassString &&
                         classString != MatlabArray.ElementClassString;
@@ -302,13 +302,13 @@ namespace GUILib.ImportWizard.Filter
         {
             switch (currentSetup.Type.ValueType)
             {
-                case GUILib.EnumValueType.Boolean:
+                case GUILib.ImportWizard.EnumValueType.Boolean:
                     return MatlabArrayFactory.AddLogicalArray(file, name, dimensions, data.Cast<bool>().ToArray());
-                case GUILib.EnumValueType.Integer:
+                case GUILib.ImportWizard.EnumValueType.Integer:
                     return MatlabArrayFactory.AddInt32Array(file, name, dimensions, data.Cast<int>().ToArray());
-                case GUILib.EnumValueType.Real:
+                case GUILib.ImportWizard.EnumValueType.Real:
                     return MatlabArrayFactory.AddDoubleArray(file, name, dimensions, data.Cast<double>().ToArray());
-                case GUILib.EnumValueType.Enum:
+                case GUILib.ImportWizard.EnumValueType.Enum:
                     // Enum values are written by their Ident.
                     return MatlabArrayFactory.AddStringArray(file, name, dimensions, data.Select(o => ((ModelicaEnumAlternative)o).Ident).ToArray());
                 default:

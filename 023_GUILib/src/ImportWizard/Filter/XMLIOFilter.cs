@@ -63,17 +63,17 @@ namespace GUILib.ImportWizard.Filter
         {
             switch (type.ValueType)
             {
-                case GUILib.EnumValueType.Boolean:
+                case GUILib.ImportWizard.EnumValueType.Boolean:
                     return (row, objects, index) =>
                     {
                         objects[index] = Convert.ToBoolean(row[index], CultureInfo.InvariantCulture);
                     };
-                case GUILib.EnumValueType.Integer:
+                case GUILib.ImportWizard.EnumValueType.Integer:
                     return (row, objects, index) =>
                     {
                         objects[index] = Convert.ToInt32(row[index], CultureInfo.InvariantCulture);
                     };
-                case GUILib.EnumValueType.Real:
+                case GUILib.ImportWizard.EnumValueType.Real:
                     return (row, objects, index) =>
                     {
                         // Real values arrive as strings, and the special values INF, -INF and NaN
@@ -88,12 +88,12 @@ namespace GUILib.ImportWizard.Filter
                         else
                             objects[index] = Convert.ToDouble(row[index], CultureInfo.InvariantCulture);
                     };
-                case GUILib.EnumValueType.String:
+                case GUILib.ImportWizard.EnumValueType.String:
                     return (row, objects, index) =>
                     {
                         objects[index] = Convert.ToString(row[index], CultureInfo.InvariantCulture);
                     };
-                case GUILib.EnumValueType.Enum:
+                case GUILib.ImportWizard.EnumValueType.Enum:
                     return (row, objects, index) =>
                     {
                         // An enum cell must match a listed alternative; an unknown value, or a
@@ -103,7 +103,7 @@ namespace GUILib.ImportWizard.Filter
                             throw new ArgumentException(string.Format(Resources.IOFilterEnumValueMissing, row[index]));
                         objects[index] = union;
                     };
-                case GUILib.EnumValueType.Record:
+                case GUILib.ImportWizard.EnumValueType.Record:
                     // One converter per record component; a cell at column index uses component
                     // index modulo the component count, so with 3 components column 4 uses
                     // component 1.
@@ -112,7 +112,7 @@ namespace GUILib.ImportWizard.Filter
                     {
                         converters[index % type.RecordComponents.Length](row, objects, index);
                     };
-                case GUILib.EnumValueType.Undefined:
+                case GUILib.ImportWizard.EnumValueType.Undefined:
                 default:
                     // Unknown types keep the raw cell object unchanged.
                     return (row, objects, index) => { objects[index] = row[index]; };

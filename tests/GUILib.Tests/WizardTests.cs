@@ -1,0 +1,90 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using GUILib.ImportWizard;
+using GUILib.ImportWizard.Filter;
+using GUILib.ParameterExport;
+using Xunit;
+
+public class WizardTests
+{
+    /// <summary>Shows the wizard (not modal) and presses Next/Finish the given number of times.</summary>
+    private static DialogResult Drive(Form wizard, int presses)
+    {
+        wizard.Show();
+        Application.DoEvents();
+        for (var i = 0; i < presses; i++)
+        {
+            wizard.AcceptButton.PerformClick();
+            Application.DoEvents();
+        }
+        return wizard.DialogResult;
+    }
+
+    [Fact]
+    public void ImportWizard2DReadsCsv()
+    {
+        var file = Env.File("wizard.csv");
+        File.WriteAllText(file, "0,10\n1,20.5\n2,15\n");
+        using (var wizard = new ImportWizard2D(Env.Real(0, 0), file))
+        {
+            Assert.Equal(DialogResult.OK, Drive(wizard, 2));   // separator page, cell range page
+            Assert.Equal(new[] { new object[] { 0.0, 10.0 }, new object[] { 1.0, 20.5 }, new object[] { 2.0, 15.0 } }, Env.Cells(wizard.Matrix));
+        }
+    }
+
+    [Fact]
+    public void ImportWizard2DReadsXlsx()
+    {
+        var type = Env.Real(0, 0);
+        var file = Env.File("wizard2d.xlsx");
+        new XLSXIOFilter().Export(file, Env.Matrix(type, 2, 3, 1.0, 2.0, 3.0, 4.0, 5.0, 6.5), new XLSXExportSetup(type, false, null));
+        using (var wizard = new ImportWizard2D(type, file))
+        {
+            Assert.Equal(DialogResult.OK, Drive(wizard, 1));
+            Assert.Equal(new[] { new object[] { 1.0, 2.0, 3.0 }, new object[] { 4.0, 5.0, 6.5 } }, Env.Cells(wizard.Matrix));
+        }
+    }
+
+    [Fact]
+    public void ImportWizard3DReadsEveryTableOfAWorkbook()
+    {
+        var type = Env.Real(0, 0, 0);
+        var file = Env.File("wizard3d.xlsx");
+        // the tables' header rows hold the column titles, which the import skips
+        var a = new ModelicaMatrix("p1", type); a.AddColumn("u"); a.AddColumn("v"); a.Fill(new object[] { 1.0, 2.0, 3.0, 4.0 }, 2, 2);
+        var b = new ModelicaMatrix("p2", type); b.AddColumn("u"); b.AddColumn("v"); b.Fill(new object[] { 5.0, 6.0, 7.0, 8.0 }, 2, 2);
+        new XLSXIOFilter().MultipleExport(file, new[] { a, b }, new XLSXExportSetup(type, true, null));
+        using (var wizard = new ImportWizard3D(type, file))
+        {
+            Assert.Equal(DialogResult.OK, Drive(wizard, 3));   // mode page (manual by default), one page per table
+            var pages = wizard.Matrices.ToArray();
+            Assert.Equal(2, pages.Length);
+            Assert.Equal(Env.Cells(a), Env.Cells(pages[0]));
+            Assert.Equal(Env.Cells(b), Env.Cells(pages[1]));
+        }
+    }
+
+    [Fact]
+    public void ParameterExportWizardKeepsItsFlags()
+    {
+        using (var wizard = new ParameterExportWizard())
+        {
+            wizard.Show();
+            Application.DoEvents();
+            wizard.IncludeReals = true; wizard.IncludeIntegers = false; wizard.IncludeBooleans = true;
+            wizard.IncludeStrings = false; wizard.IncludeEnumerations = true; wizard.IncludeInactive = false; wizard.FindRecursive = true;
+            wizard.AcceptButton.PerformClick();
+            Assert.Equal(DialogResult.OK, wizard.DialogResult);
+            wizard.Close();
+        }
+        using (var wizard = new ParameterExportWizard())
+        {
+            Drive(wizard, 0);
+            Assert.Equal(new[] { true, false, true, false, true, false, true },
+                new[] { wizard.IncludeReals, wizard.IncludeIntegers, wizard.IncludeBooleans, wizard.IncludeStrings, wizard.IncludeEnumerations, wizard.IncludeInactive, wizard.FindRecursive });
+            wizard.Close();
+        }
+    }
+}
