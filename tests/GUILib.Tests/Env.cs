@@ -7,7 +7,7 @@ using GUILib.ImportWizard;
 // windows are created on one thread, one test at a time
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>Temp home and registry for Mono, and helpers to build tables.</summary>
+/// <summary>A temp folder, and helpers to build tables (home and registry: test.runsettings).</summary>
 static class Env
 {
     public static readonly string Dir = Path.Combine(Path.GetTempPath(), "guilib-tests-" + Guid.NewGuid().ToString("N"));
@@ -15,8 +15,6 @@ static class Env
     static Env()
     {
         Directory.CreateDirectory(Dir);
-        Environment.SetEnvironmentVariable("HOME", Dir);
-        Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Dir, "registry"));
     }
 
     public static string File(string name) { return Path.Combine(Dir, name); }
