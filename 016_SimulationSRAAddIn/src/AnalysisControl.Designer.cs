@@ -285,7 +285,7 @@ namespace SimulationSRAAddIn
             this.FaultsDataGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.FaultsDataGridView.Size = new System.Drawing.Size(418, 202);
             this.FaultsDataGridView.TabIndex = 3;
-            this.FaultsDataGridView.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.FaultsDataGridView_CellValueChanged);
+            this.FaultsDataGridView.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.FaultsDataGridView_CellContentClick);
             this.FaultsDataGridView.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.FaultsDataGridView_CellValueChanged);
             this.FaultsDataGridView.CurrentCellDirtyStateChanged += new System.EventHandler(this.dataGridView_CurrentCellDirtyStateChanged);
             // 

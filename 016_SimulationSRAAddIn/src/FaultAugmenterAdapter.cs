@@ -446,7 +446,7 @@ namespace SimulationSRAAddIn
       // fires, a second export doubles every callback.
       analysisData.AnalysisStageCallbackEvent += new FaultAnalysisData.AnalysisStageCallback(AnalysisStageCallbackMethod);
       analysisData.AnalysisRunStandardOutUpdateEvent += new FaultAnalysisData.AnalysisRunStandardOutUpdate(AnalysisRunStandardOutUpdateMethod);
-      analysisData.AnalysisRunStandardErrorUpdateEvent += new FaultAnalysisData.AnalysisRunStandardErrorUpdate(AnalysisRunStandardOutUpdateMethod);
+      analysisData.AnalysisRunStandardErrorUpdateEvent += new FaultAnalysisData.AnalysisRunStandardErrorUpdate(AnalysisRunStandardErrorUpdateMethod);
       analysisData.ExportAndRunModel(WorkingDirectory, GetActiveParameters(), GetActiveOutputs(), UseParallelization);
     }
 
@@ -828,9 +828,7 @@ namespace SimulationSRAAddIn
       {
         // after an event has been processed, remove the handlers
         analysisData.AnalysisRunStandardOutUpdateEvent -= new FaultAnalysisData.AnalysisRunStandardOutUpdate(AnalysisRunStandardOutUpdateMethod);
-        // The error event was attached with AnalysisRunStandardOutUpdateMethod in
-        // ExportAndRunModel, so the same method must be named here or the -= removes nothing.
-        analysisData.AnalysisRunStandardErrorUpdateEvent -= new FaultAnalysisData.AnalysisRunStandardErrorUpdate(AnalysisRunStandardOutUpdateMethod);
+        analysisData.AnalysisRunStandardErrorUpdateEvent -= new FaultAnalysisData.AnalysisRunStandardErrorUpdate(AnalysisRunStandardErrorUpdateMethod);
         analysisData.AnalysisStageCallbackEvent -= new FaultAnalysisData.AnalysisStageCallback(AnalysisStageCallbackMethod);
       }
     }

@@ -5,6 +5,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
 using SimulationSRAAddIn.Forms;
@@ -127,8 +128,6 @@ namespace SimulationSRAAddIn
                 }
 
                 fileWriter.WriteLine(headerLine.ToString());
-                string[] items = null;
-
                 foreach (var dataRow in dt.AsEnumerable().Select(dataRow => dataRow.ItemArray))
                 {
                     headerLine.Clear();
@@ -201,7 +200,8 @@ namespace SimulationSRAAddIn
                     {
                         var cell = row.AppendChild(new Cell());
                         cell.CellValue = new CellValue(items[i].ToString());
-                        cell.DataType = CellValues.Number;
+                        // Status markers (Failed, Skipped, ...) are text, not numbers.
+                        cell.DataType = double.TryParse(items[i].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out _) ? CellValues.Number : CellValues.String;
                     }
                 }
                 // Disposing the document writes the package to disk.

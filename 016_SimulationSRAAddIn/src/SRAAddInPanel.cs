@@ -1,4 +1,3 @@
-using FaultAugmenterCore;
 using FaultAugmenterTools;
 using Keysight.SimulationX.AddIn.Framework;
 using SimulationSRAAddIn.Forms;
