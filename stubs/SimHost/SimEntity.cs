@@ -157,11 +157,12 @@ namespace SimHost
         public IReadOnlyList<SimEntity> ChildList => children;
         public SimCollection Children => new SimCollection(this, () => children);
         public SimCollection Parameters => Of(Cls.Parameter);
-        public SimCollection Results => Of(Cls.Variable);
+        // the host's Results also answer an element's or connection's identifier with the element (parts 008, 020)
+        public SimCollection Results => Of(Cls.Variable, Cls.SimObject, Cls.Connection);
         public SimCollection SimObjects => Of(Cls.SimObject);
         public SimCollection Connections => Of(Cls.Connection);
 
-        SimCollection Of(int cls) => new SimCollection(this, () => children.Where(c => c.IsA(cls) != 0)) { Filter = c => c.IsA(cls) != 0 };
+        SimCollection Of(int cls, params int[] nested) => new SimCollection(this, () => children.Where(c => c.IsA(cls) != 0)) { Filter = c => c.IsA(cls) != 0 || nested.Any(n => c.IsA(n) != 0) };
 
         /// <summary>filter: 0 types only, 1 no types, 2 bases only, 3 no bases, 4 all; flags 2: recursive.</summary>
         public SimCollection GetChildrenFiltered(object entityClass, object filter, object flags = null)

@@ -120,6 +120,11 @@ public class FilterTests
         var text = Export(new ModelicaIOFilter(), Table(), Type2D);
         Assert.Equal("{{0,1},\n{1.5,2.5},\n{2,-3}}", text.Replace("\r", ""));
         Assert.Equal(Env.Cells(Table()), Env.Cells(Import(new ModelicaIOFilter(), text, Type2D)));
+        var file = Env.File("rt.mo");
+        File.WriteAllText(file, text);
+        Assert.Equal(Env.Cells(Table()), Env.Cells(new ModelicaIOFilter().Import(file, new IOSetup(Type2D))));
+        File.WriteAllText(file, "{{{1,2}},{{3,4}}}");
+        Assert.Equal(2, new ModelicaIOFilter().MultipleImport(file, new IOSetup(Env.Real(0, 0, 0))).Count());
         Assert.Equal(new object[] { 1.0, 2.0, 3.0 }, Import(new ModelicaIOFilter(), " { 1 , 2 , 3 } ", Env.Real(0)).Rows.Cast<System.Data.DataRow>().Select(r => r[0]));
 
         var pages = new ModelicaIOFilter().MultipleImport(new MemoryStream(Encoding.UTF8.GetBytes("{{{1,2}},{{3,4}}}")), new IOSetup(Env.Real(0, 0, 0))).Select(Env.Cells).ToArray();

@@ -333,6 +333,20 @@ namespace SimXPowerPointAddIn.Tests
         }
 
         [Fact]
+        public void ModelExplorer_InsertsParameterTablesOfTheCheckedElements()
+        {
+            ModelExplorer explorer = ShowExplorer();
+            ToolStrip toolStrip = Get<ToolStrip>(explorer, "toolStrip1");
+            toolStrip.Items["tsBtnCheck"].PerformClick();
+            Check(explorer, "Model1.mass1"); // the element and its result x: only the element gets a table
+            Assert.True(toolStrip.Items["tsButtonNewParamTable"].Enabled);
+
+            toolStrip.Items["tsButtonNewParamTable"].PerformClick(); // a new slide with the table
+            Assert.Equal(2, Slides.Count);
+            Assert.Equal("parameters:mass1", Assert.Single(Shapes(Slides[1])).AlternativeText);
+        }
+
+        [Fact]
         public void ModelSelection_ActivatesTheChosenModel()
         {
             SimDocument second = host.Documents.Add("Model2");

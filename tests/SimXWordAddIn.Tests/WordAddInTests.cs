@@ -193,6 +193,20 @@ namespace SimXWordAddIn.Tests
         }
 
         [Fact]
+        public void ExplorerToolbar_InsertsParameterTablesOfTheCheckedElements()
+        {
+            var w = new Word1();
+            ModelExplorer explorer = w.Explorer();
+            TreeView tree = Word1.Tree(explorer);
+            TreeNode mass = tree.Nodes[0].Nodes[2];
+            Word1.Tool(explorer, "tsBtnCheck").PerformClick();
+            mass.Checked = true; // the element and its results: only the element gets a table
+            Word1.Call(explorer, "treeView1_AfterCheck", tree, new TreeViewEventArgs(mass, TreeViewAction.ByMouse));
+            Word1.Tool(explorer, "tsButtonNewParamTable").PerformClick();
+            Assert.Equal("parameters:mass1", string.Join(" ", w.Tables.Select(Word1.Tag)));
+        }
+
+        [Fact]
         public void Connect_ListsTheHostsModelsAndFollowsItsDocumentEvents()
         {
             var w = new Word1();

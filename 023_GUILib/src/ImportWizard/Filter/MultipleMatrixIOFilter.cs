@@ -10,11 +10,12 @@ namespace GUILib.ImportWizard.Filter
     public abstract class MultipleMatrixIOFilter : ModelicaMatrixIOFilter
     {
         /// <summary>
-        /// Single-matrix calls return the first table only, or null when there is none.
+        /// Single-matrix calls read the file through <see cref="Import(Stream, IOSetup)"/>, which
+        /// returns the first table only, or null when there is none, unless a filter overrides it.
         /// </summary>
         public override ModelicaMatrix Import(string fileName, IOSetup setup)
         {
-            return MultipleImport(fileName, setup).FirstOrDefault();
+            return base.Import(fileName, setup);
         }
 
         public override ModelicaMatrix Import(Stream stream, IOSetup setup)
@@ -29,14 +30,15 @@ namespace GUILib.ImportWizard.Filter
             MultipleExport(stream, new[] {matrix}, setup);
 
         /// <summary>
-        /// The stream is disposed when this returns, so an override must read the stream before
-        /// returning. A lazy sequence such as an iterator would find it already closed.
+        /// The file stays open while the sequence is enumerated and is closed when the enumeration
+        /// ends or is disposed.
         /// </summary>
         public virtual IEnumerable<ModelicaMatrix> MultipleImport(string fileName, IOSetup setup)
         {
             using (var stream = GetImportStream(fileName))
             {
-                return MultipleImport(stream, setup);
+                foreach (var matrix in MultipleImport(stream, setup))
+                    yield return matrix;
             }
         }
 
