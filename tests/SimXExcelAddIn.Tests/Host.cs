@@ -19,9 +19,7 @@ static class Host
 
     static Host()
     {
-        Directory.CreateDirectory(Dir);
-        Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Dir, "registry"));
-        Environment.SetEnvironmentVariable("HOME", Dir);
+        Directory.CreateDirectory(Dir); // HOME and the registry: test.runsettings
     }
 
     /// <summary>A model: parameter tStop, element mass1 with parameter m; every parameter answers GetUnits.</summary>
