@@ -102,8 +102,10 @@ namespace Keysight.SimulationX.InstanceStatusControl
                 currentSimTimeList.Add(0);
                 i++;
             }
-            dgvInstanceStatus.Columns["InstanceColumn"].AutoSizeMode = DataGridViewAutoSizeColumnMode.ColumnHeader;
-            dgvInstanceStatus.Columns["ActionColumn"].AutoSizeMode = DataGridViewAutoSizeColumnMode.ColumnHeader;
+            // AllCells, not ColumnHeader: Mono leaves ColumnHeader columns out of the Fill share
+            // and pushes Cancel outside the grid.
+            dgvInstanceStatus.Columns["InstanceColumn"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
+            dgvInstanceStatus.Columns["ActionColumn"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
             // The overall bar counts finished jobs. Each PerformProgress call adds one step.
             pbWorkProgress.Maximum = dataLength;
             pbWorkProgress.Minimum = 0;

@@ -72,8 +72,12 @@ namespace Keysight.SimulationX.InstanceStatusControl.Tests
             InstanceStatusControlEventArgs raised = null;
             control.InstanceStatusControlEvent += (s, a) => raised = a;
 
-            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(Grid, new object[] { new DataGridViewCellEventArgs(2, 1) });
+            // the Cancel cell of row 2 lies inside the grid and a mouse click at it raises the request
+            Rectangle cancel = Grid.GetCellDisplayRectangle(2, 1, false);
+            Assert.True(Grid.ClientRectangle.Contains(cancel), $"{cancel} outside {Grid.ClientRectangle}");
+            var click = new MouseEventArgs(MouseButtons.Left, 1, cancel.Left + cancel.Width / 2, cancel.Top + cancel.Height / 2, 0);
+            foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
+                typeof(DataGridView).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Grid, new object[] { click });
 
             Assert.NotNull(raised);
             Assert.Equal(2, raised.InstanceNumber);
