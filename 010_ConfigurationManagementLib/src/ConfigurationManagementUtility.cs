@@ -50,7 +50,7 @@ namespace ConfigurationManagementLib
             {
                 // At the top level only, a subkey named "Running" and its whole subtree are
                 // skipped; deeper keys with that name are still written.
-                if (bInRoot && subKeyName == "Running") continue;
+                if (bInRoot && string.Equals(subKeyName, "Running", StringComparison.OrdinalIgnoreCase)) continue;
 
                 xmlWriter.WriteStartElement("Key");
                 xmlWriter.WriteAttributeString("name", subKeyName);
@@ -114,7 +114,7 @@ namespace ConfigurationManagementLib
             {
                 // Values are written only while at least one Key is open and none of the open Keys
                 // is named "Running".
-                bool bExpandScope = scopeStack.Count == 0 || scopeStack.Contains("Running");
+                bool bExpandScope = scopeStack.Count == 0 || scopeStack.Contains("Running", StringComparer.OrdinalIgnoreCase);
                 switch (xmlReader.NodeType)
                 {
                     case XmlNodeType.Element:

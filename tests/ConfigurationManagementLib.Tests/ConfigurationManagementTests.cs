@@ -53,8 +53,12 @@ namespace ConfigurationManagementLib.Tests
         {
             Assert.True(ConfigurationManagementActions.Store(Zip, appRoot, Settings, AppData));
             using (var zip = ZipFile.OpenRead(Zip))
+            {
                 Assert.Equal(new[] { @"AppData\userSettings.mo", @"Settings\colors.rsx", @"Settings\favorites.xml", "registry.xml" },
                     zip.Entries.Select(e => e.FullName).OrderBy(n => n, StringComparer.Ordinal));
+                using (var xml = new StreamReader(zip.GetEntry("registry.xml").Open()))
+                    Assert.DoesNotContain("name=\"running\"", xml.ReadToEnd().ToLowerInvariant());
+            }
 
             Assert.True(ConfigurationManagementActions.CleanUp(appRoot));
             using (var key = Registry.CurrentUser.OpenSubKey(appRoot))
@@ -71,7 +75,7 @@ namespace ConfigurationManagementLib.Tests
                 Assert.Equal(new byte[] { 1, 2, 3 }, window.GetValue("Layout"));
             }
             using (var key = Registry.CurrentUser.OpenSubKey(appRoot))
-                Assert.DoesNotContain("Running", key.GetSubKeyNames());
+                Assert.DoesNotContain("Running", key.GetSubKeyNames(), StringComparer.OrdinalIgnoreCase);
             Assert.Equal("<favorites/>", File.ReadAllText(Path.Combine(Settings, "favorites.xml")));
             Assert.Equal("rsx", File.ReadAllText(Path.Combine(Settings, "colors.rsx")));
             Assert.False(File.Exists(Path.Combine(Settings, "other.txt")));
@@ -103,6 +107,18 @@ namespace ConfigurationManagementLib.Tests
             Assert.Contains("Files are different: " + Settings + @"\favorites.xml", report);
             Assert.Contains("File does not exist: " + Settings + @"\colors.rsx", report);
             Assert.DoesNotContain("userSettings", report);
+        }
+
+        [Fact]
+        public void LoadSkipsARunningKeyStoredInLowerCase()
+        {
+            // a zip stored under Mono before the fix holds the key as "running"
+            string xml = "<Registry><Keys><Key name=\"running\"><Values><Value name=\"Pid\" kind=\"String\" value=\"42\" /></Values></Key></Keys></Registry>";
+            using (var key = Registry.CurrentUser.CreateSubKey(appRoot + @"\Restored"))
+            {
+                ConfigurationManagementUtility.ReadXML(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xml)), key);
+                Assert.Empty(key.GetSubKeyNames());
+            }
         }
 
         [Fact]
