@@ -38,7 +38,7 @@ namespace SimHost
         }
 
         /// <summary>As an entity's Lookup; the model's own identifier (its name) gives the model itself.</summary>
-        public override object Lookup(string ident, object flags = null) => ident == Name ? this : base.Lookup(ident, flags);
+        public override object Lookup(string ident, object flags = null) => ident == Name && !ident.StartsWith("$") ? this : base.Lookup(ident, flags);
 
         /// <summary>Saves the diagram view as a picture: one labelled box per component, the connections listed below.</summary>
         public void SaveActiveView(string fileName)

@@ -157,6 +157,18 @@ namespace SID2ModelicaGUI.Tests
         }
 
         [Fact]
+        public void MissingSidFileAbortsQuietly()
+        {
+            using (var form = new SID2ModelicaForm(Path.Combine(dir, "missing.SID_FEM")))
+            {
+                Assert.Equal(DialogResult.Abort, form.ShowDialog());
+                // no 3D timer left to tick on the disposed graphics database
+                for (var end = DateTime.Now.AddMilliseconds(100); DateTime.Now < end; )
+                    Application.DoEvents();
+            }
+        }
+
+        [Fact]
         public void ChosenLengthUnitNamesTheCoordinateColumns()
         {
             using (var form = new SID2ModelicaForm(WriteSid("units", twoNodes)))

@@ -464,6 +464,14 @@ namespace SimXPowerPointAddIn.Tests
         }
 
         [Fact]
+        public void HostLookup_AnswersNoLicenceEntryEvenByADocumentOfThatName()
+        {
+            SimDocument licence = host.Documents.Add("$Program.Sim.Tools.Licence");
+            Assert.Null(licence.Lookup(licence.Name));
+            Assert.Same(doc, doc.Lookup("Model1"));
+        }
+
+        [Fact]
         public void FrequencyTitle_IsATimeConstantForRealModesElseTheFrequency()
         {
             Assert.Equal(" T = 0.5 [s]", RibbonPowerPoint.GetFTitle(new SimMode(-2, 0)));

@@ -763,6 +763,8 @@ namespace SID2ModelicaGUI.Controls
         {
             // The Enabled check keeps the Tick handler from being subscribed more than once if
             // Shown fires again. The interval is 10 ms.
+            if (DialogResult == DialogResult.Abort)
+                return; // closed in Load (Mono still raises Shown): no 3D view to drive
             if (!timer.Enabled)
             {
                 timer.Enabled = true;
