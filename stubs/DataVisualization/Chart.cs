@@ -186,7 +186,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         private void Render(Graphics g)
         {
-            Customize?.Invoke(this, EventArgs.Empty);
+            if (!selectionStart.HasValue) Customize?.Invoke(this, EventArgs.Empty);
             g.Clear(BackColor);
             var area = Area;
             if (area == null || ClientSize.Width < 10 || ClientSize.Height < 10) return;

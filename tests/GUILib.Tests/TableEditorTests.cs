@@ -83,6 +83,22 @@ public class TableEditorTests
             Assert.Equal("{{1,2},{3,4}}", Mo(editor));
             Click(editor, "buttonTranspose_Click");
             Assert.Equal("{{1,3},{2,4}}", Mo(editor));
+
+            // a right click on the first column header, as the window system sends it, opens the sort menu
+            var grid = Field<DataGridView>(view, "dataGridView1");
+            var header = grid.GetCellDisplayRectangle(0, -1, false);
+            var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (var msg in new[] { 0x204, 0x205 })   // WM_RBUTTONDOWN, WM_RBUTTONUP
+                wndProc.Invoke(grid, new object[] { Message.Create(grid.Handle, msg, (IntPtr)(msg == 0x204 ? 2 : 0),
+                    (IntPtr)((header.Y + header.Height / 2) << 16 | (header.X + header.Width / 2))) });
+            Application.DoEvents();
+            var menu = Field<ContextMenuStrip>(view, "contextMenuStrip1");
+            Assert.True(menu.Visible);
+            var sortDescending = Field<ToolStripMenuItem>(view, "menuItemSortRowsDescending");
+            Assert.True(sortDescending.Visible && sortDescending.Enabled);
+            sortDescending.PerformClick();
+            menu.Close();
+            Assert.Equal("{{2,4},{1,3}}", Mo(editor));
             editor.Close();
         }
     }
@@ -98,8 +114,12 @@ public class TableEditorTests
             Click(editor, "buttonInsertPage_Click");
             Assert.Equal(3, view.PageCount);
             Assert.Equal("{{{3,1},{1,2}},{{0,0},{0,0}},{{5,6},{7,8}}}", Mo(editor));
+            // a user who looks at the last page and back at the new one, then removes it: the page now at its index is shown
+            view.SelectCell(2, 0, 0);
+            view.SelectCell(1, 0, 0);
             Click(editor, "buttonRemovePage_Click");
-            view.SelectCell(0, 0, 0);
+            Assert.True(Field<DataGridView>(view, "dataGridView1").Visible);
+            Assert.Equal(5.0, view.GetCellValue(0, 0));
             Click(editor, "buttonTranspose_Click");
             Assert.Equal("{{{3,1},{1,2}},{{5,7},{6,8}}}", Mo(editor));
             view.SelectCell(0, 0, 0);
@@ -167,7 +187,16 @@ public class TableEditorTests
             Assert.Equal(3.0, row[1], 1);
 
             var fullView = area.AxisX.ScaleView.ViewMaximum - area.AxisX.ScaleView.ViewMinimum;
-            area.AxisX.ScaleView.Zoom(0.5, 1);
+            // in zoom mode, drag a box from x=0.2 to x=1.2; the chart repaints while the box is dragged
+            Click(editor, "buttonZoom_Click");
+            foreach (var step in new[] { Tuple.Create("OnMouseDown", 0.2), Tuple.Create("OnMouseMove", 0.7), Tuple.Create("OnMouseUp", 1.2) })
+            {
+                chart.GetType().GetMethod(step.Item1, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(chart, new object[] {
+                    new MouseEventArgs(MouseButtons.Left, 1, (int)Math.Round(area.AxisX.ValueToPixelPosition(step.Item2)), (int)Math.Round(area.AxisY.ValueToPixelPosition(1)), 0) });
+                chart.Refresh();
+            }
+            Assert.Equal(0.2, area.AxisX.ScaleView.ViewMinimum, 1);
+            Assert.Equal(1.2, area.AxisX.ScaleView.ViewMaximum, 1);
             Assert.True(area.AxisX.ScrollBar.IsVisible);
             diagram.UndoZoom();
             Assert.False(area.AxisX.ScrollBar.IsVisible);

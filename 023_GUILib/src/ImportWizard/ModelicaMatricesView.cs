@@ -417,6 +417,13 @@ namespace GUILib.ImportWizard
         tabControl1.TabPages[i].Text = text;
       }
       PageCount--;
+      // Mono's tab control neither shows the page now at the removed index nor raises
+      // SelectedIndexChanged when the index stays the same, so that page is selected anew.
+      if (dataGridView1.DataSource == null)
+      {
+        tabControl1.SelectedIndex = -1;
+        tabControl1.SelectedIndex = index;
+      }
       OnMatricesChanged(EventArgs.Empty);
     }
 
@@ -833,6 +840,22 @@ namespace GUILib.ImportWizard
       }
     }
 
+    private void dataGridView1_MouseDown(object sender, MouseEventArgs e)
+    {
+      // Mono's grid raises CellMouseDown and CellMouseUp for value cells only, so a mouse down on a
+      // header is passed to the same handler here, and one beside the cells detaches the menu.
+      DataGridView.HitTestInfo hit = dataGridView1.HitTest(e.X, e.Y);
+      if (hit.Type == DataGridViewHitTestType.ColumnHeader || hit.Type == DataGridViewHitTestType.RowHeader ||
+        hit.Type == DataGridViewHitTestType.TopLeftHeader)
+      {
+        dataGridView1_CellMouseDown(sender, new DataGridViewCellMouseEventArgs(hit.ColumnIndex, hit.RowIndex, e.X, e.Y, e));
+      }
+      else if (hit.Type != DataGridViewHitTestType.Cell)
+      {
+        dataGridView1.ContextMenuStrip = null;
+      }
+    }
+
     private void dataGridView1_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
     {
       dataGridView1.ContextMenuStrip = null;
@@ -1162,6 +1185,7 @@ namespace GUILib.ImportWizard
       dataGridView1.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.DisableResizing;
       dataGridView1.SelectionMode = DataGridViewSelectionMode.CellSelect;
       dataGridView1.CellMouseDown += dataGridView1_CellMouseDown;
+      dataGridView1.MouseDown += dataGridView1_MouseDown;
       dataGridView1.CellMouseUp += dataGridView1_CellMouseUp;
       dataGridView1.CellValueChanged += dataGridView1_CellValueChanged;
       dataGridView1.CellFormatting += DataGridView1_CellFormatting;
