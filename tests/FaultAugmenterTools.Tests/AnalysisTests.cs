@@ -33,7 +33,6 @@ public class AnalysisTests : IDisposable
         try { Directory.Delete(dir, true); } catch (IOException) { }
     }
 
-    bool Stage(string prefix) { lock (stages) return stages.Any(s => s.StartsWith(prefix)); }
 
     static void WaitFor(Func<bool> condition)
     {
@@ -47,8 +46,8 @@ public class AnalysisTests : IDisposable
         analysis.NumIntensityLevels = 3;
         analysis.MaxNumConcurrentFaults = 1;
         analysis.ExportAndRunModel(dir, new HashSet<SimulationXComponent> { faultOn, intensity }, new HashSet<SimulationXComponent> { w }, true);
-        WaitFor(() => Stage("Parallel run has been started...") || stages.Any(s => s.EndsWith("[failed]")));
-        Assert.Contains("Parallel run has been started... [start]", stages);
+        WaitFor(() => { lock (stages) return stages.Any(s => s.StartsWith("Parallel run has been started...") || s.EndsWith("[failed]")); });
+        lock (stages) Assert.Contains("Parallel run has been started... [start]", stages);
 
         // Nominal, then one fault at a time: faultOn 1, intensity 0.5 and 1.
         string[] table = File.ReadAllLines(Path.Combine(dir, "parameters.txt"));
