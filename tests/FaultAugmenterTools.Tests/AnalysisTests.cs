@@ -33,7 +33,6 @@ public class AnalysisTests : IDisposable
         try { Directory.Delete(dir, true); } catch (IOException) { }
     }
 
-
     static void WaitFor(Func<bool> condition)
     {
         for (int i = 0; i < 600 && !condition(); i++) Thread.Sleep(100);
