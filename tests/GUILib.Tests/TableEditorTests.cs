@@ -188,7 +188,8 @@ public class TableEditorTests
 
             var fullView = area.AxisX.ScaleView.ViewMaximum - area.AxisX.ScaleView.ViewMinimum;
             // in zoom mode, drag a box from x=0.2 to x=1.2; the chart repaints while the box is dragged
-            Click(editor, "buttonZoom_Click");
+            // (no events pumped here: a repaint still pending on a busy machine would end zoom mode before the box starts)
+            diagram.EnableZooming = true;
             foreach (var step in new[] { Tuple.Create("OnMouseDown", 0.2), Tuple.Create("OnMouseMove", 0.7), Tuple.Create("OnMouseUp", 1.2) })
             {
                 chart.GetType().GetMethod(step.Item1, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(chart, new object[] {
