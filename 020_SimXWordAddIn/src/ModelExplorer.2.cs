@@ -65,6 +65,8 @@ namespace SimXWordAddIn
       {
         treeView1.Nodes.Add(nRoot);
         treeView1.Nodes[0].Expand();
+        // The new root becomes the selected node; the cleared one must not stay selected.
+        treeView1.SelectedNode = nRoot;
       }
       Cursor.Current = Cursors.Default;
     }

@@ -138,6 +138,11 @@ namespace SimXPowerPointAddIn.Tests
                 .Invoke(explorer, new object[] { tree, new TreeViewEventArgs(node, TreeViewAction.ByMouse) });
         }
 
+        /// <summary>Opens the tree's context menu as a right click does.</summary>
+        static void OpenContextMenu(ModelExplorer explorer, TreeView tree)
+            => explorer.GetType().GetMethod("contextMenuStrip1_Opening", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(explorer, new object[] { tree.ContextMenuStrip, new System.ComponentModel.CancelEventArgs() });
+
         // ----- jobs -----
 
         [Fact]
@@ -330,6 +335,39 @@ namespace SimXPowerPointAddIn.Tests
             PowerPoint.Shape xy = Shapes(Current).Last();
             Assert.Equal("chart:mass1.x:t", xy.AlternativeText);
             Assert.Equal("t/mass1.x", xy.Chart.Series[1].Name);
+        }
+
+        [Fact]
+        public void ModelExplorer_ContextMenuAfterARebuildInsertsTheSelectedElementsTable()
+        {
+            ModelExplorer explorer = ShowExplorer();
+            TreeView tree = Get<TreeView>(explorer, "treeView1");
+            tree.SelectedNode = tree.Nodes.Find("Model1.mass1", true).Single();
+            ribbon.toggleButtonModelExplorer.PerformClick(); // off and on: the tree is built anew
+            ribbon.toggleButtonModelExplorer.PerformClick();
+            OpenContextMenu(explorer, tree); // a right click
+
+            tree.SelectedNode = tree.Nodes.Find("Model1.spring1", true).Single();
+            OpenContextMenu(explorer, tree);
+            Assert.True(tree.ContextMenuStrip.Items["cmdInsertParamTable"].Enabled);
+            tree.ContextMenuStrip.Items["cmdInsertParamTable"].PerformClick();
+            Assert.Equal("parameters:spring1", Assert.Single(Shapes(Current)).AlternativeText);
+        }
+
+        [Fact]
+        public void ModelExplorer_ChartsTheCheckedResultsAfterARebuild()
+        {
+            ModelExplorer explorer = ShowExplorer();
+            TreeView tree = Get<TreeView>(explorer, "treeView1");
+            ToolStrip toolStrip = Get<ToolStrip>(explorer, "toolStrip1");
+            toolStrip.Items["tsBtnCheck"].PerformClick();
+            tree.SelectedNode = tree.Nodes.Find("Model1.mass1", true).Single();
+            ribbon.toggleButtonModelExplorer.PerformClick();
+            ribbon.toggleButtonModelExplorer.PerformClick();
+            Check(explorer, "Model1.t");
+            Check(explorer, "Model1.mass1.x");
+            toolStrip.Items["tsButtonNewChartYx"].PerformClick();
+            Assert.Equal("chart:mass1.x:t", Assert.Single(Shapes(Current)).AlternativeText);
         }
 
         [Fact]

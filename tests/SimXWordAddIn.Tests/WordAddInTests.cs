@@ -193,6 +193,41 @@ namespace SimXWordAddIn.Tests
         }
 
         [Fact]
+        public void Explorer_ContextMenuAfterARebuildInsertsTheSelectedElementsTable()
+        {
+            var w = new Word1();
+            ModelExplorer explorer = w.Explorer();
+            TreeView tree = Word1.Tree(explorer);
+            tree.SelectedNode = tree.Nodes[0].Nodes[2]; // mass1
+            w.Ribbon.toggleButtonModelExplorer.PerformClick(); // off and on: the tree is built anew
+            w.Ribbon.toggleButtonModelExplorer.PerformClick();
+            Word1.Call(explorer, "contextMenuStrip1_Opening", tree.ContextMenuStrip, new CancelEventArgs()); // a right click
+
+            tree.SelectedNode = tree.Nodes[0].Nodes[3]; // Connection1
+            Word1.Call(explorer, "contextMenuStrip1_Opening", tree.ContextMenuStrip, new CancelEventArgs());
+            Assert.True(tree.ContextMenuStrip.Items["cmdInsertParamTable"].Enabled);
+            tree.ContextMenuStrip.Items["cmdInsertParamTable"].PerformClick();
+            Assert.Equal("parameters:Connection1", string.Join(" ", w.Tables.Select(Word1.Tag)));
+        }
+
+        [Fact]
+        public void ExplorerToolbar_ChartsTheCheckedResultsAfterARebuild()
+        {
+            var w = new Word1();
+            ModelExplorer explorer = w.Explorer();
+            TreeView tree = Word1.Tree(explorer);
+            Word1.Tool(explorer, "tsBtnCheck").PerformClick();
+            tree.SelectedNode = tree.Nodes[0].Nodes[2]; // mass1
+            w.Ribbon.toggleButtonModelExplorer.PerformClick();
+            w.Ribbon.toggleButtonModelExplorer.PerformClick();
+            TreeNode mass = tree.Nodes[0].Nodes[2];
+            mass.Checked = true; // x, v
+            Word1.Call(explorer, "treeView1_AfterCheck", tree, new TreeViewEventArgs(mass, TreeViewAction.ByMouse));
+            Word1.Tool(explorer, "tsButtonNewChartYx").PerformClick();
+            Assert.Equal("chart:mass1.v:mass1.x", w.Shapes(Word.WdInlineShapeType.wdInlineShapeChart).Single().AlternativeText);
+        }
+
+        [Fact]
         public void ExplorerToolbar_InsertsParameterTablesOfTheCheckedElements()
         {
             var w = new Word1();

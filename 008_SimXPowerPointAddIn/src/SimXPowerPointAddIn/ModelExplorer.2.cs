@@ -69,6 +69,8 @@ namespace SimXPowerPointAddIn
 					  winIndex++;
 				  }
 				  component.Expand();
+				  // The new root becomes the selected node; the cleared one must not stay selected.
+				  treeView1.SelectedNode = component;
 			  }
 			  // Pairs with BeginUpdate above so the tree repaints once.
 			  treeView1.EndUpdate();
