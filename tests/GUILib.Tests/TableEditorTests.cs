@@ -99,6 +99,8 @@ public class TableEditorTests
             sortDescending.PerformClick();
             menu.Close();
             Assert.Equal("{{2,4},{1,3}}", Mo(editor));
+            Click(editor, "buttonTranspose_Click");   // reads the current cell, which the sort restored
+            Assert.Equal("{{2,1},{4,3}}", Mo(editor));
             editor.Close();
         }
     }
@@ -109,16 +111,20 @@ public class TableEditorTests
         using (var editor = Open(3, "{{{3,1},{1,2}},{{5,6},{7,8}}}"))
         {
             var view = View(editor);
+            var grid = Field<DataGridView>(view, "dataGridView1");
+            var widths = grid.Columns.Cast<DataGridViewColumn>().Select(c => c.Width).ToArray();
             Assert.Equal(2, view.PageCount);
             view.SelectCell(1, 0, 0);
+            Assert.Equal(widths, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.Width));   // sized to its cells as page 1
             Click(editor, "buttonInsertPage_Click");
             Assert.Equal(3, view.PageCount);
-            Assert.Equal("{{{3,1},{1,2}},{{0,0},{0,0}},{{5,6},{7,8}}}", Mo(editor));
+            view.SetCellValue(0, 0, 42);   // the new page is shown, and the edit lands in it
+            Assert.Equal("{{{3,1},{1,2}},{{42,0},{0,0}},{{5,6},{7,8}}}", Mo(editor));
             // a user who looks at the last page and back at the new one, then removes it: the page now at its index is shown
             view.SelectCell(2, 0, 0);
             view.SelectCell(1, 0, 0);
             Click(editor, "buttonRemovePage_Click");
-            Assert.True(Field<DataGridView>(view, "dataGridView1").Visible);
+            Assert.True(grid.Visible);
             Assert.Equal(5.0, view.GetCellValue(0, 0));
             Click(editor, "buttonTranspose_Click");
             Assert.Equal("{{{3,1},{1,2}},{{5,7},{6,8}}}", Mo(editor));

@@ -1,14 +1,26 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using GUILib.ImportWizard;
 using GUILib.ImportWizard.Filter;
+using GUILib.ImportWizard.Pages;
 using GUILib.ParameterExport;
 using Xunit;
 
 public class WizardTests
 {
+    private static T Field<T>(object o, string name)
+    {
+        return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+    }
+
+    private static T Find<T>(Control parent) where T : Control
+    {
+        return parent.Controls.OfType<T>().FirstOrDefault() ?? parent.Controls.Cast<Control>().Select(Find<T>).FirstOrDefault(c => c != null);
+    }
+
     /// <summary>Shows the wizard (not modal) and presses Next/Finish the given number of times.</summary>
     private static DialogResult Drive(Form wizard, int presses)
     {
@@ -44,6 +56,38 @@ public class WizardTests
         {
             Assert.Equal(DialogResult.OK, Drive(wizard, 1));
             Assert.Equal(new[] { new object[] { 1.0, 2.0, 3.0 }, new object[] { 4.0, 5.0, 6.5 } }, Env.Cells(wizard.Matrix));
+        }
+    }
+
+    [Fact]
+    public void ImportWizard2DUsesTheSelectionAsRangeAfterARightClick()
+    {
+        var type = Env.Real(0, 0);
+        var file = Env.File("selection.xlsx");
+        var table = new ModelicaMatrix("T", type); table.AddColumn("x"); table.AddColumn("y1"); table.AddColumn("y2");
+        table.Fill(new object[] { 1.0, 10.0, 100.0, 2.0, 11.0, 110.0 }, 2, 3);
+        new XLSXIOFilter().Export(file, table, new XLSXExportSetup(type, true, null));
+        using (var wizard = new ImportWizard2D(type, file))
+        {
+            Drive(wizard, 0);
+            var page = Find<XLSXImportPage>(wizard);
+            var grid = Field<DataGridView>(page, "dataGridView1");
+            grid.ClearSelection();
+            for (var row = 1; row <= 2; row++)
+                for (var column = 0; column <= 2; column++)
+                    grid[column, row].Selected = true;
+            // a right click on a selected cell, as the window system sends it, opens the menu
+            var cell = grid.GetCellDisplayRectangle(1, 2, false);
+            var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (var msg in new[] { 0x204, 0x205 })   // WM_RBUTTONDOWN, WM_RBUTTONUP
+                wndProc.Invoke(grid, new object[] { Message.Create(grid.Handle, msg, (IntPtr)(msg == 0x204 ? 2 : 0),
+                    (IntPtr)((cell.Y + cell.Height / 2) << 16 | (cell.X + cell.Width / 2))) });
+            Application.DoEvents();
+            Field<ToolStripMenuItem>(page, "menuItemApplySelection").PerformClick();
+            Field<ContextMenuStrip>(page, "contextMenuStrip1").Close();
+            Assert.Equal("A2:C3", page.Range.ToString());
+            Assert.Equal(DialogResult.OK, Drive(wizard, 1));
+            Assert.Equal(new[] { new object[] { 1.0, 10.0, 100.0 }, new object[] { 2.0, 11.0, 110.0 } }, Env.Cells(wizard.Matrix));
         }
     }
 

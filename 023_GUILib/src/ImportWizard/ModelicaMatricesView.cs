@@ -351,6 +351,9 @@ namespace GUILib.ImportWizard
     {
       matrices.Insert(index, CreateMatrix());
       tabControl1.TabPages.Insert(index, Matrices.Count.ToString());
+      // Mono's tab control raises no SelectedIndexChanged when the index stays the same, so the new
+      // page is selected anew.
+      tabControl1.SelectedIndex = -1;
       tabControl1.SelectedIndex = index;
       // Pages after the insertion point shift by one, so their table names and tab titles are
       // renumbered.
@@ -937,6 +940,9 @@ namespace GUILib.ImportWizard
         tabControl1.SelectedTab.Controls.Add(dataGridView1);
         tabControl1.SelectedTab.Controls.Add(statusStrip);
         SetDataSource(SelectedMatrix);
+        // Mono's grid sizes its columns when they are added, before the bound rows are there, and
+        // sizes them to their contents again only in a layout, so one is performed here.
+        dataGridView1.PerformLayout();
         OnMatricesChanged(EventArgs.Empty);
         OnSelectionChanged(EventArgs.Empty);
       }
@@ -1050,14 +1056,17 @@ namespace GUILib.ImportWizard
 
     private void menuItemSortRowsAscending_Click(object sender, EventArgs e)
     {
-      // Rows are sorted by the values in the current grid column.
-      SelectedMatrix.SortRows(SelectedColumnIndex, true, 0);
+      // Rows are sorted by the values in the current grid column. Mono's grid loses its current
+      // cell when the rows are sorted, so the cell is selected again where its row went.
+      int column = SelectedColumnIndex;
+      SelectCell(SelectedMatrixIndex, SelectedMatrix.SortRows(column, true, SelectedRowIndex), column);
       OnMatricesChanged(EventArgs.Empty);
     }
 
     private void menuItemSortRowsDescending_Click(object sender, EventArgs e)
     {
-      SelectedMatrix.SortRows(SelectedColumnIndex, false, 0);
+      int column = SelectedColumnIndex;
+      SelectCell(SelectedMatrixIndex, SelectedMatrix.SortRows(column, false, SelectedRowIndex), column);
       OnMatricesChanged(EventArgs.Empty);
     }
 

@@ -31,6 +31,7 @@ namespace GUILib.ImportWizard.Pages
         private ToolStripMenuItem menuItemApplySelection;
         private ToolStripMenuItem menuItemResetSelection;
         private RangeRefEditor rangeEditor;
+        private DataGridViewCell[] selectedCells;
 
         private XLSXImportPage()
         {
@@ -214,6 +215,16 @@ namespace GUILib.ImportWizard.Pages
             e.Column.FillWeight = 1;
         }
 
+        private void dataGridView1_MouseDown(object sender, MouseEventArgs e)
+        {
+            // Mono's grid moves the selection to the cell under a right mouse down after raising
+            // MouseDown and before the menu opens, so the menu uses the selection kept here.
+            if (e.Button == MouseButtons.Right)
+            {
+                this.selectedCells = this.dataGridView1.SelectedCells.Cast<DataGridViewCell>().ToArray();
+            }
+        }
+
         private void menuItemApplySelection_Click(object sender, EventArgs e)
         {
             // Grid indexes are relative to the current range. For example, with a range starting
@@ -225,7 +236,7 @@ namespace GUILib.ImportWizard.Pages
             var top = int.MaxValue;
             var bottom = 0;
 
-            foreach (DataGridViewCell cell in this.dataGridView1.SelectedCells)
+            foreach (DataGridViewCell cell in this.selectedCells)
             {
                 left = Math.Min(left, cell.ColumnIndex);
                 right = Math.Max(right, cell.ColumnIndex);
@@ -336,6 +347,7 @@ namespace GUILib.ImportWizard.Pages
             this.dataGridView1.RowHeadersVisible = false;
             this.dataGridView1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
             this.dataGridView1.ColumnAdded += new System.Windows.Forms.DataGridViewColumnEventHandler(this.dataGridView1_ColumnAdded);
+            this.dataGridView1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dataGridView1_MouseDown);
             // 
             // contextMenuStrip1
             // 
