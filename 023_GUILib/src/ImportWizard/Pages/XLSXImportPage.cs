@@ -218,11 +218,9 @@ namespace GUILib.ImportWizard.Pages
         private void dataGridView1_MouseDown(object sender, MouseEventArgs e)
         {
             // Mono's grid moves the selection to the cell under a right mouse down after raising
-            // MouseDown and before the menu opens, so the menu uses the selection kept here.
-            if (e.Button == MouseButtons.Right)
-            {
-                this.selectedCells = this.dataGridView1.SelectedCells.Cast<DataGridViewCell>().ToArray();
-            }
+            // MouseDown and before the menu opens, so the menu uses the selection kept here (a menu
+            // opened from the keyboard uses the grid's own).
+            this.selectedCells = e.Button == MouseButtons.Right ? this.dataGridView1.SelectedCells.Cast<DataGridViewCell>().ToArray() : null;
         }
 
         private void menuItemApplySelection_Click(object sender, EventArgs e)
@@ -236,7 +234,7 @@ namespace GUILib.ImportWizard.Pages
             var top = int.MaxValue;
             var bottom = 0;
 
-            foreach (DataGridViewCell cell in this.selectedCells)
+            foreach (DataGridViewCell cell in this.selectedCells ?? this.dataGridView1.SelectedCells.Cast<DataGridViewCell>().ToArray())
             {
                 left = Math.Min(left, cell.ColumnIndex);
                 right = Math.Max(right, cell.ColumnIndex);
