@@ -588,6 +588,8 @@ namespace SimulationSRAAddIn
         {
             // This fires the cell value changed handler for the checkbox at least
             FaultsDataGridView.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            // Mono raises no CurrentCellDirtyStateChanged for a check box click, so the limit follows the click here.
+            MaxNumberConcurrentFaults(FaultsDataGridView);
         }
 
         private void PerformanceIndicatorsDataGridView_CellContentClick(object sender, DataGridViewCellEventArgs e)

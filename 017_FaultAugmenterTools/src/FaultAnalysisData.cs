@@ -406,8 +406,19 @@ namespace FaultAugmenterTools
       {
         AnalysisStageCallbackEvent("Generating simulations", false, false, false, false);
         List<List<object>> paramValues = GenerateParamValues(new List<SimulationXComponent>(args.ParametersList), NumIntensityLevels, IntensityDistributionValue, _intensitymean, _intensitystddev);
-        sims = GenerateSimulationList(paramValues, MaxNumConcurrentFaults, _intensitymean, _intensitystddev);
-
+        try
+        {
+          sims = GenerateSimulationList(paramValues, MaxNumConcurrentFaults, _intensitymean, _intensitystddev);
+        }
+        catch (FaultAnalyserException ex)
+        {
+          // Nothing above this completion handler catches it; it ends the run as a failed export does.
+          failMsg = ex.Message;
+          exportSucceeded = false;
+        }
+      }
+      if (exportSucceeded)
+      {
         string parameterHeader = null;
         String parameterPath = Path.Combine(outputDirectory, "parameters.txt");
 

@@ -71,6 +71,16 @@ public class AnalysisTests : IDisposable
         Assert.Equal(0.5, r.GetParameterValueInRun(intensity, 2));
     }
 
+    [Fact]
+    public void WithNoConcurrentFaultsTheRunEndsAsAFailedExport()
+    {
+        analysis.NumIntensityLevels = 2;
+        analysis.MaxNumConcurrentFaults = 0;
+        analysis.ExportAndRunModel(dir, new HashSet<SimulationXComponent> { faultOn }, new HashSet<SimulationXComponent> { w }, true);
+        WaitFor(() => { lock (stages) return stages.Any(s => s.EndsWith("[failed]")); });
+        lock (stages) Assert.Equal(new[] { "Generating simulations", "Need maximum number of concurrent faults > 0 [failed]" }, stages.Skip(stages.IndexOf("Generating simulations")));
+    }
+
     void WriteStoredRun(params string[] outputs)
     {
         Directory.CreateDirectory(dir);

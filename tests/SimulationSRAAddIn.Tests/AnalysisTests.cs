@@ -57,6 +57,32 @@ public class AnalysisTests : IDisposable
         Assert.Equal(Color.LightGreen, results.Rows[0].Cells["req1.rf"].Style.BackColor);
     }
 
+    /// <summary>A left click on the check box of a grid row, as the window system delivers it (button down, button up).</summary>
+    static void ClickCheckBox(DataGridView grid, int row)
+    {
+        Rectangle r = grid.GetCellDisplayRectangle(0, row, false);
+        var at = (IntPtr)((r.Y + r.Height / 2) << 16 | (r.X + r.Width / 2));
+        foreach (int msg in new[] { 0x201, 0x202 })   // WM_LBUTTONDOWN, WM_LBUTTONUP
+            Host.Call(grid, "WndProc", Message.Create(grid.Handle, msg, (IntPtr)(msg == 0x201 ? 1 : 0), at));
+    }
+
+    [Fact]
+    public void EachFaultTickOrUntickSetsTheConcurrentFaultLimit()
+    {
+        h.Connect();
+        var analysis = Host.Field<AnalysisControl>(h.Panel, "analysisControl");
+        Host.Field<TabControl>(h.Panel, "MainTabControl").SelectedIndex = 1;
+        DataGridView faults = Grid(analysis, "FaultsDataGridView");
+        var limit = Host.Field<NumericUpDown>(analysis, "ConcurrentFaultsNumericUpDown");
+
+        ClickCheckBox(faults, 1);
+        Assert.Equal(new object[] { true, true }, faults.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+        Assert.Equal(2, limit.Maximum);
+        ClickCheckBox(faults, 0);
+        Assert.Equal(new object[] { false, true }, faults.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+        Assert.Equal(1, limit.Maximum);
+    }
+
     [Fact]
     public void RunNeedsAFaultAndAnOutput()
     {
