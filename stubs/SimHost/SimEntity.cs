@@ -51,7 +51,9 @@ namespace SimHost
         public Dictionary<int, int> Properties { get; } = new Dictionary<int, int>();
 
         public virtual string Name { get; set; }
-        public string Comment { get; set; } = "";
+        string comment = "", unit = "";
+        /// <summary>A null string set here is kept as "", as the host stores it.</summary>
+        public string Comment { get => comment; set => comment = value ?? ""; }
         /// <summary>The entity this one belongs to (null for a document and a type).</summary>
         public SimEntity ParentEntity { get; internal set; }
         /// <summary>The host's Parent: the owning entity; a document's is the application.</summary>
@@ -70,7 +72,8 @@ namespace SimHost
             get => val ?? LastOf(Series);
             set { val = value; if (Document != null) Document.Saved = false; }
         }
-        public string Unit { get; set; } = "";
+        /// <summary>A null string set here is kept as "", as the host stores it.</summary>
+        public string Unit { get => unit; set => unit = value ?? ""; }
         public string ValueString => Format(Value);
         /// <summary>Recorded series of a result: double[] (one value per step) or double[steps, ValueSize].</summary>
         public Array Series { get; set; }

@@ -41,6 +41,31 @@ public class RibbonTests
     }
 
     [Fact]
+    public void ImportParameters_Again_LeavesJustTheNewRows()
+    {
+        SimApplication app = Host.Model(out SimDocument doc);
+        SimEntity k = doc.AddParameter("k", 3, "", "count").OfferUnits();
+        k.Classes.Remove(SimEntity.Cls.RealParameter);
+        k.Classes.Add((int)SimEntityClass.simIntParameter);
+        RibbonExcel ribbon = Host.Start(app, out Excel.Application excel);
+        Excel.Worksheet sheet = excel.ActiveWorkbook.ActiveSheet;
+        void Import(bool integers)
+        {
+            using (Host.Options(o => { o.IncludeInactive = true; o.IncludeIntegers = integers; }))
+                ribbon.buttonImportParameters.PerformClick();
+        }
+
+        Import(false);
+        Import(true);
+        Assert.Equal(new object[] { "k", "count", null, 3 }, Host.Row(sheet, 3, 4));
+        Assert.Null(sheet.Cells[3, 3].Validation.Formula1);
+
+        Import(false);
+        Assert.Equal(new object[] { "tStop", "mass1.m", null }, new[] { 2, 3, 4 }.Select(r => Host.Cell(sheet, r, 1)));
+        Assert.Null(sheet.Cells[4, 3].Validation.Formula1);
+    }
+
+    [Fact]
     public void ImportParameters_SkipsProtectedAlways_AndBooleansWithoutEnumerations()
     {
         SimApplication app = Host.Model(out SimDocument doc);
@@ -111,6 +136,25 @@ public class RibbonTests
         Assert.Equal("\"xyz\"", s.Value);
         Assert.True(doc.Saved);
         Assert.Equal("5", Host.Cell(sheet, 2, 4));
+    }
+
+    [Fact]
+    public void Publish_ANewRowWithoutDescriptionAndUnit_ThenRefresh_ReportNoError()
+    {
+        RibbonExcel ribbon = Host.Start(Host.Model(out SimDocument doc), out Excel.Application excel);
+        Excel.Worksheet sheet = excel.ActiveWorkbook.ActiveSheet;
+        object[,] rows = { { "Name", "Description", "Unit", "Value" }, { "tStop", null, null, 7.0 } };
+        sheet.Range[sheet.Cells[1, 1], sheet.Cells[2, 4]] = rows;
+        var boxes = new List<Form>();
+
+        using (Host.CloseMessageBoxes(boxes))
+        {
+            ribbon.buttonPublish.PerformClick();
+            ribbon.buttonRefresh.PerformClick();
+        }
+
+        Assert.Empty(boxes);
+        Assert.Equal(new object[] { "tStop", null, null, "7" }, Host.Row(sheet, 2, 4));
     }
 
     [Fact]
@@ -221,6 +265,24 @@ public class RibbonTests
     }
 
     [Fact]
+    public void SelectFromFile_ADraggedResultWithSeveralIndicesNamesEachColumnFromOne()
+    {
+        string path = Host.WritePackage("Indexed.isx", null, "4.5",
+            ("F", "", "2,2", "", new[] { 11.0, 12, 21, 22 }),
+            ("M", "", "2,2,2", "", new[] { 111.0, 112, 121, 122, 211, 212, 221, 222 }));
+        RibbonExcel ribbon = Host.Start(Host.Model(out SimDocument doc), out Excel.Application excel);
+
+        using (Host.PickFile(path))
+            ribbon.buttonSelectFromFile.PerformClick();
+
+        CustomTaskPane pane = Globals.ThisAddIn.GetFileExplorer(excel.ActiveWorkbook);
+        var tree = (TreeView)pane.Control.Controls.Find("treeView1", true)[0];
+        Assert.Equal("F[1]\tF[2]\r11\t12\r21\t22", Host.DragData(pane.Control, () => Host.Drag(tree, tree.Nodes["F"])));
+        Assert.Equal("M[1,1]\tM[1,2]\tM[2,1]\tM[2,2]\r111\t112\t121\t122\r211\t212\t221\t222",
+            Host.DragData(pane.Control, () => Host.Drag(tree, tree.Nodes["M"])));
+    }
+
+    [Fact]
     public void SelectFromModel_ShowsTheModelAndADraggedResultCarriesItsSeries()
     {
         SimApplication app = Host.Model(out SimDocument doc);
@@ -237,5 +299,21 @@ public class RibbonTests
         // the office program shows the pane, so its window exists
         object text = Host.DragData(pane.Control, () => Host.Drag(tree, root.Nodes[0]));
         Assert.Equal("x[m]\r1\r2\r3", text);
+    }
+
+    [Fact]
+    public void ModelExplorer_ContextMenu_OpensAfterTheTreeIsRebuilt_AndFollowsTheSelectedNode()
+    {
+        RibbonExcel ribbon = Host.Start(Host.Model(out SimDocument doc), out Excel.Application excel);
+        ribbon.buttonSelectFromModel.PerformClick();
+        var tree = (TreeView)Globals.ThisAddIn.GetModelExplorer(excel.ActiveWorkbook).Control.Controls.Find("treeView1", true)[0];
+        ContextMenuStrip menu = tree.ContextMenuStrip;
+        Func<bool> rightClick = () => { menu.Show(tree, Point.Empty); menu.Close(); return menu.Items["cmdInsertParamTable"].Enabled; };
+
+        Assert.False(rightClick()); // the model itself
+        tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "mass1");
+        Assert.True(rightClick());
+        ribbon.buttonSelectFromModel.PerformClick();
+        Assert.False(rightClick());
     }
 }

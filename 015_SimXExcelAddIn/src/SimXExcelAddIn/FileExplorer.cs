@@ -75,8 +75,9 @@ namespace SimXExcelAddIn
 								{
 									builder.Append("\t");
 								}
-								// GetSubscript gets a 1-based position.
-								builder.Append(FullPath + "[" + Importer.GetSubscript(Dimension, i + 1) + "]");
+								// GetSubscript gets the 0-based position and gives 0-based subscripts; the
+								// headers count each from 1, so position 0 of [3, 2, 2] is "M[1,1]".
+								builder.Append(FullPath + "[" + string.Join(",", Importer.GetSubscript(Dimension, i).Split(',').Select(s => int.Parse(s) + 1)) + "]");
 							}
 							int cont = 0; int cont2 = 0;
 							// Values are read row by row: cont2 walks the columns and wraps to 0
@@ -127,7 +128,7 @@ namespace SimXExcelAddIn
 								{
 									builder.Append("\t");
 								}
-								builder.Append(FullPath + "[" + Importer.GetSubscript(Dimension, i + 1) + "]");
+								builder.Append(FullPath + "[" + string.Join(",", Importer.GetSubscript(Dimension, i).Split(',').Select(s => int.Parse(s) + 1)) + "]");
 							}
 							int cont2 = 0;
 							foreach (double v in values)

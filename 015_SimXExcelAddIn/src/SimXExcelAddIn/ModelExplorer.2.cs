@@ -132,6 +132,9 @@ namespace SimXExcelAddIn
 
                     // Only the root is expanded; element and connection nodes start collapsed.
                     nodeRoot.Expand();
+                    // The new root is selected, as in a focused tree: the context menu reads the
+                    // selected node, which must not be one of the cleared nodes (or none).
+                    treeView1.SelectedNode = nodeRoot;
                 }
             }
             treeView1.EndUpdate();

@@ -95,6 +95,9 @@ namespace SimXExcelAddIn
                     parameters.Add(new KeyValuePair<object, object>(p, element));
 
             Worksheet worksheet = Globals.ThisAddIn.Application.ActiveWorkbook.ActiveSheet;
+            // An earlier import's table goes first (its rows and unit lists), so that the sheet
+            // holds just this import's rows.
+            worksheet.Range[worksheet.Cells[1, 1], worksheet.Cells[worksheet.Rows.Count, 4]].Delete(XlDeleteShiftDirection.xlShiftUp);
             object[,] cells = new object[parameters.Count + 1, 4];
             cells[0, 0] = "Name";
             cells[0, 1] = "Description";
