@@ -20,6 +20,7 @@ static class Host
     static Host()
     {
         Directory.CreateDirectory(Dir); // HOME and the registry: test.runsettings
+        File.Delete(Path.Combine(Environment.GetEnvironmentVariable("HOME"), ".mono", "mwf_config")); // the file dialog's last folder may be gone (it then warns)
     }
 
     /// <summary>A model: parameter tStop, element mass1 with parameter m; every parameter answers GetUnits.</summary>
