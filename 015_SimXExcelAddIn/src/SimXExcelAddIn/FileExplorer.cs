@@ -26,6 +26,13 @@ namespace SimXExcelAddIn
 			dictionary.Add(result.Key, result.Value);
 		}
 
+		// GetSubscript gets the 0-based position and gives 0-based subscripts; the headers count
+		// each from 1, so position 0 of [3, 2, 2] is "1,1".
+		private static string Subscript(List<int> dimension, int position)
+		{
+			return string.Join(",", Importer.GetSubscript(dimension, position).Split(',').Select(s => int.Parse(s) + 1));
+		}
+
 		private void treeView1_ItemDrag(object sender, ItemDragEventArgs e)
 		{
 			string FullPath = ((TreeNode)e.Item).Name;
@@ -75,9 +82,7 @@ namespace SimXExcelAddIn
 								{
 									builder.Append("\t");
 								}
-								// GetSubscript gets the 0-based position and gives 0-based subscripts; the
-								// headers count each from 1, so position 0 of [3, 2, 2] is "M[1,1]".
-								builder.Append(FullPath + "[" + string.Join(",", Importer.GetSubscript(Dimension, i).Split(',').Select(s => int.Parse(s) + 1)) + "]");
+								builder.Append(FullPath + "[" + Subscript(Dimension, i) + "]");
 							}
 							int cont = 0; int cont2 = 0;
 							// Values are read row by row: cont2 walks the columns and wraps to 0
@@ -128,7 +133,7 @@ namespace SimXExcelAddIn
 								{
 									builder.Append("\t");
 								}
-								builder.Append(FullPath + "[" + string.Join(",", Importer.GetSubscript(Dimension, i).Split(',').Select(s => int.Parse(s) + 1)) + "]");
+								builder.Append(FullPath + "[" + Subscript(Dimension, i) + "]");
 							}
 							int cont2 = 0;
 							foreach (double v in values)
