@@ -26,15 +26,7 @@ public class TableEditorTests
         return editor;
     }
 
-    private static T Field<T>(object o, string name)
-    {
-        for (var t = o.GetType(); t != null; t = t.BaseType)
-        {
-            var field = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
-            if (field != null) return (T)field.GetValue(o);
-        }
-        throw new MissingFieldException(name);
-    }
+    private static T Field<T>(object o, string name) { return Env.Field<T>(o, name); }
 
     private static void Click(TableEditor editor, string handler)
     {
@@ -86,11 +78,7 @@ public class TableEditorTests
 
             // a right click on the first column header, as the window system sends it, opens the sort menu
             var grid = Field<DataGridView>(view, "dataGridView1");
-            var header = grid.GetCellDisplayRectangle(0, -1, false);
-            var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
-            foreach (var msg in new[] { 0x204, 0x205 })   // WM_RBUTTONDOWN, WM_RBUTTONUP
-                wndProc.Invoke(grid, new object[] { Message.Create(grid.Handle, msg, (IntPtr)(msg == 0x204 ? 2 : 0),
-                    (IntPtr)((header.Y + header.Height / 2) << 16 | (header.X + header.Width / 2))) });
+            Env.RightClick(grid, grid.GetCellDisplayRectangle(0, -1, false));
             Application.DoEvents();
             var menu = Field<ContextMenuStrip>(view, "contextMenuStrip1");
             Assert.True(menu.Visible);

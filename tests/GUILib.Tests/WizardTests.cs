@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using GUILib.ImportWizard;
 using GUILib.ImportWizard.Filter;
@@ -11,10 +10,7 @@ using Xunit;
 
 public class WizardTests
 {
-    private static T Field<T>(object o, string name)
-    {
-        return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-    }
+    private static T Field<T>(object o, string name) { return Env.Field<T>(o, name); }
 
     private static T Find<T>(Control parent) where T : Control
     {
@@ -77,11 +73,7 @@ public class WizardTests
                 for (var column = 0; column <= 2; column++)
                     grid[column, row].Selected = true;
             // a right click on a selected cell, as the window system sends it, opens the menu
-            var cell = grid.GetCellDisplayRectangle(1, 2, false);
-            var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
-            foreach (var msg in new[] { 0x204, 0x205 })   // WM_RBUTTONDOWN, WM_RBUTTONUP
-                wndProc.Invoke(grid, new object[] { Message.Create(grid.Handle, msg, (IntPtr)(msg == 0x204 ? 2 : 0),
-                    (IntPtr)((cell.Y + cell.Height / 2) << 16 | (cell.X + cell.Width / 2))) });
+            Env.RightClick(grid, grid.GetCellDisplayRectangle(1, 2, false));
             Application.DoEvents();
             Field<ToolStripMenuItem>(page, "menuItemApplySelection").PerformClick();
             Field<ContextMenuStrip>(page, "contextMenuStrip1").Close();
