@@ -30,15 +30,32 @@ public class WizardTests
         return wizard.DialogResult;
     }
 
+    /// <summary>Each preview column is at least as wide as the text of its widest cell.</summary>
+    private static void AssertColumnsFitCells(DataGridView grid)
+    {
+        foreach (DataGridViewColumn column in grid.Columns)
+            Assert.True(column.Width >= grid.Rows.Cast<DataGridViewRow>().Max(r => TextRenderer.MeasureText(r.Cells[column.Index].FormattedValue as string, grid.Font).Width),
+                column.HeaderText + ": " + column.Width + " px");
+    }
+
     [Fact]
     public void ImportWizard2DReadsCsv()
     {
         var file = Env.File("wizard.csv");
-        File.WriteAllText(file, "0,10\n1,20.5\n2,15\n");
+        File.WriteAllText(file, "time;speed\n0;1,5\n1;2,25\n2;4\n3;6,5\n");
         using (var wizard = new ImportWizard2D(Env.Real(0, 0), file))
         {
+            Drive(wizard, 0);
+            var page = Find<CSVImportPage>(wizard);
+            var skipped = Field<NumericUpDown>(page, "skippedLinesUpDown");
+            skipped.Value = 0;   // the header line is in the preview (the page starts with the lines skipped last time)
+            Field<RadioButton>(page, "buttonSemicolonSeparator").PerformClick();
+            Application.DoEvents();
+            AssertColumnsFitCells(Field<DataGridView>(page, "dataGridView1"));   // the preview is readable after the change
+            Field<RadioButton>(page, "buttonDecimalComma").PerformClick();
+            skipped.Value = 1;
             Assert.Equal(DialogResult.OK, Drive(wizard, 2));   // separator page, cell range page
-            Assert.Equal(new[] { new object[] { 0.0, 10.0 }, new object[] { 1.0, 20.5 }, new object[] { 2.0, 15.0 } }, Env.Cells(wizard.Matrix));
+            Assert.Equal(new[] { new object[] { 0.0, 1.5 }, new object[] { 1.0, 2.25 }, new object[] { 2.0, 4.0 }, new object[] { 3.0, 6.5 } }, Env.Cells(wizard.Matrix));
         }
     }
 
@@ -78,6 +95,7 @@ public class WizardTests
             Field<ToolStripMenuItem>(page, "menuItemApplySelection").PerformClick();
             Field<ContextMenuStrip>(page, "contextMenuStrip1").Close();
             Assert.Equal("A2:C3", page.Range.ToString());
+            AssertColumnsFitCells(grid);
             Assert.Equal(DialogResult.OK, Drive(wizard, 1));
             Assert.Equal(new[] { new object[] { 1.0, 10.0, 100.0 }, new object[] { 2.0, 11.0, 110.0 } }, Env.Cells(wizard.Matrix));
         }

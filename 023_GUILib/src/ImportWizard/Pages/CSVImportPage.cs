@@ -134,6 +134,7 @@ namespace GUILib.ImportWizard.Pages
         // This subscription is paired with the self-removal in dataGridView1_ColumnAdded.
         dataGridView1.ColumnAdded += dataGridView1_ColumnAdded;
         dataGridView1.DataSource = matrix;
+        dataGridView1.PerformLayout();
       }
     }
 

@@ -148,6 +148,7 @@ namespace GUILib.ImportWizard.Pages
         {
             var tmpMatrix = this.filter.Import(this.FileName, new XLSXImportSetup(this.Type, this.SelectedWorksheet, this.Range));
             this.dataGridView1.DataSource = tmpMatrix;
+            this.dataGridView1.PerformLayout();
             // Marks the freshly loaded rows as unchanged.
             tmpMatrix.AcceptChanges();
         }
