@@ -147,6 +147,11 @@ namespace SafetyDesignerExcelAddIn
             // row 4 becomes a failure, duplicates included.
             var failuresEnd = ws.Cells.SpecialCells(XlCellType.xlCellTypeLastCell);
 
+            if (failuresEnd.Row < 4 || failuresEnd.Column <= header.Length)
+            {
+                return new List<Failure>();
+            }
+
             var failuresRange = ws.Range[failures0, failuresEnd];
 
             var countFailures = failuresRange.Count;
@@ -169,6 +174,11 @@ namespace SafetyDesignerExcelAddIn
         {
             var startRange = ws.Cells[4, 1];
             var endRange = ws.Cells.SpecialCells(XlCellType.xlCellTypeLastCell);
+
+            if (endRange.Row < 4)
+            {
+                return new List<CutSet>();
+            }
 
             var cutSetsRange = ws.Range[startRange, endRange];
 

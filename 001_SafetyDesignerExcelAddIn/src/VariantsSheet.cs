@@ -159,6 +159,11 @@ namespace SafetyDesignerExcelAddIn
             // the real header width.
             Range finalCell = ws.Cells.SpecialCells(XlCellType.xlCellTypeLastCell);
 
+            if (finalCell.Column <= header.Length)
+            {
+                return new List<Failure>();
+            }
+
             var bottomRightHead = ws.Cells[1, finalCell.Column];
             dynamic failuresHeadCells = ws.Range[failureHeadCell, bottomRightHead];
 
