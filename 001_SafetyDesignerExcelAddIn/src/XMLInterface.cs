@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Xml;
 using System.Xml.Schema;
@@ -141,9 +142,9 @@ namespace SafetyDesignerExcelAddIn
                     int cutSetSize = int.Parse(cutSets.GetAttribute("order", ""));
                     foreach (XPathNavigator cutSet in cutSets.Select(@"CutSet"))
                     {
-                        // The unavailability text is parsed with the current culture, so the
-                        // decimal separator depends on the machine's settings.
-                        CutSet item = new CutSet() { TopEvent = name, CutSetSize = cutSetSize, Severity = severity, Unavailability = double.Parse(cutSet.SelectSingleNode(@"Unavailability").InnerXml) };
+                        // The unavailability text is parsed with the invariant culture, so the
+                        // decimal separator does not depend on the machine's settings.
+                        CutSet item = new CutSet() { TopEvent = name, CutSetSize = cutSetSize, Severity = severity, Unavailability = double.Parse(cutSet.SelectSingleNode(@"Unavailability").InnerXml, CultureInfo.InvariantCulture) };
                         // Reserving capacity up front avoids list growth while the events of the
                         // set are added.
                         item.Failures.Capacity = cutSetSize;
