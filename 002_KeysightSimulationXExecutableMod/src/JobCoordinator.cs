@@ -127,7 +127,7 @@ namespace Keysight.SimulationX.ExecutableModelCoordinator.Parallelization
                     case WorkerEventArgs.EventType.JobStarted: JobCoordinatorEvent?.Invoke(this, new JobCoordinatorEventArgs(workerNumber, hasJobsInQueue, workerArgs.Message, JobCoordinatorEventArgs.EventType.JobStarted)); break;
                     case WorkerEventArgs.EventType.ProgressMessage: JobCoordinatorEvent?.Invoke(this, new JobCoordinatorEventArgs(workerNumber, hasJobsInQueue, workerArgs.Message, JobCoordinatorEventArgs.EventType.ProgressMessage)); break;
                     // Only the last worker to stop triggers the final report, and only once per
-                    // coordinator, because finishIsSended is never reset.
+                    // run, because finishIsSended is reset only by RunJobs.
                     case WorkerEventArgs.EventType.Finished: if (finishIsSended == false && IsBusy() == false) { OnFinishedWork(""); } break;
                     // Shutdown runs on a separate task because finishWorker waits on worker tasks,
                     // which would deadlock while the lock is held here.
@@ -194,7 +194,10 @@ namespace Keysight.SimulationX.ExecutableModelCoordinator.Parallelization
             {
                 throw new Exception("Cannot run jobs, workers are still busy.");
             }
-            UnboundWorkers();
+            CoordinatorCleanUpWorkers();
+            allIsReadyDone = false;
+            finishIsSended = false;
+            finishedJobs = failedJobs = canceledJobs = timeoutedJobs = terminatedJobs = 0;
             jobQueue = new Queue<JobData>(jobs);
             JobCoordinatorEventArgs e = new JobCoordinatorEventArgs(0, false, QueueLength.ToString(), JobCoordinatorEventArgs.EventType.DataInfo);
             JobCoordinatorEvent?.Invoke(this, e);
