@@ -230,8 +230,15 @@ namespace Keysight.SimulationX.InstanceStatusControl
         }
         private void OnInstanceRunningTimeTimerEvent(object sender, InstanceRunningTimeTimerEventArgs timerArgs)
         {
-            // Runs on the timer's thread pool thread and sets the cell style without marshalling
-            // to the UI thread.
+            // Raised on the timer's thread pool thread, so the cell style is set on the UI thread.
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new Action<object, InstanceRunningTimeTimerEventArgs>(OnInstanceRunningTimeTimerEvent),
+                    new object[] { sender, timerArgs });
+                return;
+            }
+            if (timerArgs.TimerNumber < 1 || timerArgs.TimerNumber > dgvInstanceStatus.Rows.Count)
+                return;
             dgvInstanceStatus.Rows[timerArgs.TimerNumber - 1].Cells["StatusColumn"].Style.BackColor = Color.Orange;
         }
         private void dgvInstanceStatus_OnCellClick(object sender, DataGridViewCellEventArgs e)
