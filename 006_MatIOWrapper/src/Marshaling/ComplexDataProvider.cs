@@ -59,7 +59,7 @@ namespace MatIOWrapper.Marshaling
 
         public EnumDataType DataType
         {
-            get { return EnumDataType.MAT_T_DOUBLE; }
+            get { return dataProvider.DataType; }
         }
 
         public EnumArrayFlags Flags
