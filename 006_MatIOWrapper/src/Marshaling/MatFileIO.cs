@@ -136,6 +136,9 @@ namespace MatIOWrapper.Marshaling
 				// New files are always written as MAT5, and a null header is passed to the native
 				// call.
 				var reference = MatIOWrapper.Mat_CreateVer(disposableFileName.Reference, IntPtr.Zero, EnumMatFileVersion.MAT_FT_MAT5);
+				// A null handle would take every write without a word, so it is refused here.
+				if (reference == IntPtr.Zero)
+					throw new IOException("The MAT file could not be created: " + fileName);
 				return new MatFile(reference)
 				{
 					FileName = new DisposableString(System.Runtime.InteropServices.Marshal.ReadIntPtr(reference, MatFileNameOffset)).Value,
