@@ -105,10 +105,10 @@ namespace MatIOWrapper.Marshaling
 			// requires.
 			foreach (var kv in array.OrderBy(kv => kv.Key))
 			{
-				// The key is cast to int before dividing, so keys above int.MaxValue wrap. A rows
-				// value of zero throws.
-				int col = (int)kv.Key / rows;
-				int row = (int)kv.Key % rows;
+				// The key is divided as ulong before the cast to int, so keys above int.MaxValue
+				// keep their row and column. A rows value of zero throws.
+				int col = (int)(kv.Key / (ulong)rows);
+				int row = (int)(kv.Key % (ulong)rows);
 				// Empty columns before col get a jc entry equal to the current element count.
 				while (readIx < col)
 				{
