@@ -53,6 +53,7 @@ namespace AddInCommons
                 // skipped and the scan continues.
                 foreach (var process in processes)
                 {
+                    if (process.Path == null) continue;
                     if (String.Equals(process.Name, "simx.exe", StringComparison.InvariantCultureIgnoreCase))
                     {
                         var versionInfo = FileVersionInfo.GetVersionInfo(process.Path);

@@ -21,6 +21,7 @@ namespace AddInCommons
                     mo => (uint)mo["ProcessId"],
                     (process, mo) => new { Path = (string)mo["ExecutablePath"], Name = (string)mo["Name"] }))
                 {
+                    if (entry.Path == null) continue;
                     if (string.Equals(entry.Name, "simx.exe", StringComparison.InvariantCultureIgnoreCase))
                     {
                         var version = FileVersionInfo.GetVersionInfo(entry.Path);

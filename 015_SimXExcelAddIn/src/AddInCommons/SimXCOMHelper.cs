@@ -20,6 +20,7 @@ namespace AddInCommons
                     , mo => (uint)mo["ProcessId"]
                     , (process, mo) => new { Path = (string)mo["ExecutablePath"], Name = (string)mo["Name"] }))
                 {
+                    if (item.Path == null) continue;
                     if (string.Equals(item.Name, "simx.exe", StringComparison.InvariantCultureIgnoreCase)) // v3.x
                     {
                         var fileVersion = FileVersionInfo.GetVersionInfo(item.Path);
