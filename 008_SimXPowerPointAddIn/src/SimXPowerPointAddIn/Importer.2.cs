@@ -93,6 +93,7 @@ namespace SimXPowerPointAddIn
                         for (int j = 0; j < ry.ValueSize; j++)
                         {
                             var series = chart.SeriesCollection(Type.Missing).NewSeries() as Microsoft.Office.Interop.PowerPoint.Series;
+                            series.AxisGroup = ((ryCount > 2 || i == 0) ? XlAxisGroup.xlPrimary : XlAxisGroup.xlSecondary);
                             if (rx.GetRelIdent(rx.Document) == "t")
                                 series.Name = ry.GetRelIdent(ry.Document) + "[" + ry.DimString[j] + "]";
                             else
