@@ -24,10 +24,10 @@ namespace SimXPowerPointAddIn
             tr.ParagraphFormat.BaseLineAlignment = PpBaselineAlignment.ppBaselineAlignBaseline;
             float Offset = 0;
 
-            // Offset adds up the text widths of the cells to the left of col in this row and uses
+            // Offset adds up the widths of the columns to the left of col and uses
             // them as the bar's x-shift from the cell's Left.
             for (int ctr = 1; ctr < col; ctr++)
-                Offset += tbl.Cell(row, ctr).Shape.TextFrame.TextRange.BoundWidth;
+                Offset += tbl.Columns[ctr].Width;
 
 
             // Leaves 10 points of the cell width unused; e.g. a 110-wide cell with relVal 0.5
