@@ -181,6 +181,13 @@ namespace SimXPowerPointAddIn
                                     // Create another curve
                                     var parameterCurve = model.Lookup(alttextSplit[curveIndex]);
 
+                                    // A curve the model does not contain keeps its name in the tag but is not drawn.
+                                    if (parameterCurve == null)
+                                    {
+                                        shape.AlternativeText += ":" + alttextSplit[curveIndex];
+                                        continue;
+                                    }
+
                                     // This is the same shape object, not a copy, so the append
                                     // changes the chart's own alt text.
                                     Shape shape2 = shape;
@@ -243,6 +250,7 @@ namespace SimXPowerPointAddIn
                                         for (int i = 0; i < parameterCurve.ValueSize; i++)
                                         {
                                             var newSeries = chart.SeriesCollection(Type.Missing).NewSeries() as Series;
+                                            newSeries.AxisGroup = (curveCount <= 2 && plotCount > 0) ? XlAxisGroup.xlSecondary : XlAxisGroup.xlPrimary;
 
                                             // use right name
                                             if (modelElement.GetRelIdent(modelElement.Document) == "t")
