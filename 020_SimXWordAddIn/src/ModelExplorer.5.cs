@@ -21,8 +21,8 @@ namespace SimXWordAddIn
 			if (doc != null)
 			{
 				// Tree paths double as lookup names, so node text must match the model hierarchy.
-				string name = treeView1.SelectedNode.FullPath;
-				dynamic sobj = doc.Lookup(name);
+				string name = treeView1.SelectedNode != null ? treeView1.SelectedNode.FullPath : null;
+				dynamic sobj = name != null ? doc.Lookup(name) : null;
 
 				bool enab = false;
 				if (sobj != null)

@@ -16,9 +16,9 @@ namespace SimXPowerPointAddIn
             dynamic activeDoc = ribbon.GetActiveDocument();
             if (activeDoc != null)
             {
-                var fullPath = treeView1.SelectedNode.FullPath;
+                var fullPath = treeView1.SelectedNode != null ? treeView1.SelectedNode.FullPath : null;
                 // The node's full tree path is the lookup key into the active document.
-                var currentModel = activeDoc.Lookup(fullPath);
+                var currentModel = fullPath != null ? activeDoc.Lookup(fullPath) : null;
                 bool enableCmd = false;
                 // IsA returns a number, not a bool, and any nonzero value counts as a match. A
                 // failed lookup leaves both commands disabled.

@@ -20,8 +20,8 @@ namespace SimXExcelAddIn
             {
                 // The node's full path is used as the model lookup name, so tree node texts must
                 // match the model's element names.
-                dynamic dynObj = doc.Lookup(treeView1.SelectedNode.FullPath);
-                bool state = (dynObj.IsA(SimX39.SimEntityClass.simSimObject) != 0 || dynObj.IsA(SimX39.SimEntityClass.simConnection) != 0);
+                dynamic dynObj = treeView1.SelectedNode != null ? doc.Lookup(treeView1.SelectedNode.FullPath) : null;
+                bool state = dynObj != null && (dynObj.IsA(SimX39.SimEntityClass.simSimObject) != 0 || dynObj.IsA(SimX39.SimEntityClass.simConnection) != 0);
                 cmdInsertParamTable.Enabled = state;
                 cmdInsertResultTable.Enabled = state;
             }
