@@ -134,13 +134,14 @@ namespace SimulationXLauncher
                 // added to this list.
                 foreach (string version in ESIVersions)
                 {
+                    bool bEqualOrGreaterV4 = !version.StartsWith("3.");
                     path = TryGetStringValue(Root_x86, RootKeyPathESI + version + @"\Setup", @"InstallDir");
-                    if (!String.IsNullOrEmpty(path) && Directory.Exists(path) && File.Exists(GetExecutableFilePath(path, true)))
-                        yield return CreateSimulationXVersion(path, true);
+                    if (!String.IsNullOrEmpty(path) && Directory.Exists(path) && File.Exists(GetExecutableFilePath(path, bEqualOrGreaterV4)))
+                        yield return CreateSimulationXVersion(path, bEqualOrGreaterV4);
 
                     path = TryGetStringValue(Root, RootKeyPathESI + version + @"\Setup", @"InstallDir");
-                    if (!String.IsNullOrEmpty(path) && Directory.Exists(path) && File.Exists(GetExecutableFilePath(path, true)))
-                        yield return CreateSimulationX64Version(path, true);
+                    if (!String.IsNullOrEmpty(path) && Directory.Exists(path) && File.Exists(GetExecutableFilePath(path, bEqualOrGreaterV4)))
+                        yield return CreateSimulationX64Version(path, bEqualOrGreaterV4);
                 }
                 List<string> KeysightVersions = new List<string> { "2026" };
                 foreach (string version in KeysightVersions)
