@@ -190,7 +190,7 @@ namespace SimulationXLauncher
             List<string> paths = new List<string>();
             foreach (var path in listValues)
             {
-                var modPath = modelFilePath.Replace("samples", path.Trim());
+                var modPath = path.Trim() + modelFilePath.Substring("samples".Length);
                 paths.Add(modPath);
             }
 
