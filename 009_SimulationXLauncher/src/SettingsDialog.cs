@@ -126,12 +126,15 @@ namespace SimulationXLauncher
             // A non-admin run writes to the per-user classes key, while an admin run writes to
             // HKEY_CLASSES_ROOT.
             try {
+                Boolean registered;
                 if (IsAdministrator) {
-                    RegisterShellFileTypes(dlg.ISX, dlg.ISM, dlg.MO, dlg.FMU, false);
+                    registered = RegisterShellFileTypes(dlg.ISX, dlg.ISM, dlg.MO, dlg.FMU, false);
                 }
                 else {
-                    RegisterShellFileTypes(dlg.ISX, dlg.ISM, dlg.MO, dlg.FMU, true);
+                    registered = RegisterShellFileTypes(dlg.ISX, dlg.ISM, dlg.MO, dlg.FMU, true);
                 }
+                if (!registered)
+                    MessageBox.Show(Properties.Resources.RestoreLinksError, Properties.Resources.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (Exception)
             {
