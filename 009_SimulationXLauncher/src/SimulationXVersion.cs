@@ -14,7 +14,7 @@ namespace SimulationXLauncher
             this.FilePath = filePath;
             this.SXVersion = "";
             var version = FileVersionInfo.GetVersionInfo(filePath);
-            this.Company = version.CompanyName;
+            this.Company = version.CompanyName ?? "";
             // Versions above 4.7 register their COM class under a ProgID made from the full
             // product version, while 4.x up to 4.7 and older versions use major and minor digits,
             // for example 4.5 gives "ESI.SimulationX45".
