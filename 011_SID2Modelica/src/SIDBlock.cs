@@ -340,9 +340,8 @@ namespace SID2Modelica
                     }
                     else if (dimSize == 1)
                     {                     
-                        // A one-dimensional group is sized by how many entries it has, not by
-                        // their largest index.
-                        dimSizes = new List<int> { indexedValueGroup.Value.Count };
+                        // A one-dimensional group is sized by its largest index.
+                        dimSizes = new List<int> { indices.Max(s => int.Parse(s)) };
                     }
                     else
                     {
@@ -352,9 +351,10 @@ namespace SID2Modelica
                     }
 
                     int totalSize = dimSizes.Aggregate((a, b) => a * b);
-                    // Only a full one-dimensional group is written in listed order; everything
-                    // else is placed by index.
-                    if (indexedValueGroup.Value.Count() == totalSize && dimSizes.Count == 1)
+                    // Only a full one-dimensional group listed in index order is written in listed
+                    // order; everything else is placed by index.
+                    if (indexedValueGroup.Value.Count() == totalSize && dimSizes.Count == 1
+                        && indices.Select(s => int.Parse(s)).SequenceEqual(Enumerable.Range(1, totalSize)))
                     {
                         mslString += $"{indexedValueGroup.Key}={{{string.Join(", ", indexedValueGroup.Value.Select(v => v.getMSLValue()))}}}";
                         indexedValueGroup.Value.ForEach(v => v.status = BlockStatus.Written);
@@ -404,7 +404,7 @@ namespace SID2Modelica
                             var entry = sparseEntries.FirstOrDefault(e => e.index == i);
                             if (entry != null)
                             {
-                                content += ConvertNumberString(entry.Value);
+                                content += entry.block.getMSLValue();
                                 entry.block.status = BlockStatus.Written; 
                             }
                             else
