@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Globalization;
 
 namespace SID2Modelica
 {
@@ -204,8 +205,8 @@ namespace SID2Modelica
                 if (!string.IsNullOrEmpty(valueString))
                 {
                     // Turns Fortran-style exponents like "1.5D+03" into "1.5e+03" before parsing,
-                    // giving 1500.0. Parsing uses the current culture.
-                    value = Double.Parse(valueString.ToLower().Replace('d', 'e'));   // if the value is empty, default to 0.0
+                    // giving 1500.0. Parsing uses the invariant culture.
+                    value = Double.Parse(valueString.ToLower().Replace('d', 'e'), CultureInfo.InvariantCulture);   // if the value is empty, default to 0.0
                 }
 
                 return value;
@@ -213,7 +214,7 @@ namespace SID2Modelica
             set
             {
                 // Seventeen significant digits let the written text parse back to the same double.
-                Value = String.Format("{0:g17}", value);
+                Value = String.Format(CultureInfo.InvariantCulture, "{0:g17}", value);
             }
         }
 
