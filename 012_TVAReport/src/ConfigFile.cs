@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.IO;
+using System.Globalization;
 using System.Text.RegularExpressions;
 
 namespace TVAReport
@@ -470,7 +471,7 @@ namespace TVAReport
                                             if (!currSetting[1].StartsWith("$"))
                                             {
                                                 double dFmin = 0;
-                                                if (double.TryParse(currSetting[1], out dFmin))
+                                                if (double.TryParse(currSetting[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dFmin))
                                                     _sFMin = dFmin.ToString();
                                             }
                                             else
@@ -483,7 +484,7 @@ namespace TVAReport
                                             if (!currSetting[1].StartsWith("$"))
                                             {
                                                 double dFmax = 0;
-                                                if (double.TryParse(currSetting[1], out dFmax))
+                                                if (double.TryParse(currSetting[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dFmax))
                                                     _sFMax = dFmax.ToString();
                                             }
                                             else
@@ -496,7 +497,7 @@ namespace TVAReport
                                             if (!currSetting[1].StartsWith("$"))
                                             {
                                                 double dOrder = 0;
-                                                if (double.TryParse(currSetting[1], out dOrder))
+                                                if (double.TryParse(currSetting[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dOrder))
                                                     _sOrderMax = dOrder.ToString();
                                             }
                                             else
@@ -509,7 +510,7 @@ namespace TVAReport
                                             if (!currSetting[1].StartsWith("$"))
                                             {
                                                 double dOrderSize = 0;
-                                                if (double.TryParse(currSetting[1], out dOrderSize))
+                                                if (double.TryParse(currSetting[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dOrderSize))
                                                     _sOrderStepSize = dOrderSize.ToString();
                                             }
                                             else

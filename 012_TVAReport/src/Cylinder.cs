@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using System.Reflection;
@@ -171,19 +172,19 @@ namespace TVAReport
                     }
                     break;
                 case "PSI1":
-                    _psi[0] = Convert.ToDouble(value);
+                    _psi[0] = Convert.ToDouble(value, CultureInfo.InvariantCulture);
                     break;
                 case "PSI2":
-                    _psi[1] = Convert.ToDouble(value);
+                    _psi[1] = Convert.ToDouble(value, CultureInfo.InvariantCulture);
                     break;
                 case "FS1":
-                    _fsi[0] = Convert.ToDouble(value);
+                    _fsi[0] = Convert.ToDouble(value, CultureInfo.InvariantCulture);
                     break;
                 case "FS2":
-                    _fsi[1] = Convert.ToDouble(value);
+                    _fsi[1] = Convert.ToDouble(value, CultureInfo.InvariantCulture);
                     break;
                 case "VEEANGLE":
-                    _dVeeAngle = Convert.ToDouble(value);
+                    _dVeeAngle = Convert.ToDouble(value, CultureInfo.InvariantCulture);
                     break;
                 default:
                     break;

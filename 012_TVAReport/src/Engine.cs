@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows;
 
 namespace TVAReport
@@ -156,21 +157,21 @@ namespace TVAReport
             switch (key.ToUpperInvariant())
             {
                 case "CYLBORE":
-                    _dCylBore = Convert.ToDouble(value);
+                    _dCylBore = Convert.ToDouble(value, CultureInfo.InvariantCulture);
                     break;
                 case "STROKE":
-                    _dStroke = Convert.ToDouble(value);
+                    _dStroke = Convert.ToDouble(value, CultureInfo.InvariantCulture);
                     break;
 
                 case "RECMASS":
-                    _dRecMass = Convert.ToDouble(value);
+                    _dRecMass = Convert.ToDouble(value, CultureInfo.InvariantCulture);
                     break;
 
                 case "RODRATIO":
-                    _dRodRatio = Convert.ToDouble(value);
+                    _dRodRatio = Convert.ToDouble(value, CultureInfo.InvariantCulture);
                     break;
                 case "LAMBDA":
-                    _dLambda = Convert.ToDouble(value);
+                    _dLambda = Convert.ToDouble(value, CultureInfo.InvariantCulture);
                     break;
                 case "NOSTROKES":
                     // A value of 0 picks the stroke count from the order step: a step below 1 (the
