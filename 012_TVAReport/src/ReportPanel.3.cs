@@ -31,9 +31,9 @@ namespace TVAReport
         }
         else
         {
-          // The first entity without children ends the loop, so neither it nor any later sibling
-          // is added to tnAll.
-          break;
+          // An entity without children is added as a leaf and the loop goes on with its siblings.
+          tnAll.Nodes.Add(dynEnttypeFound);
+          continue;
         }
       
         tnAll.Nodes.Add(dynEnttypeFound);
