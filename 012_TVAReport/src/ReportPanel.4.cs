@@ -67,7 +67,7 @@ namespace TVAReport
             #region Template
 
             //Use template when appending to existing document. Or if there is a template.
-            if (bAppendToReport.Checked && txtTargetPath.Text != "")
+            if (bAppendToReport.Checked && File.Exists(txtTargetPath.Text))
             {
                 // When appending, the existing target document becomes the template, so the new
                 // sections are added after its current content and the result is saved over it.
@@ -431,7 +431,7 @@ namespace TVAReport
 
             // In batch mode without append, each variant is saved beside the target as
             // name_variant.ext, e.g. report.docx with variant A gives report_A.docx; the
-            // table-of-contents update and Process.Start below still use the unsuffixed path.
+            // table-of-contents update and Process.Start below use that suffixed path.
             try
             {
                 // save document to target
@@ -442,6 +442,7 @@ namespace TVAReport
                     string newFullPath = Path.GetDirectoryName(_sTmpDoc) + "\\" +
                        Path.GetFileNameWithoutExtension(_sTmpDoc) + "_" + _conf.Variant + Path.GetExtension(_sTmpDoc);
                     _reportDoc.SaveAs(newFullPath);
+                    _sTmpDoc = newFullPath;
                 }
                 else
                 {
