@@ -33,12 +33,13 @@ namespace TVAReport
                         // steady-state window.
                         if (_hsExistingSteadyStateSerie.Count > 0)
                         {
+                            createResultWindow = true;
                             foreach (var identSerie in _hsExistingSteadyStateSerie)
                             {
                                 // Make sure to not create a window for a result serie that is already in the reference
-                                if (identResultWindow != _idExperimentDevice + "." + identSerie)
+                                if (identResultWindow == _idExperimentDevice + "." + identSerie)
                                 {
-                                    createResultWindow = true;
+                                    createResultWindow = false;
                                 }
                             }
                         }
@@ -53,12 +54,13 @@ namespace TVAReport
                         // transient window.
                         if (_hsExistingTransientSerie.Count > 0)
                         {
+                            createResultWindow = true;
                             foreach (var identSerie in _hsExistingTransientSerie)
                             {
                                 // Make sure to not create a window for a result serie that is already in the reference
-                                if (identResultWindow != _idExperimentDevice + "." + identSerie)
+                                if (identResultWindow == _idExperimentDevice + "." + identSerie)
                                 {
-                                    createResultWindow = true;
+                                    createResultWindow = false;
                                 }
                             }
                         }
