@@ -81,11 +81,15 @@ namespace TVAReport
             }
             else
             {
-                // This message box is shown in batch mode as well, unlike the other error paths.
-                MessageBox.Show("No configuration file found!");
+                // Shown as a message box interactively and written to the console in batch mode.
                 if (!CliOptions.BatchMode)
                 {
+                    MessageBox.Show("No configuration file found!");
                     EnableInterface();
+                }
+                else
+                {
+                    Console.Error.WriteLine("No configuration file found!");
                 }
 
                 return;
