@@ -326,10 +326,10 @@ namespace TVAReport.Tables
         t2.Rows[t2.RowCount -1].Cells[0].Paragraphs.First().Append("Max. Energy").FontSize(9).Color(System.Drawing.Color.Red);
 
         var lMaxDeviation = _lFrequencies[iDesign- 1].KineticEnergies.Where( e=> e.IsMaxDeviation).Select( e=> e.Caption);
-        t2.Rows[t2.RowCount - 2].Cells[1].Paragraphs.First().Append(lMaxDeviation.First()).FontSize(9).Color(System.Drawing.Color.Blue);
+        t2.Rows[t2.RowCount - 2].Cells[1].Paragraphs.First().Append(lMaxDeviation.DefaultIfEmpty("-").First()).FontSize(9).Color(System.Drawing.Color.Blue);
 
         var lMaxEnergy = _lFrequencies[iDesign - 1].KineticEnergies.Where(e => e.IsMaxEnergy).Select(e => e.Caption);
-        t2.Rows[t2.RowCount - 1].Cells[1].Paragraphs.First().Append(lMaxEnergy.First()).FontSize(9).Color(System.Drawing.Color.Red);
+        t2.Rows[t2.RowCount - 1].Cells[1].Paragraphs.First().Append(lMaxEnergy.DefaultIfEmpty("-").First()).FontSize(9).Color(System.Drawing.Color.Red);
  
 
         if (iDesign < _lFrequencies.Count())
@@ -504,7 +504,7 @@ namespace TVAReport.Tables
 
                    energy.RowNumber = lFrequency.First().RowNumber; // save row number
                  }
-                 else if (lCurrentFrequency.Count() == 0)
+                 else if (lCurrentFrequency.Count() == 0 && !_lFrequencies[iDesign - 1].PotentialEnergies.Any(s => s.RowNumber == iRow))
                  {
                    AppendRow(t, iRow ,iCol, energy, dMaxAngle, dMaxPotEnergy); // beginning in first column
                    
@@ -555,23 +555,23 @@ namespace TVAReport.Tables
         t.Rows[t.RowCount -1].Cells[0].Paragraphs.First().Append("Max. Energy").FontSize(9).Color(System.Drawing.Color.Red);
 
         var lMaxAngle = _lFrequencies[iDesign- 1].PotentialEnergies.Where( e=> e.IsMaxAngle).Select( e=> e.Caption);
-        t.Rows[t.RowCount - 3].Cells[1].Paragraphs.First().Append(lMaxAngle.First()).FontSize(9).Color(System.Drawing.Color.Blue);
+        t.Rows[t.RowCount - 3].Cells[1].Paragraphs.First().Append(lMaxAngle.DefaultIfEmpty("-").First()).FontSize(9).Color(System.Drawing.Color.Blue);
 
         var lMaxTorque = _lFrequencies[iDesign - 1].PotentialEnergies.Where(e => e.IsMaxTorque).Select(e => e.Caption);
-        t.Rows[t.RowCount - 2].Cells[1].Paragraphs.First().Append(lMaxTorque.First()).FontSize(9).Color(System.Drawing.Color.DarkGreen);
+        t.Rows[t.RowCount - 2].Cells[1].Paragraphs.First().Append(lMaxTorque.DefaultIfEmpty("-").First()).FontSize(9).Color(System.Drawing.Color.DarkGreen);
 
         var lMaxEnergy = _lFrequencies[iDesign - 1].PotentialEnergies.Where(e => e.IsMaxEnergy).Select(e => e.Caption);
-        t.Rows[t.RowCount - 1].Cells[1].Paragraphs.First().Append(lMaxEnergy.First()).FontSize(9).Color(System.Drawing.Color.Red);
+        t.Rows[t.RowCount - 1].Cells[1].Paragraphs.First().Append(lMaxEnergy.DefaultIfEmpty("-").First()).FontSize(9).Color(System.Drawing.Color.Red);
  
 
         if (iDesign < _lFrequencies.Count())
         {
            lMaxAngle = _lFrequencies[iDesign].PotentialEnergies.Where( e=> e.IsMaxAngle).Select( e=> e.Caption);
-           t.Rows[t.RowCount - 3].Cells[iColumns - 3].Paragraphs.First().Append(lMaxAngle.First()).FontSize(9).Color(System.Drawing.Color.Blue);
+           t.Rows[t.RowCount - 3].Cells[iColumns - 3].Paragraphs.First().Append(lMaxAngle.DefaultIfEmpty("-").First()).FontSize(9).Color(System.Drawing.Color.Blue);
            lMaxTorque = _lFrequencies[iDesign].PotentialEnergies.Where(e => e.IsMaxTorque).Select(e => e.Caption);
-           t.Rows[t.RowCount - 2].Cells[iColumns - 3].Paragraphs.First().Append(lMaxTorque.First()).FontSize(9).Color(System.Drawing.Color.DarkGreen);
+           t.Rows[t.RowCount - 2].Cells[iColumns - 3].Paragraphs.First().Append(lMaxTorque.DefaultIfEmpty("-").First()).FontSize(9).Color(System.Drawing.Color.DarkGreen);
            lMaxEnergy = _lFrequencies[iDesign].PotentialEnergies.Where(e => e.IsMaxEnergy).Select(e => e.Caption);
-           t.Rows[t.RowCount - 1].Cells[iColumns - 3].Paragraphs.First().Append(lMaxEnergy.First()).FontSize(9).Color(System.Drawing.Color.Red);
+           t.Rows[t.RowCount - 1].Cells[iColumns - 3].Paragraphs.First().Append(lMaxEnergy.DefaultIfEmpty("-").First()).FontSize(9).Color(System.Drawing.Color.Red);
         }
 
 
