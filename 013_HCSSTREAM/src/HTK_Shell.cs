@@ -438,7 +438,7 @@ public class HTK_Shell : TK_Shell {
     return (int)write_uncompressed_faces_ascii(new BStreamFileToolkit(tk, false));
   }
 
-  private int SwigDirectorMethodUsefulness(IntPtr tk, long key, int lod, float score) {
+  private int SwigDirectorMethodUsefulness(IntPtr tk, long key, int lod, out float score) {
     return (int)Usefulness(new BStreamFileToolkit(tk, false), key, lod, out score);
   }
 
@@ -493,7 +493,7 @@ public class HTK_Shell : TK_Shell {
   public delegate int SwigDelegateHTK_Shell_39(IntPtr tk);
   public delegate int SwigDelegateHTK_Shell_40(IntPtr tk);
   public delegate int SwigDelegateHTK_Shell_41(IntPtr tk);
-  public delegate int SwigDelegateHTK_Shell_42(IntPtr tk, long key, int lod, float score);
+  public delegate int SwigDelegateHTK_Shell_42(IntPtr tk, long key, int lod, out float score);
 
   /// <summary>
   /// One field per callback slot, numbered like the delegate types. A field stays null when the
