@@ -110,7 +110,7 @@ public class TK_PolyCylinder : TK_Polyhedron {
   }
 
   public override TK_Status Read(BStreamFileToolkit tk) {
-    TK_Status ret = (TK_Status)HCSSTREAMPINVOKE.TK_PolyCylinder_Read(swigCPtr, BStreamFileToolkit.getCPtr(tk));
+    TK_Status ret = (TK_Status)(SwigDerivedClassHasMethod("Read", swigMethodTypes0) ? HCSSTREAMPINVOKE.TK_PolyCylinder_ReadSwigExplicitTK_PolyCylinder(swigCPtr, BStreamFileToolkit.getCPtr(tk)) : HCSSTREAMPINVOKE.TK_PolyCylinder_Read(swigCPtr, BStreamFileToolkit.getCPtr(tk)));
     // A managed exception raised inside a callback during the native call is stored as pending and
     // rethrown here, after the native stack has unwound.
     if (HCSSTREAMPINVOKE.SWIGPendingException.Pending) throw HCSSTREAMPINVOKE.SWIGPendingException.Retrieve();
@@ -118,7 +118,7 @@ public class TK_PolyCylinder : TK_Polyhedron {
   }
 
   public override TK_Status Write(BStreamFileToolkit tk) {
-    TK_Status ret = (TK_Status)HCSSTREAMPINVOKE.TK_PolyCylinder_Write(swigCPtr, BStreamFileToolkit.getCPtr(tk));
+    TK_Status ret = (TK_Status)(SwigDerivedClassHasMethod("Write", swigMethodTypes1) ? HCSSTREAMPINVOKE.TK_PolyCylinder_WriteSwigExplicitTK_PolyCylinder(swigCPtr, BStreamFileToolkit.getCPtr(tk)) : HCSSTREAMPINVOKE.TK_PolyCylinder_Write(swigCPtr, BStreamFileToolkit.getCPtr(tk)));
     if (HCSSTREAMPINVOKE.SWIGPendingException.Pending) throw HCSSTREAMPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

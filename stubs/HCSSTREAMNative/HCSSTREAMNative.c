@@ -78,5 +78,9 @@ CONNECT(TK_Shell) CONNECT(HTK_Shell)
 VIRTUAL(TK_Shell, Read, SLOT_READ, do_read) VIRTUAL(TK_Shell, Write, SLOT_WRITE, do_write)
 VIRTUAL(HTK_Shell, Execute, SLOT_EXECUTE, do_execute)
 
+#define OP_POLYCYLINDER 0x51
+UPCAST(TK_PolyCylinder) LIFE(TK_PolyCylinder, OP_POLYCYLINDER) CONNECT(TK_PolyCylinder)
+VIRTUAL(TK_PolyCylinder, Read, SLOT_READ, do_read) VIRTUAL(TK_PolyCylinder, Write, SLOT_WRITE, do_write)
+
 EXPORT int TK_Polyhedron_SetPoints__SWIG_0(Handler *h, int count, const float *pts) { return set_points(h, count, pts); }
 EXPORT int TK_Polyhedron_GetPointCount(Handler *h) { return h->npoints; }

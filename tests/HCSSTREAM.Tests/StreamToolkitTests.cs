@@ -13,6 +13,18 @@ public class StreamToolkitTests {
     }
   }
 
+  class CountingPolyCylinder : TK_PolyCylinder {
+    public int Reads, Writes;
+    public override TK_Status Read(BStreamFileToolkit tk) {
+      if (++Reads > 1) return TK_Status.TK_Error;
+      return base.Read(tk);
+    }
+    public override TK_Status Write(BStreamFileToolkit tk) {
+      if (++Writes > 1) return TK_Status.TK_Error;
+      return base.Write(tk);
+    }
+  }
+
   [Fact]
   public void HandlerWrittenAndReadBackThroughToolkit() {
     using (var tk = new BStreamFileToolkit())
@@ -53,6 +65,18 @@ public class StreamToolkitTests {
     using (var shell = new CountingShell()) {
       Assert.Equal(TK_Status.TK_Normal, shell.Execute(tk));
       Assert.Equal(1, shell.Calls);
+    }
+  }
+
+  [Fact]
+  public void BaseReadAndWriteOfAnOverridingPolyCylinderRunOnce() {
+    using (var tk = new BStreamFileToolkit())
+    using (var writer = new CountingPolyCylinder())
+    using (var reader = new CountingPolyCylinder()) {
+      Assert.Equal(TK_Status.TK_Normal, writer.Write(tk));
+      Assert.Equal(TK_Status.TK_Normal, reader.Read(tk));
+      Assert.Equal(1, writer.Writes);
+      Assert.Equal(1, reader.Reads);
     }
   }
 
