@@ -140,7 +140,7 @@ namespace AddInCommons
 
         /// <summary>
         /// A menu opens its own scope, so its items only need to be unique among themselves. The
-        /// menu's own key tip is not checked.
+        /// menu's own key tip is checked in the enclosing set.
         /// </summary>
         private static void CheckKeyTips(this RibbonMenu menu)
         {
@@ -158,7 +158,7 @@ namespace AddInCommons
             if (item is RibbonButtonGroup) (item as RibbonButtonGroup).CheckKeyTips(keyTips);
             else if (item is RibbonGallery) (item as RibbonGallery).CheckKeyTips(keyTips);
             else if (item is RibbonBox) (item as RibbonBox).CheckKeyTips(keyTips);
-            else if (item is RibbonMenu) (item as RibbonMenu).CheckKeyTips();
+            else if (item is RibbonMenu) { CheckKeyTip(item.Name, (item as RibbonMenu).KeyTip, keyTips); (item as RibbonMenu).CheckKeyTips(); }
             else if (item is RibbonButton) CheckKeyTip(item as RibbonButton, keyTips);
             else if (item is RibbonCheckBox) CheckKeyTip(item as RibbonCheckBox, keyTips);
             else if (item is RibbonComboBox) CheckKeyTip(item as RibbonComboBox, keyTips);

@@ -130,6 +130,7 @@ namespace AddInCommons
             }
             else if (item is RibbonMenu)
             {
+                CheckKeyTip(item.Name, (item as RibbonMenu).KeyTip, keyTips);
                 (item as RibbonMenu).CheckKeyTips();
             }
             else if (item is RibbonButton)
