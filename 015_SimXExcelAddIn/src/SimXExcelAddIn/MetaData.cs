@@ -167,6 +167,7 @@ namespace SimXExcelAddIn
                             }
 
                         case "dc:lastModifiedBy":
+                        case "cp:lastModifiedBy":
                             {
 
                                 _szLastModifiedBy = n.InnerText;
@@ -188,6 +189,7 @@ namespace SimXExcelAddIn
                             }
 
                         case "dc:keywords":
+                        case "cp:keywords":
                             {
                                 // Splits on commas only, so spaces around each keyword are kept
                                 // and an empty element gives one empty keyword.
