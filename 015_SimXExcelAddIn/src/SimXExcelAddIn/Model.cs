@@ -311,6 +311,7 @@ namespace SimXExcelAddIn
             _meta = new MetaData(this);
             // Metadata is read before the preview; results are read only when BeginReadResults is
             // called.
+            ReadMetaData();
             _imgPreview = LoadPreview();
         }
 
@@ -417,13 +418,15 @@ namespace SimXExcelAddIn
 
                         case "dcterms:created":
                             {
-                                _dtCreated = (System.Convert.ToDateTime(n.InnerText));
+                                if (n.InnerText.Length > 0)
+                                    _dtCreated = (System.Convert.ToDateTime(n.InnerText));
                                 break;
                             }
 
                         case "dcterms:modified":
                             {
-                                _dtModified = System.Convert.ToDateTime(n.InnerText);
+                                if (n.InnerText.Length > 0)
+                                    _dtModified = System.Convert.ToDateTime(n.InnerText);
                                 break;
                             }
                     }
@@ -541,9 +544,8 @@ namespace SimXExcelAddIn
             double[] tResult = new double[TargetTimeLine.Length];
             // Starts at 1 so that idxSource - 1 always points at the start of the interval.
             int idxSource = 1;
-            // Stops once idxSource reaches the second-to-last source sample, so later targets stay
-            // 0, and a source with fewer than three samples leaves the whole result 0.
-            for (int i = 0; i <= TargetTimeLine.Length - 1 && idxSource + 1 < SourceTimeLine.Length; i++)
+            // A source with fewer than two samples leaves the whole result 0.
+            for (int i = 0; i <= TargetTimeLine.Length - 1 && idxSource < SourceTimeLine.Length; i++)
             {
                 double targetTime = TargetTimeLine[i];
                 double sourceTime = SourceTimeLine[idxSource];
