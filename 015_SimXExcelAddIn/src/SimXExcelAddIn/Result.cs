@@ -209,7 +209,10 @@ namespace SimXExcelAddIn
 			_szQuantity = Source.GetAttribute("Quantity");
 			_szUnit = Source.GetAttribute("Unit");
 			_szSIUnit = Source.GetAttribute("SI_Unit");
-			_szSIUnit = Source.GetAttribute("SIUnit");
+			if (Source.HasAttribute("SIUnit"))
+			{
+				_szSIUnit = Source.GetAttribute("SIUnit");
+			}
 			_dblUnitScale = 1.0;
 			double dblUnitScale;
 			// Parsing uses the invariant culture so "0.001" reads the same whatever the user's
