@@ -80,6 +80,7 @@ namespace SimXExcelAddIn
                 }
                 catch (Exception ex)
                 {
+                    variableReferences[i] = new ValueGroup();
                     MessageBox.Show(ex.Message, "SimulationX Excel-AddIn", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
@@ -89,8 +90,8 @@ namespace SimXExcelAddIn
             for (i = 2; ; i++)
             {
                 // Rows are looked up by consecutive number, so the second pass stops at the first
-                // row number missing from the dictionary. A row whose lookup threw was never
-                // added, so rows after it are not written.
+                // row number missing from the dictionary. A row whose lookup threw is stored
+                // with a null parameter and skipped, so rows after it are still written.
                 variableReferences.TryGetValue(i, out var values);
                 if (values == null) break;
 
@@ -167,12 +168,12 @@ namespace SimXExcelAddIn
                         try
                         {
                             // Compare converted strings due to floating point innacuracry
-                            var excelValue = Convert.ToDouble(val1).ToString();
+                            var excelValue = Convert.ToDouble(val1, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
                             // Both sides are parsed and then printed again, so that text like
                             // "1.50" and "1.5" counts as equal and no write happens. Text that is
                             // not numeric throws FormatException, and the value is then written
                             // without comparison.
-                            var modelValue = Convert.ToDouble(cellValueFormatted).ToString();
+                            var modelValue = Convert.ToDouble(cellValueFormatted, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
                             if (excelValue != modelValue)
                             {
                                 parameter.Value = cellValueFormatted;
