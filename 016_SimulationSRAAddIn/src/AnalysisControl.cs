@@ -379,10 +379,6 @@ namespace SimulationSRAAddIn
                     // NumIntensityLevels of 4 shows as 3 steps. The Minimum is set first so that 0
                     // can be shown.
                     NumberOfIntensityLevelsNumericUpDown.Value = faAdapter.NumIntensityLevels-1;
-
-                // The adapter's current maximum becomes the spinner's lower bound, so the user can
-                // raise the value but not lower it below what the adapter holds.
-                ConcurrentFaultsNumericUpDown.Minimum = faAdapter.MaxNumConcurrentFaults;
             }
 
             PopulateIntensityLevelsComboBox();
@@ -422,6 +418,9 @@ namespace SimulationSRAAddIn
 
                     MaxNumberConcurrentFaults(FaultsDataGridView);
                 }
+
+                // The adapter's stored concurrent-fault count is shown once the Maximum matches the checked faults.
+                ConcurrentFaultsNumericUpDown.Value = Math.Min(Math.Max((decimal)faAdapter.MaxNumConcurrentFaults, ConcurrentFaultsNumericUpDown.Minimum), ConcurrentFaultsNumericUpDown.Maximum);
             }
 
             CheckRunConditionsMet();
@@ -505,6 +504,8 @@ namespace SimulationSRAAddIn
                         bool bIsChecked = paramter.Contains((faAdapter.AnalysisData.getSimulationXComponentFactory().findParameter(faultName)));
                         FaultsDataGridView.Rows[i].Cells[0].Value = bIsChecked;
                     }
+                    MaxNumberConcurrentFaults(FaultsDataGridView);
+                    ConcurrentFaultsNumericUpDown.Value = Math.Min(Math.Max((decimal)faAdapter.MaxNumConcurrentFaults, ConcurrentFaultsNumericUpDown.Minimum), ConcurrentFaultsNumericUpDown.Maximum);
 
                     // This writes the restored selection back into the adapter so that the adapter
                     // matches the grids.
