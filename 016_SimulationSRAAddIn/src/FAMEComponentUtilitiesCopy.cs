@@ -96,11 +96,11 @@ namespace SimulationSRAAddIn
 
         public static string getNameOfFAMEType(SimulationXType t)
         {
-            // This cuts at the first dot, not the last, so
-            // "SRA.ConnectorFaults.Electric.Pin.Broken" gives "Electric", the first segment after
-            // the prefix.
+            // This cuts at the last dot, so
+            // "SRA.ConnectorFaults.Electric.Pin.Broken" gives "Broken"; with no dot the whole
+            // remainder is returned.
             string fameWithoutPrefix = t.Ident.Substring(FAMEPrefixConnector.Length);
-            return fameWithoutPrefix.Substring(0, fameWithoutPrefix.IndexOf(".") == -1 ? fameWithoutPrefix.Length : fameWithoutPrefix.IndexOf("."));
+            return fameWithoutPrefix.Substring(fameWithoutPrefix.LastIndexOf(".") + 1);
         }
 
         public static String getFaultAugmentedVariant(SimulationXComponent el)
