@@ -51,14 +51,14 @@ namespace SimulationSRAAddIn
             using (RegistryKey directoriesKey = Registry.CurrentUser.OpenSubKey(Path.Combine("Software", productFolder, "Directories")))
             {
                 // The "HTMLHelp" registry value overrides the common application data default.
-                helpDir = directoriesKey.GetValue("HTMLHelp", localConfigDir) as string;
+                helpDir = directoriesKey?.GetValue("HTMLHelp", localConfigDir) as string ?? localConfigDir;
             }
             var language = "1033"; // Default English
             using (RegistryKey settingsKey = Registry.CurrentUser.OpenSubKey(Path.Combine("Software", productFolder, "Settings")))
             {
                 // A stored value of "0" means follow the UI culture: German gives 1031, any other
                 // culture gives 1033.
-                language = settingsKey.GetValue("Language", language).ToString();
+                language = settingsKey?.GetValue("Language", language).ToString() ?? language;
                 if (language == "0")
                 {
                     if (System.Globalization.CultureInfo.CurrentCulture.TwoLetterISOLanguageName == "de")
