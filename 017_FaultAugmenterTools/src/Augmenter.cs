@@ -312,7 +312,7 @@ namespace FaultAugmenterTools
             }
             catch (Exception)
             {
-
+                throw;
             }
             finally
             {
