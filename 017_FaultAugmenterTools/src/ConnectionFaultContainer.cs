@@ -115,8 +115,10 @@ namespace FaultAugmenterTools
 
                         // Counts a removal only if the fault was actually present on that
                         // connector.
-                        if (ctrFaults[arbitraryConnector].Remove(connFault))
+                        int faultIndex = ctrFaults[arbitraryConnector].FindIndex(f => ctrFaultsTypesMap.Comparer.Compare(f.Type.getComp(), connFault) == 0);
+                        if (faultIndex >= 0)
                         {
+                            ctrFaults[arbitraryConnector].RemoveAt(faultIndex);
                             nCFremoved++;
                             if (nCFremoved == numDuplicatedConnectorFaultsToRemove)
                             {
