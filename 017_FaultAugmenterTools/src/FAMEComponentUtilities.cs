@@ -74,10 +74,10 @@ namespace FaultAugmenterTools
 
         public static string getNameOfFAMEType(SimulationXType t)
         {
-            // Keeps only the text before the first dot after the prefix, so
-            // "SRA.ConnectorFaults.Elec.Pin.Open" gives "Elec", not "Open".
+            // Keeps only the text after the last dot after the prefix, so
+            // "SRA.ConnectorFaults.Elec.Pin.Open" gives "Open", not "Elec".
             var subStr = t.Ident.Substring(FAMEPrefixCtr.Length);
-            return subStr.Substring(0, subStr.IndexOf(".") == -1 ? subStr.Length : subStr.IndexOf("."));
+            return subStr.Substring(subStr.LastIndexOf(".") + 1);
         }
 
         public static string getFaultAugmentedVariant(SimulationXComponent el)
