@@ -308,8 +308,7 @@ namespace FaultAugmenterTools
         /// <summary>
         /// Swaps el's type for its fault-augmented variant. A throwaway instance of the variant is
         /// created first so its default parameter expressions can be read, and it is always removed
-        /// afterwards. Errors during the swap are swallowed, so a component can stay unswapped with
-        /// no report.
+        /// afterwards. Errors during the swap are rethrown, so the run is reported as failed.
         /// </summary>
         private void substiteFaultComponent(SimulationXComponent el)
         {
@@ -364,6 +363,7 @@ namespace FaultAugmenterTools
             }
             catch (Exception e)
             {
+                throw;
             }
             finally
             {
