@@ -37,10 +37,10 @@ namespace FaultAugmenterTools
         public object GetVariableValueInRun(SimulationXComponent comp, int i)
         {
             // The bound comes from the first parameter entry. When there are no parameters the
-            // message itself calls ElementAt(0), which throws instead of giving this error.
+            // message reports a run count of 0.
             // Negative indices are not checked here.
             if (_parameters.Count() == 0 || i >= _parameters.ElementAt(0).Value.Count())
-                throw new FaultAnalyserException("Requested run index (" + i + ") outside range of current number of runs (" + _parameters.ElementAt(0).Value.Count());
+                throw new FaultAnalyserException("Requested run index (" + i + ") outside range of current number of runs (" + (_parameters.Count() == 0 ? 0 : _parameters.ElementAt(0).Value.Count()));
             if (_parameters.ContainsKey(comp))
                 return GetParameterValueInRun(comp, i);
             if (_piResults.ContainsKey(comp))
@@ -51,16 +51,16 @@ namespace FaultAugmenterTools
         public object GetParameterValueInRun (SimulationXComponent comp, int i)
         {
             if (_parameters.Count() == 0 || i >= _parameters.ElementAt(0).Value.Count())
-                throw new FaultAnalyserException("Requested run index (" + i + ") outside range of current number of runs (" + _parameters.ElementAt(0).Value.Count());
+                throw new FaultAnalyserException("Requested run index (" + i + ") outside range of current number of runs (" + (_parameters.Count() == 0 ? 0 : _parameters.ElementAt(0).Value.Count()));
             if (_parameters.ContainsKey(comp))
                 return _parameters [comp] [i];
             throw new FaultAnalyserException("Unknown parameter (" + comp.Ident + ") requested");
         }
         public object GetOutputValueInRun(SimulationXComponent comp, int i)
         {
-            // Requires at least one parameter entry even though the value is read from outputs.
-            if (_parameters.Count() == 0 || i >= _piResults.ElementAt(0).Value.Count())
-                throw new FaultAnalyserException("Requested run index (" + i + ") outside range of current number of runs (" + _parameters.ElementAt(0).Value.Count());
+            // Requires at least one output entry, since the value is read from outputs.
+            if (_piResults.Count() == 0 || i >= _piResults.ElementAt(0).Value.Count())
+                throw new FaultAnalyserException("Requested run index (" + i + ") outside range of current number of runs (" + GetNRuns());
             if (_piResults.ContainsKey(comp))
                 return _piResults[comp][i];
             throw new FaultAnalyserException("Unknown output (" + comp.Ident + ") requested");
