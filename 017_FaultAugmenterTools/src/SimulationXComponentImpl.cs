@@ -11,7 +11,7 @@ namespace FaultAugmenterTools
         protected dynamic inComp;
         protected string ident;
         protected SimulationXType ty;
-        private FaultData faultData;
+        protected FaultData faultData;
 
         #endregion
         #region Public properties

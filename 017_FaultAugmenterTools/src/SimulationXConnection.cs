@@ -8,7 +8,6 @@ namespace FaultAugmenterTools
     class SimulationXConnection : SimulationXComponentImpl
     {
 
-        FaultData faultData;
         List<SimulationXComponent> connectedPins;
 
         public SimulationXConnection(Object comp, dynamic faultData)
