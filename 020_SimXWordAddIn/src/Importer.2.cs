@@ -117,6 +117,7 @@ namespace SimXWordAddIn
                         for (int j = 0; j < ry.ValueSize; j++)
                         {
                             Microsoft.Office.Interop.Word.Series series = chart.SeriesCollection(System.Type.Missing).NewSeries() as Microsoft.Office.Interop.Word.Series;
+                            series.AxisGroup = ((d <= 2) && (i > 0)) ? Microsoft.Office.Interop.Word.XlAxisGroup.xlSecondary : Microsoft.Office.Interop.Word.XlAxisGroup.xlPrimary;
 
                             if (rx.GetRelIdent( rx.Document ) == "t")
                             {
