@@ -238,8 +238,13 @@ namespace SimXWordAddIn
                             for (int i = 2; i < descr.Count(); i++)
                             {
 
-                                // Each result is looked up and used without a null check.
+                                // Each result is looked up; a name the model no longer knows stays in the description but is not drawn.
                                 var result = model.Lookup(descr[i]);
+                                if (result == null)
+                                {
+                                    shape.AlternativeText += ":" + descr[i];
+                                    continue;
+                                }
 
                                 Array seriesValues;
                                 int columns;
@@ -312,6 +317,8 @@ namespace SimXWordAddIn
                                         // One series per component, named with its dimension label
                                         // in brackets.
                                         var series = chart.SeriesCollection(System.Type.Missing).NewSeries() as Microsoft.Office.Interop.Word.Series;
+                                        if (valuesCount <= 2 && yAxis > 0)
+                                            series.AxisGroup = Microsoft.Office.Interop.Word.XlAxisGroup.xlSecondary;
 
                                         if (resultEntity.GetRelIdent(resultEntity.Document) == "t")
                                             series.Name = result.GetRelIdent(result.Document) + "[" + result.DimString[index] + "]";
