@@ -234,7 +234,7 @@ table>tbody>tr:hover th{{color:#000}}table>tbody>tr:hover{{background-color:#eae
 		}
 
 		/// <summary>
-		/// An empty array yields "}" because Substring removes the opening brace; the ref keyword
+		/// An empty array yields "{}" because only a trailing comma is removed; the ref keyword
 		/// is not needed, since the array is never reassigned.
 		/// </summary>
 		private string PrintIndexes(ref DataCollector.Node[] connectors)
@@ -245,7 +245,7 @@ table>tbody>tr:hover th{{color:#000}}table>tbody>tr:hover{{background-color:#eae
 				s = String.Concat(s, nd.CleanIndex.ToString(), ",");
 			}
 			// delete redundant comma ','
-			return s.Substring(0, (s.Length - 1)) + "}";
+			return s.TrimEnd(',') + "}";
 		}
 
 		public int CalcHeight(int nOutputs)
