@@ -163,6 +163,7 @@ namespace SID2ModelicaGUI.Controls
                 if (nModes != nModes_ERROR)
                 {
                     FillConnectorsGrid();
+                    hoopsChildWnd?.Dispose();
                     hoopsChildWnd = new SimpleHNForm(nodes);
                     hoopsChildWnd.TopLevel = false; // a child form inside the panel (Mono adds no MDI child to a panel)
                     splitContainer1.Panel2.Controls.Add(hoopsChildWnd);
@@ -373,6 +374,7 @@ namespace SID2ModelicaGUI.Controls
             {
                 // Node indices are 1-based and follow block order. buttonImport_Click compares
                 // them when building node exclusions for the filter.
+                nodes.Clear();
                 int nodeIndex = 1;
                 foreach (SIDBlock b in nodeVisitor.Blocks)
                 {
