@@ -112,10 +112,10 @@ public class HBhvInterpolatorQuatSquad : HBhvInterpolator {
   }
 
   /// <summary>
-  /// Only the low 32 bits of the native result survive the int cast.
+  /// The full width of the native result is kept through the long cast.
   /// </summary>
   public static IntPtr XMLCallback(HUtilityXMLTag xt, bool open, IntPtr m_pExtraData) {
-    return new IntPtr((int)HCSMVOPINVOKE.HBhvInterpolatorQuatSquad_XMLCallback(HUtilityXMLTag.getCPtr(xt), open, m_pExtraData));
+    return new IntPtr((long)HCSMVOPINVOKE.HBhvInterpolatorQuatSquad_XMLCallback(HUtilityXMLTag.getCPtr(xt), open, m_pExtraData));
   }
 
   public override void Interpolate(int keyframe, float fraction) {
