@@ -97,10 +97,10 @@ public class HBhvInterpolatorInstanceCreate : HBhvInterpolator {
   }
 
   /// <summary>
-  /// The native result is cast to int before becoming an IntPtr, so only its low 32 bits are kept.
+  /// The native result is cast to long before becoming an IntPtr, so its full width is kept.
   /// </summary>
   public static IntPtr XMLCallback(HUtilityXMLTag xt, bool open, IntPtr m_pExtraData) {
-    return new IntPtr((int)HCSMVOPINVOKE.HBhvInterpolatorInstanceCreate_XMLCallback(HUtilityXMLTag.getCPtr(xt), open, m_pExtraData));
+    return new IntPtr((long)HCSMVOPINVOKE.HBhvInterpolatorInstanceCreate_XMLCallback(HUtilityXMLTag.getCPtr(xt), open, m_pExtraData));
   }
 
   public override void Interpolate(int keyframe, float fraction) {

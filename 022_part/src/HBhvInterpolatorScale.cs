@@ -109,10 +109,10 @@ public class HBhvInterpolatorScale : HBhvInterpolator {
   }
 
   /// <summary>
-  /// Only the low 32 bits of the native result are kept by the int cast.
+  /// The full width of the native result is kept by the long cast.
   /// </summary>
   public static IntPtr XMLCallback(HUtilityXMLTag xt, bool open, IntPtr m_pExtraData) {
-    return new IntPtr((int)HCSMVOPINVOKE.HBhvInterpolatorScale_XMLCallback(HUtilityXMLTag.getCPtr(xt), open, m_pExtraData));
+    return new IntPtr((long)HCSMVOPINVOKE.HBhvInterpolatorScale_XMLCallback(HUtilityXMLTag.getCPtr(xt), open, m_pExtraData));
   }
 
   public override void Interpolate(int keyframe, float fraction) {
