@@ -149,9 +149,9 @@ public class HUtilityXMLTag : IDisposable {
 
   public HUtilityXMLTag Clone() {
     IntPtr cPtr = HCSMVOPINVOKE.HUtilityXMLTag_Clone(swigCPtr);
-    // The clone is wrapped without ownership, so disposing the returned wrapper never deletes the
+    // The clone is wrapped with ownership, so disposing the returned wrapper deletes the
     // native copy. Returns null when the native side returns zero.
-    HUtilityXMLTag ret = (cPtr == IntPtr.Zero) ? null : new HUtilityXMLTag(cPtr, false);
+    HUtilityXMLTag ret = (cPtr == IntPtr.Zero) ? null : new HUtilityXMLTag(cPtr, true);
     return ret;
   }
 
