@@ -219,3 +219,10 @@ EXPORT void delete_HInputHandlerOptions(InputOptions *o) { free(o); }
 EXPORT void HInputHandlerOptions_m_tk_set(InputOptions *o, void *tk) { o->tk = tk; }
 EXPORT void *HInputHandlerOptions_m_tk_get(InputOptions *o) { return o->tk; }
 UPCAST(HStreamFileToolkit)
+
+/* ---- XML tag callback record: the extra data it is given ---- */
+typedef struct { void *callback, *extra; } TagCallback;
+EXPORT TagCallback *new_HUtilityXMLTagCallback(void) { return calloc(1, sizeof(TagCallback)); }
+EXPORT void delete_HUtilityXMLTagCallback(TagCallback *c) { free(c); }
+EXPORT void HUtilityXMLTagCallback_m_pExtraData_set(TagCallback *c, void *p) { c->extra = p; }
+EXPORT void *HUtilityXMLTagCallback_m_pExtraData_get(TagCallback *c) { return c->extra; }

@@ -75,4 +75,14 @@ public class ModelViewOperatorTests {
       Assert.Equal(ptr, HStreamFileToolkit.getCPtr(options.m_tk).Handle);
     }
   }
+
+  [Fact]
+  public void TagCallbackExtraDataAbove4GBReadBackAsSet() {
+    if (IntPtr.Size < 8) return;
+    var extra = new IntPtr(0x7f0012345000);
+    using (var record = new HUtilityXMLTagCallback()) {
+      record.m_pExtraData = extra;
+      Assert.Equal(extra, record.m_pExtraData);
+    }
+  }
 }
