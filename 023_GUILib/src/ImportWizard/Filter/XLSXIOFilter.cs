@@ -244,13 +244,14 @@ namespace GUILib.ImportWizard.Filter
             // A DataRow index n in the enum table maps to sheet row n + offset: with a header,
             // data row 0 sits on sheet row 2.
             var offset = exportSetup.AsTable ? 2 : 1; // Offset between RowIndex and DataRow index
+            var handledEnumNames = new HashSet<string>();
 
             foreach (DataRow row in exportSetup.Enums.Rows)
             {
                 // Each row of the enum table carries a column index in field 0, a row index in
                 // field 1 and the enum name in field 2; rows with no name are skipped.
                 var enumName = row[2].ToString();
-                if (string.IsNullOrEmpty(enumName))
+                if (string.IsNullOrEmpty(enumName) || !handledEnumNames.Add(enumName))
                 {
                     continue;
                 }
@@ -300,7 +301,7 @@ namespace GUILib.ImportWizard.Filter
             var reference = new RangeRef(1, 1, currentTable.Rows.Count + 1, currentTable.Columns.Count).ToString();
             var table = new Table
             {
-                Id = 1U,
+                Id = (uint)currentDocument.WorkbookPart.WorksheetParts.Count(),
                 Name = currentTable.TableName,
                 DisplayName = currentTable.TableName,
                 Reference = reference,
@@ -447,7 +448,7 @@ namespace GUILib.ImportWizard.Filter
 
                     // Sheets without cells are left out of the result, so an empty sheet is never
                     // offered for import.
-                    if (!currentWorksheet.Descendants<Cell>().Any())
+                    if (currentWorksheet is null || !currentWorksheet.Descendants<Cell>().Any())
                     {
                         continue;
                     }
@@ -628,11 +629,11 @@ namespace GUILib.ImportWizard.Filter
 
         private object GetValue(Cell cell)
         {
-            // Cells without a data type are read as raw text, not as numbers; an empty cell
-            // becomes DBNull.
+            // Cells without a data type are read as numbers, or as raw text when they do not
+            // parse; an empty cell becomes DBNull.
             if (cell.DataType is null)
             {
-                return cell.CellValue?.Text ?? (object)DBNull.Value;
+                return cell.CellValue?.Text is string text && double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out var number) ? number : cell.CellValue?.Text ?? (object)DBNull.Value;
             }
 
             var cellValue = cell.DataType.Value;
