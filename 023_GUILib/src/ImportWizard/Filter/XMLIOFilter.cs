@@ -25,15 +25,29 @@ namespace GUILib.ImportWizard.Filter
         {
             DataSet dataSet = new DataSet("dataSet");
             // The tables are added to one data set so a single XML document holds them all.
-            dataSet.Tables.AddRange(matrices.ToArray());
-            dataSet.WriteXml(stream);
+            try
+            {
+                dataSet.Tables.AddRange(matrices.ToArray());
+                dataSet.WriteXml(stream);
+            }
+            finally
+            {
+                dataSet.Tables.Clear();
+            }
         }
 
         public override void MultipleExport(string fileName, IEnumerable<ModelicaMatrix> matrices, IOSetup setup)
         {
             DataSet dataSet = new DataSet("dataSet");
-            dataSet.Tables.AddRange(matrices.ToArray());
-            dataSet.WriteXml(fileName);
+            try
+            {
+                dataSet.Tables.AddRange(matrices.ToArray());
+                dataSet.WriteXml(fileName);
+            }
+            finally
+            {
+                dataSet.Tables.Clear();
+            }
         }
 
         public override IEnumerable<ModelicaMatrix> MultipleImport(Stream stream, IOSetup setup)
