@@ -91,6 +91,9 @@ namespace GUILib.ImportWizard
 			// Call base implementation.
 			if (!base.Check()) return false;
 
+			// Drops the cached matrices so that the current selections are read again.
+			matrices = null;
+
 			try
 			{
 				// Passes the number of accepted matrices as the page count and the first matrix's
@@ -126,8 +129,8 @@ namespace GUILib.ImportWizard
 		{
 			get
 			{
-				// Cached after the first read. Later sheet changes are not seen, and the report is
-				// shown at most once.
+				// Cached after the first read until Check runs again. Until then later sheet changes
+				// are not seen, and the report is shown at most once.
 				if (matrices != null)
 				{
 					return matrices;
