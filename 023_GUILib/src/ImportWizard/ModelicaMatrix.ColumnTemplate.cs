@@ -411,7 +411,7 @@ namespace GUILib.ImportWizard
 			if (String.IsNullOrEmpty(text))
 				this.InsertDefaultItem(row, index);
 			else
-				row[index] = Double.Parse(text);
+				row[index] = Double.Parse(text, CultureInfo.InvariantCulture);
 		}
 		
 		public override string ItemToString(DataRow row, int index, CultureInfo culture)
@@ -476,8 +476,11 @@ namespace GUILib.ImportWizard
 		
 		public override void MoveColumn(DataTable table, int oldIndex, int newIndex)
 		{
-			for (int i=0; i<this.ColumnsPerItem; i++)
+			for (int j=0; j<this.ColumnsPerItem; j++)
+			{
+				var i = oldIndex < newIndex ? this.ColumnsPerItem - 1 - j : j;
 				this.componentTemplates[i].MoveColumn(table, oldIndex*this.ColumnsPerItem + i, newIndex*this.ColumnsPerItem + i);
+			}
 		}
 		
 		public override void RemoveColumnAt(DataTable table, int index)
