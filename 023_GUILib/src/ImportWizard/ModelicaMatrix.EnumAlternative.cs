@@ -17,6 +17,10 @@ namespace GUILib.ImportWizard
 			this.Comment = comment;
 		}
 		
+		public ModelicaEnumAlternative()
+		{
+		}
+		
 		private string ident;
 		public string Ident
 		{
@@ -62,7 +66,7 @@ namespace GUILib.ImportWizard
 		public void ReadXml(XmlReader reader)
 		{
 			// Reading XML restores only the identifier; the comment is never serialized.
-			this.ident = reader.ReadString();
+			this.ident = reader.ReadElementContentAsString();
 		}
 	
 		public void WriteXml(XmlWriter writer)
