@@ -313,12 +313,12 @@ namespace GUILib.ImportWizard
         }
 
         /// <summary>
-        /// Turns zoom mode off when the chart raises Customize.
+        /// Keeps the chart's selection cursors in step with zoom mode when the chart raises Customize.
         /// </summary>
         private void msChart2D_Customize(object sender, EventArgs e)
         {
-            if (EnableZooming)
-                EnableZooming = false;
+            chartArea.CursorX.IsUserSelectionEnabled = EnableZooming;
+            chartArea.CursorY.IsUserSelectionEnabled = EnableZooming;
         }
 
         /// <summary>
@@ -700,8 +700,8 @@ namespace GUILib.ImportWizard
             if (seriesIndex < 0 || seriesIndex > msChart2D.Series.Count)
                 return;
 
-            // For index 0 the value is read from column 0, not from columnIndex.
-            object objValue = seriesIndex == 0 ? Matrix.Rows[rowIndex][0] : Matrix.Rows[rowIndex][columnIndex];
+            // Index 0 is the X column, which is read from columnIndex like the Y columns.
+            object objValue = Matrix.Rows[rowIndex][columnIndex];
             if (objValue == DBNull.Value)
                 return;
 
