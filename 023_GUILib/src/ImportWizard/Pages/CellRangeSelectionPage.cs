@@ -107,7 +107,7 @@ namespace GUILib.ImportWizard.Pages
                     var row = this.dataGridView1.Rows[i];
                     for (var j = 0; j < this.dataGridView1.ColumnCount; j++)
                     {
-                        if (!this.Type.Dimension.FixedColumns || j < this.Type.Dimension.Columns)
+                        if (!this.Type.Dimension.FixedColumns || j < this.Type.Dimension.Columns * this.columnsPerItem)
                         {
                             row.Cells[j].Selected = true;
                         }
