@@ -104,7 +104,7 @@ namespace GUILib;
     /// </summary>
     public int CountMessages(LogPriority prio)
     {
-      return this.messageList.Count<LogMessage>((Func<LogMessage, bool>) (m => (m.Priority & prio) != LogPriority.None));
+      return this.messageList.Count<LogMessage>((Func<LogMessage, bool>) (m => (m.Priority & prio) != 0));
     }
 
     public string FormatMessages(string format, LogPriority prio)
@@ -112,7 +112,7 @@ namespace GUILib;
       StringBuilder stringBuilder = new StringBuilder();
       foreach (LogMessage message in this.messageList)
       {
-        if ((message.Priority & prio) != LogPriority.None)
+        if ((message.Priority & prio) != 0)
           stringBuilder.AppendFormat(format, (object) message.Message, (object) message.Priority, (object) message.TimeStamp).AppendLine();
       }
       return stringBuilder.ToString();
