@@ -101,6 +101,7 @@ namespace GUILib.Wizard
 				// throws, the result is set to Cancel and the new page is still shown below.
 				if (!OnWizardPageChanging(oPage, oPreviousPage))
 				{
+					iCurPage = pages.IndexOf(oPreviousPage);
 					return;
 				}
 			}
@@ -195,7 +196,7 @@ namespace GUILib.Wizard
 		{
 			// The current page must pass its own Check before anything else. On the last page the
 			// wizard-wide Check must also pass before the dialog closes with OK.
-			if (pages[iCurPage].Check(false))
+			if (iCurPage < 0 || pages[iCurPage].Check(false))
 			{
 				if (iCurPage == pages.Count -1)
 				{
