@@ -453,7 +453,7 @@ namespace SimXPowerPointAddIn.Tests
             Assert.Equal(new[] { ColorTranslator.ToWin32(Color.Green), ColorTranslator.ToWin32(Color.Blue) }, bars.Select(b => b.Fill.ForeColor.RGB));
             PowerPoint.Cell barCell = energies.Cell(3, 3);
             Assert.Equal(0.25f * (barCell.Shape.Width - 10), bars[0].Width, 3);
-            Assert.Equal(barCell.Shape.Left + Text(energies, 3, 1).Length * 9 + Text(energies, 3, 2).Length * 9, bars[0].Left, 3);
+            Assert.Equal(barCell.Shape.Left + energies.Columns[1].Width + energies.Columns[2].Width, bars[0].Left, 3);
             Assert.Equal("\n", barCell.Shape.TextFrame.TextRange.Text);
             Assert.Equal(3, barCell.Shape.TextFrame.TextRange.Font.Size);
         }
