@@ -482,6 +482,19 @@ namespace SimXPowerPointAddIn.Tests
         }
 
         [Fact]
+        public void Chart_PutsTheSecondCurvesComponentsOnTheSecondaryAxis_AlsoOnUpdate()
+        {
+            SimEntity v = mass.AddResult("v", "m/s", "velocity", new double[,] { { 0, 1 }, { 2, 3 }, { 4, 5 }, { 6, 7 } });
+            var importer = new Importer();
+            importer.CreateChart(Slides[0], "", t, new List<dynamic> { x, v });
+            PowerPoint.Chart chart = Shapes(Slides[0])[0].Chart;
+            var groups = new[] { "xlPrimary", "xlSecondary", "xlSecondary" }; // x, then both components of v
+            Assert.Equal(groups, chart.Series.Cast<PowerPoint.Series>().Select(s => s.AxisGroup.ToString()));
+            importer.Update(doc);
+            Assert.Equal(groups, chart.Series.Cast<PowerPoint.Series>().Select(s => s.AxisGroup.ToString()));
+        }
+
+        [Fact]
         public void Update_FindsTablesByTheirTagAndHeaders()
         {
             // a table of the user's own with the captions in row 1, tagged for mass1
