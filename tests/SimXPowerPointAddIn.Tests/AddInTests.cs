@@ -495,6 +495,18 @@ namespace SimXPowerPointAddIn.Tests
         }
 
         [Fact]
+        public void Update_KeepsACurveTheModelLacksInTheTagAndDrawsTheOthers()
+        {
+            var importer = new Importer();
+            importer.CreateChart(Slides[0], "", t, x);
+            PowerPoint.Shape chart = Shapes(Slides[0])[0];
+            chart.AlternativeText = "chart:t:mass1.gone:mass1.x";
+            importer.Update(doc);
+            Assert.Equal("chart:t:mass1.gone:mass1.x", chart.AlternativeText);
+            Assert.Equal("mass1.x", Assert.Single(chart.Chart.Series.Cast<PowerPoint.Series>()).Name);
+        }
+
+        [Fact]
         public void Update_FindsTablesByTheirTagAndHeaders()
         {
             // a table of the user's own with the captions in row 1, tagged for mass1
