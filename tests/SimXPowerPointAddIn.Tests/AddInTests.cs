@@ -355,6 +355,16 @@ namespace SimXPowerPointAddIn.Tests
         }
 
         [Fact]
+        public void ModelExplorer_ContextMenuWithNoNodeSelectedOffersNoInserts()
+        {
+            ModelExplorer explorer = ShowExplorer();
+            TreeView tree = Get<TreeView>(explorer, "treeView1");
+            tree.SelectedNode = null;
+            OpenContextMenu(explorer, tree);
+            Assert.False(tree.ContextMenuStrip.Items["cmdInsertParamTable"].Enabled);
+        }
+
+        [Fact]
         public void ModelExplorer_ChartsTheCheckedResultsAfterARebuild()
         {
             ModelExplorer explorer = ShowExplorer();
