@@ -349,6 +349,20 @@ namespace SimXWordAddIn.Tests
         }
 
         [Fact]
+        public void Chart_PutsTheSecondResultsComponentsOnTheSecondaryAxis_AlsoOnUpdate()
+        {
+            var w = new Word1();
+            SimEntity a = w.Mass.AddResult("a", "m/s2", "acceleration", new double[,] { { 0, 1 }, { 2, 3 }, { 4, 5 } });
+            var importer = new Importer();
+            importer.CreateChart(w.Document, "x", w.T, new List<dynamic> { w.X, a }, true);
+            Word.Chart chart = w.Shapes(Word.WdInlineShapeType.wdInlineShapeChart).Single().Chart;
+            var groups = new[] { "xlPrimary", "xlSecondary", "xlSecondary" }; // x, then both components of a
+            Assert.Equal(groups, chart.Series.Cast<Word.Series>().Select(s => s.AxisGroup.ToString()));
+            importer.Update(w.Model);
+            Assert.Equal(groups, chart.Series.Cast<Word.Series>().Select(s => s.AxisGroup.ToString()));
+        }
+
+        [Fact]
         public void ModeTables_SkipTinyEntries_AndDrawBarsOnlyWhenAsked()
         {
             var w = new Word1();
