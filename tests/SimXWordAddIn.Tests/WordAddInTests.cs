@@ -363,6 +363,19 @@ namespace SimXWordAddIn.Tests
         }
 
         [Fact]
+        public void Update_KeepsAResultTheModelLacksInTheDescriptionAndDrawsTheOthers()
+        {
+            var w = new Word1();
+            var importer = new Importer();
+            importer.CreateChart(w.Document, "x", w.T, w.X, true);
+            Word.InlineShape chart = w.Shapes(Word.WdInlineShapeType.wdInlineShapeChart).Single();
+            chart.AlternativeText = "chart:t:mass1.gone:mass1.x";
+            importer.Update(w.Model);
+            Assert.Equal("chart:t:mass1.gone:mass1.x", chart.AlternativeText);
+            Assert.Equal(1, chart.Chart.Series.Count);
+        }
+
+        [Fact]
         public void ModeTables_SkipTinyEntries_AndDrawBarsOnlyWhenAsked()
         {
             var w = new Word1();
