@@ -442,6 +442,17 @@ namespace SimXWordAddIn.Tests
             }
         }
 
+        [Fact]
+        public void ContextMenu_WithNoNodeSelectedOffersNoInserts()
+        {
+            var w = new Word1();
+            ModelExplorer explorer = w.Explorer();
+            TreeView tree = Word1.Tree(explorer);
+            tree.SelectedNode = null;
+            Word1.Call(explorer, "contextMenuStrip1_Opening", tree.ContextMenuStrip, new CancelEventArgs());
+            Assert.False(tree.ContextMenuStrip.Items["cmdInsertParamTable"].Enabled);
+        }
+
         static string PngFile()
         {
             string file = System.IO.Path.GetTempFileName();
