@@ -15,7 +15,7 @@ namespace SimXPowerPointAddIn
             {
                 if (IsVisible(obj))
                 {
-                    int iconID = 5;
+                    int iconID = iImageElement;
 
                     Bitmap icon = null;
                     // Any failure reading or converting the picture keeps the default icon index 5
@@ -50,7 +50,7 @@ namespace SimXPowerPointAddIn
 
             foreach (dynamic con in env.Connections)
             {
-                TreeNode newNode = nodes.Add(con.Ident, con.Name, 4, 4);
+                TreeNode newNode = nodes.Add(con.Ident, con.Name, iImageConnection, iImageConnection);
 
                 AddResults(con, newNode.Nodes);
             }

@@ -8,7 +8,7 @@ namespace SimXPowerPointAddIn {
                 // A relative identifier equal to the name means the result belongs directly here.
                 if(r.GetRelIdent(component) == r.Name && IsVisible(r)) {
                     // Image 2 marks recorded results.
-                    int image = r.Protocol ? 2 : 3;
+                    int image = r.Protocol ? iImageResult : iImageResultNoProt;
                     TreeNode p = nodes.Add(r.Ident, r.Name, image, image);
                 }
             }

@@ -32,8 +32,8 @@ namespace SimXPowerPointAddIn
 			  // With no active document the tree stays empty after the clear above.
 			  if (doc != null)
 			  {
-				  TreeNode component = treeView1.Nodes.Add(doc.Ident, doc.Name, 0, 0);
-				  component.Nodes.Add(diagramView, "Diagram View", 8, 8) ;
+				  TreeNode component = treeView1.Nodes.Add(doc.Ident, doc.Name, iImageModel, iImageModel);
+				  component.Nodes.Add(diagramView, "Diagram View", iImageDiagramView, iImageDiagramView) ;
                   AddResults(doc, component.Nodes);
                   AddComponents(doc, component.Nodes);
 
@@ -41,14 +41,14 @@ namespace SimXPowerPointAddIn
 				  winListFreq.DoCalculation(false);
 				  if (winListFreq.Count > 0)
 				  {
-					  var wndFreq = component.Nodes.Add(EFTable, Properties.Resources.Frequencies,9,9);
+					  var wndFreq = component.Nodes.Add(EFTable, Properties.Resources.Frequencies,iImageFFT,iImageFFT);
 					  // Keys are 1-based and shared by each window's deviation and energy entries,
 					  // so the second window yields DeviationTable + "2" and EnergyTable + "2".
 					  int index = 1;
 					  foreach (var win in winListFreq)
 					  {
-						  wndFreq.Nodes.Add(DeviationTable + index.ToString(), Properties.Resources.Deviation + RibbonPowerPoint.GetFTitle(win), 7, 7);
-						  wndFreq.Nodes.Add(EnergyTable + index.ToString(), Properties.Resources.Energy + RibbonPowerPoint.GetFTitle(win), 7, 7);
+						  wndFreq.Nodes.Add(DeviationTable + index.ToString(), Properties.Resources.Deviation + RibbonPowerPoint.GetFTitle(win), iImageDisplPage, iImageDisplPage);
+						  wndFreq.Nodes.Add(EnergyTable + index.ToString(), Properties.Resources.Energy + RibbonPowerPoint.GetFTitle(win), iImageDisplPage, iImageDisplPage);
 						  index++;
 					  }
 				  }
@@ -57,13 +57,13 @@ namespace SimXPowerPointAddIn
 				  int winIndex = 1;
 				  foreach (var win in winList)
 				  {
-					  TreeNode node = component.Nodes.Add(displWnd + winIndex.ToString(), win.GetProperty("title").ToString(), 6, 6);
+					  TreeNode node = component.Nodes.Add(displWnd + winIndex.ToString(), win.GetProperty("title").ToString(), iImageDisplWnd, iImageDisplWnd);
 					  // Page numbering restarts for every window, so page keys are unique only
 					  // within their window node.
 					  int pageIndex = 1;
 					  foreach (var page in win.Pages)
 					  {
-						  node.Nodes.Add(displPage + pageIndex.ToString(), page.GetProperty("title").ToString(), 7, 7);
+						  node.Nodes.Add(displPage + pageIndex.ToString(), page.GetProperty("title").ToString(), iImageDisplPage, iImageDisplPage);
 						  pageIndex++;
 					  }
 					  winIndex++;
