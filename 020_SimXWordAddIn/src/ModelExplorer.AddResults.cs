@@ -12,9 +12,9 @@ namespace SimXWordAddIn
                 // component.
                 if (result.GetRelIdent(component) == result.Name && IsVisible(result))
                 {
-                    int imageIndex = 8;
+                    int imageIndex = iImageResultNoProt;
                     if (result.Protocol)
-                        imageIndex = 2;
+                        imageIndex = iImageResult;
 
                     // Same selected index keeps the icon unchanged when the node is selected.
                     TreeNode node = nodes.Add(result.Ident, result.Name, imageIndex, imageIndex);

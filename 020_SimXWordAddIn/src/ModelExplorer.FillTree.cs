@@ -20,8 +20,8 @@ namespace SimXWordAddIn
       {
         // The throwaway parent node lets nRoot become the document node, so the document node, not
         // the placeholder, is what gets added to the tree.
-        nRoot = nRoot.Nodes.Add(doc.Ident, doc.Name, 0, 0);
-        nRoot.Nodes.Add(diagramView, "Diagram View", 7, 7);
+        nRoot = nRoot.Nodes.Add(doc.Ident, doc.Name, iImageModel, iImageModel);
+        nRoot.Nodes.Add(diagramView, "Diagram View", iImageDiagramView, iImageDiagramView);
         // add saved results
         AddResults(doc, nRoot.Nodes);
         // add components
@@ -31,14 +31,14 @@ namespace SimXWordAddIn
         document.DoCalculation(false);
         if (document.Count > 0)
         {
-          TreeNode efreqNode = nRoot.Nodes.Add(EFTable, Properties.Resources.Frequencies, 9, 9);
+          TreeNode efreqNode = nRoot.Nodes.Add(EFTable, Properties.Resources.Frequencies, iImageFFT, iImageFFT);
           // Keys are numbered from 1, and both the deviation and energy tables of one entry share
           // the same suffix.
           int i = 1;
           foreach (dynamic dev in document)
           {
-            efreqNode.Nodes.Add(DeviationTable + i, Properties.Resources.Deviation + RibbonWord.GetFTitle(dev), 6, 6);
-            efreqNode.Nodes.Add(EnergyTable + i, Properties.Resources.Energy + RibbonWord.GetFTitle(dev), 6, 6);
+            efreqNode.Nodes.Add(DeviationTable + i, Properties.Resources.Deviation + RibbonWord.GetFTitle(dev), iImageDisplPage, iImageDisplPage);
+            efreqNode.Nodes.Add(EnergyTable + i, Properties.Resources.Energy + RibbonWord.GetFTitle(dev), iImageDisplPage, iImageDisplPage);
             i++;
           }
         }
@@ -48,12 +48,12 @@ namespace SimXWordAddIn
         // repeat across windows.
         foreach (dynamic displWindow in doc.ResultWindows)
         {
-          TreeNode displNode = nRoot.Nodes.Add(displWnd + k, displWindow.GetProperty("title").ToString(), 5, 5);
+          TreeNode displNode = nRoot.Nodes.Add(displWnd + k, displWindow.GetProperty("title").ToString(), iImageDisplWnd, iImageDisplWnd);
           //add displays
           int kk = 1;
           foreach (dynamic displayPg in displWindow.Pages)
           {
-            displNode.Nodes.Add(displPage + kk, displayPg.GetProperty("title").ToString(), 6, 6);
+            displNode.Nodes.Add(displPage + kk, displayPg.GetProperty("title").ToString(), iImageDisplPage, iImageDisplPage);
             kk++;
           }
           k++;
