@@ -51,8 +51,7 @@ namespace SimXPowerPointAddIn
             {
                 foreach (dynamic ry in ryList)
                 {
-                    var chartShape = chartshape;
-                    chartShape.AlternativeText += ":" + ry.GetRelIdent(ry.Document);
+                    chartshape.AlternativeText += ":" + ry.GetRelIdent(ry.Document);
                     Array ryValues = ry.ProtValues(false);
                     int rxAmount = rxValues.Length;
                     if (ry.ValueSize == 1)
@@ -124,8 +123,7 @@ namespace SimXPowerPointAddIn
                         {
                             // Appends to the title set for the first curve, giving e.g. "a[m],
                             // b[s]".
-                            var newText = ", " + newTitle;
-                            secYAxis.AxisTitle.Text += newText;
+                            secYAxis.AxisTitle.Text += ", " + newTitle;
                         }
                     }
                     i++;

@@ -188,11 +188,7 @@ namespace SimXPowerPointAddIn
                                         continue;
                                     }
 
-                                    // This is the same shape object, not a copy, so the append
-                                    // changes the chart's own alt text.
-                                    Shape shape2 = shape;
-
-                                    shape2.AlternativeText += ":" + parameterCurve.GetRelIdent(parameterCurve.Document);
+                                    shape.AlternativeText += ":" + parameterCurve.GetRelIdent(parameterCurve.Document);
 
                                     System.Array yValues = parameterCurve.ProtValues(false);
                                     int valueCount = xValues.Length;

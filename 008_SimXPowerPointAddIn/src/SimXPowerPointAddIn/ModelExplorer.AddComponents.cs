@@ -22,8 +22,7 @@ namespace SimXPowerPointAddIn
                     // instead of aborting the tree.
                     try
                     {
-                        var returnBitmap = CreateBitmap(obj.TreeItemPicture);
-                        icon = returnBitmap;
+                        icon = CreateBitmap(obj.TreeItemPicture);
                     }
                     catch
                     {
