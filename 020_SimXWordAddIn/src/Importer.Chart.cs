@@ -68,8 +68,7 @@ namespace SimXWordAddIn
             {
                 foreach (var ry in ryList)
                 {
-                    Microsoft.Office.Interop.Word.InlineShape shp = shape as Microsoft.Office.Interop.Word.InlineShape;
-                    shp.AlternativeText += ":" + ry.GetRelIdent( ry.Document );
+                    shape.AlternativeText += ":" + ry.GetRelIdent( ry.Document );
 
                     System.Array @outy = ry.ProtValues(false); // Value.Array
                     // Each component array is sized from the x value count, so the y data must

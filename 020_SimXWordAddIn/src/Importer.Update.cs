@@ -248,9 +248,7 @@ namespace SimXWordAddIn
 
                                 Array seriesValues;
                                 int columns;
-                                Microsoft.Office.Interop.Word.InlineShape shape1 = shape;
-
-                                shape1.AlternativeText += ":" + result.GetRelIdent(result.Document);
+                                shape.AlternativeText += ":" + result.GetRelIdent(result.Document);
 
                                 seriesValues = result.ProtValues(false);
 
