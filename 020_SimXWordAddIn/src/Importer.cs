@@ -23,14 +23,12 @@ namespace SimXWordAddIn
             InlineShape p;
             if (bAppend == true)
             {
-                Document doc1 = doc as Document;
                 object missing = Type.Missing;
                 object missing2 = Type.Missing;
-                rng = doc1.Range(ref missing, ref missing2);
-                Range rng1 = rng;
+                rng = doc.Range(ref missing, ref missing2);
                 missing2 = Type.Missing;
                 missing = Type.Missing;
-                rng1.MoveEnd(ref missing2, ref missing);
+                rng.MoveEnd(ref missing2, ref missing);
             }
             else
             {
@@ -52,14 +50,12 @@ namespace SimXWordAddIn
             sel1.GoToNext(WdGoToItem.wdGoToLine);
             if (bAppend == true)
             {
-                Document doc1 = doc as Document;
                 object missing = Type.Missing;
                 object missing2 = Type.Missing;
-                rng = doc1.Range(ref missing, ref missing2);
-                Range rng1 = rng;
+                rng = doc.Range(ref missing, ref missing2);
                 missing2 = Type.Missing;
                 missing = Type.Missing;
-                rng1.MoveEnd(ref missing2, ref missing);
+                rng.MoveEnd(ref missing2, ref missing);
                 // Appending adds a trailing empty paragraph, so later inserts land below the
                 // picture.
                 rng.InsertParagraphAfter();
