@@ -23,26 +23,25 @@ namespace SimXPowerPointAddIn
             // identifier below.
             chartshape.AlternativeText = "chart:" + rx.GetRelIdent(rx.Document);
 
-            // The category axis of this scatter chart is the horizontal x axis, despite the
-            // variable name.
-            Microsoft.Office.Interop.PowerPoint.Axis primaryYAxis = chart.Axes(XlAxisType.xlCategory, XlAxisGroup.xlPrimary);
+            // The category axis of this scatter chart is the horizontal x axis.
+            Microsoft.Office.Interop.PowerPoint.Axis xAxis = chart.Axes(XlAxisType.xlCategory, XlAxisGroup.xlPrimary);
             // Only a time x quantity gets fixed scale limits, taken from rx's minimum and maximum;
             // other x quantities keep automatic scaling.
             if (rx.GetRelIdent(rx.Document) == "t")
             {
-                primaryYAxis.MinimumScaleIsAuto = false;
-                primaryYAxis.MinimumScale = rx.get_MinValue(false);
-                primaryYAxis.MaximumScaleIsAuto = false;
-                primaryYAxis.MaximumScale = rx.get_MaxValue(false);
+                xAxis.MinimumScaleIsAuto = false;
+                xAxis.MinimumScale = rx.get_MinValue(false);
+                xAxis.MaximumScaleIsAuto = false;
+                xAxis.MaximumScale = rx.get_MaxValue(false);
             }
-            primaryYAxis.HasMajorGridlines = true;
-            primaryYAxis.HasTitle = true;
-            primaryYAxis.AxisTitle.Text = rx.GetRelIdent(rx.Document) + "[" + rx.Unit + "]";
-            Microsoft.Office.Interop.PowerPoint.Axis xAxis = chart.Axes(XlAxisType.xlValue, XlAxisGroup.xlPrimary);
+            xAxis.HasMajorGridlines = true;
+            xAxis.HasTitle = true;
+            xAxis.AxisTitle.Text = rx.GetRelIdent(rx.Document) + "[" + rx.Unit + "]";
+            Microsoft.Office.Interop.PowerPoint.Axis yAxis = chart.Axes(XlAxisType.xlValue, XlAxisGroup.xlPrimary);
             // Both axes cross at their minimum, so they sit at the chart's lower-left edge even
             // when values go negative.
+            yAxis.Crosses = XlAxisCrosses.xlAxisCrossesMinimum;
             xAxis.Crosses = XlAxisCrosses.xlAxisCrossesMinimum;
-            primaryYAxis.Crosses = XlAxisCrosses.xlAxisCrossesMinimum;
 
             Array rxValues = rx.ProtValues(false);
             int i = 0;
