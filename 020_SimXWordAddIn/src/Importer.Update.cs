@@ -218,21 +218,21 @@ namespace SimXWordAddIn
                         // normalized to the form the model reports.
                         shape.AlternativeText = "chart:" + resultEntity.GetRelIdent(resultEntity.Document);
 
-                        // Despite the name, this is the category axis, which holds the x-variable.
-                        Microsoft.Office.Interop.Word.Axis axis_left = (Microsoft.Office.Interop.Word.Axis)chart.Axes(Microsoft.Office.Interop.Word.XlAxisType.xlCategory, Microsoft.Office.Interop.Word.XlAxisGroup.xlPrimary);
-                        axis_left.HasMajorGridlines = true;
-                        axis_left.HasTitle = true;
-                        Microsoft.Office.Interop.Word.AxisTitle titlel = axis_left.AxisTitle;
+                        // This is the category axis, which holds the x-variable.
+                        Microsoft.Office.Interop.Word.Axis axis_x = (Microsoft.Office.Interop.Word.Axis)chart.Axes(Microsoft.Office.Interop.Word.XlAxisType.xlCategory, Microsoft.Office.Interop.Word.XlAxisGroup.xlPrimary);
+                        axis_x.HasMajorGridlines = true;
+                        axis_x.HasTitle = true;
+                        Microsoft.Office.Interop.Word.AxisTitle titlel = axis_x.AxisTitle;
                         titlel.Text = resultEntity.GetRelIdent(resultEntity.Document) + "[" + resultEntity.Unit + "]";
 
-                        Microsoft.Office.Interop.Word.Axis axis_bottom = (Microsoft.Office.Interop.Word.Axis)chart.Axes(Microsoft.Office.Interop.Word.XlAxisType.xlValue, Microsoft.Office.Interop.Word.XlAxisGroup.xlPrimary);
-                        axis_bottom.Crosses = Microsoft.Office.Interop.Word.XlAxisCrosses.xlAxisCrossesMinimum;
-                        axis_left.Crosses = Microsoft.Office.Interop.Word.XlAxisCrosses.xlAxisCrossesMinimum;
+                        Microsoft.Office.Interop.Word.Axis axis_y = (Microsoft.Office.Interop.Word.Axis)chart.Axes(Microsoft.Office.Interop.Word.XlAxisType.xlValue, Microsoft.Office.Interop.Word.XlAxisGroup.xlPrimary);
+                        axis_y.Crosses = Microsoft.Office.Interop.Word.XlAxisCrosses.xlAxisCrossesMinimum;
+                        axis_x.Crosses = Microsoft.Office.Interop.Word.XlAxisCrosses.xlAxisCrossesMinimum;
 
                         // Recorded values of the x-variable. If there are none, no series are
                         // added, but the chart has already been cleared.
                         Array resultValues = resultEntity.ProtValues(false);
-                        int yAxis = 0;
+                        int plotCount = 0;
                         if (resultValues != null)
                         {
                             for (int i = 2; i < descr.Count(); i++)
@@ -263,7 +263,7 @@ namespace SimXWordAddIn
                                     // With two results the second goes to the secondary axis, so
                                     // both can keep their own scale. For example, a pressure and a
                                     // flow plotted against time.
-                                    if (valuesCount <= 2 && yAxis > 0)
+                                    if (valuesCount <= 2 && plotCount > 0)
                                     {
                                         series.AxisGroup = Microsoft.Office.Interop.Word.XlAxisGroup.xlSecondary;
                                     }
@@ -315,7 +315,7 @@ namespace SimXWordAddIn
                                         // One series per component, named with its dimension label
                                         // in brackets.
                                         var series = chart.SeriesCollection(System.Type.Missing).NewSeries() as Microsoft.Office.Interop.Word.Series;
-                                        if (valuesCount <= 2 && yAxis > 0)
+                                        if (valuesCount <= 2 && plotCount > 0)
                                             series.AxisGroup = Microsoft.Office.Interop.Word.XlAxisGroup.xlSecondary;
 
                                         if (resultEntity.GetRelIdent(resultEntity.Document) == "t")
@@ -330,12 +330,12 @@ namespace SimXWordAddIn
 
                                 if (valuesCount <= 2)
                                 {
-                                    // yAxis is still the index of the current result, so the first
+                                    // plotCount is still the index of the current result, so the first
                                     // result titles the primary axis and the second the secondary.
-                                    Microsoft.Office.Interop.Word.Axis dummy = (Microsoft.Office.Interop.Word.Axis)chart.Axes(Microsoft.Office.Interop.Word.XlAxisType.xlValue, (yAxis > 0 ? Microsoft.Office.Interop.Word.XlAxisGroup.xlSecondary : Microsoft.Office.Interop.Word.XlAxisGroup.xlPrimary));
-                                    dummy.HasMajorGridlines = true;
-                                    dummy.HasTitle = true;
-                                    Microsoft.Office.Interop.Word.AxisTitle title12 = dummy.AxisTitle;
+                                    Microsoft.Office.Interop.Word.Axis axis_result = (Microsoft.Office.Interop.Word.Axis)chart.Axes(Microsoft.Office.Interop.Word.XlAxisType.xlValue, (plotCount > 0 ? Microsoft.Office.Interop.Word.XlAxisGroup.xlSecondary : Microsoft.Office.Interop.Word.XlAxisGroup.xlPrimary));
+                                    axis_result.HasMajorGridlines = true;
+                                    axis_result.HasTitle = true;
+                                    Microsoft.Office.Interop.Word.AxisTitle title12 = axis_result.AxisTitle;
                                     title12.Text = result.GetRelIdent(result.Document) + "[" + result.Unit + "]";
                                 }
                                 else
@@ -343,7 +343,7 @@ namespace SimXWordAddIn
                                     Microsoft.Office.Interop.Word.Axis axis = (Microsoft.Office.Interop.Word.Axis)chart.Axes(XlAxisType.xlValue, XlAxisGroup.xlPrimary);
                                     axis.HasMajorGridlines = true;
                                     string text = result.GetRelIdent(result.Document) + "[" + result.Unit + "]";
-                                    if (yAxis == 0)
+                                    if (plotCount == 0)
                                     {
                                         axis.HasTitle = true;
                                         axis.AxisTitle.Text = text;
@@ -355,19 +355,19 @@ namespace SimXWordAddIn
                                         axis.AxisTitle.Text += ", " + text;
                                     }
                                 }
-                                // Counts processed results, not axes. It drives both the
+                                // Counts the processed results. It drives both the
                                 // secondary-axis choice and the title appending.
-                                yAxis++;
+                                plotCount++;
                             }
 
                             if (resultEntity.GetRelIdent(resultEntity.Document) == "t")
                             {
                                 // For time as the x-axis, the scale is pinned to the recorded
                                 // minimum and maximum instead of Word's automatic padding.
-                                axis_left.MinimumScaleIsAuto = false;
-                                axis_left.MinimumScale = resultEntity.get_MinValue(false);
-                                axis_left.MaximumScaleIsAuto = false;
-                                axis_left.MaximumScale = resultEntity.get_MaxValue(false);
+                                axis_x.MinimumScaleIsAuto = false;
+                                axis_x.MinimumScale = resultEntity.get_MinValue(false);
+                                axis_x.MaximumScaleIsAuto = false;
+                                axis_x.MaximumScale = resultEntity.get_MaxValue(false);
                             }
                         }
 
