@@ -27,15 +27,15 @@ namespace SimXWordAddIn
         // add components
         AddComponents(doc, nRoot.Nodes);
         //add frequency analysis results
-        dynamic document = doc.NaturalFrequencies;
-        document.DoCalculation(false);
-        if (document.Count > 0)
+        dynamic naturalFrequencies = doc.NaturalFrequencies;
+        naturalFrequencies.DoCalculation(false);
+        if (naturalFrequencies.Count > 0)
         {
           TreeNode efreqNode = nRoot.Nodes.Add(EFTable, Properties.Resources.Frequencies, iImageFFT, iImageFFT);
           // Keys are numbered from 1, and both the deviation and energy tables of one entry share
           // the same suffix.
           int i = 1;
-          foreach (dynamic dev in document)
+          foreach (dynamic dev in naturalFrequencies)
           {
             efreqNode.Nodes.Add(DeviationTable + i, Properties.Resources.Deviation + RibbonWord.GetFTitle(dev), iImageDisplPage, iImageDisplPage);
             efreqNode.Nodes.Add(EnergyTable + i, Properties.Resources.Energy + RibbonWord.GetFTitle(dev), iImageDisplPage, iImageDisplPage);
