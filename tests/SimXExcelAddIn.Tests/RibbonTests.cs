@@ -158,6 +158,47 @@ public class RibbonTests
     }
 
     [Fact]
+    public void Publish_ARowWhoseLookupFails_StillWritesTheRowsBelow()
+    {
+        SimApplication app = Host.Model(out SimDocument doc);
+        ((SimEntity)doc.Lookup("mass1")).AddParameter("v", null, "", "no value").OfferUnits();
+        RibbonExcel ribbon = Host.Start(app, out Excel.Application excel);
+        Excel.Worksheet sheet = excel.ActiveWorkbook.ActiveSheet;
+        object[,] rows = { { "Name", "Description", "Unit", "Value" }, { "mass1.v", "no value", null, 1.0 }, { "tStop", "stop time", "s", 7.0 } };
+        sheet.Range[sheet.Cells[1, 1], sheet.Cells[3, 4]] = rows;
+        var boxes = new List<Form>();
+
+        using (Host.CloseMessageBoxes(boxes))
+            ribbon.buttonPublish.PerformClick();
+
+        Assert.Single(boxes);
+        Assert.Equal("7", ((SimEntity)doc.Lookup("tStop")).Value);
+    }
+
+    [Fact]
+    public void Publish_UnderACommaDecimalCulture_WritesAChangedValue()
+    {
+        SimApplication app = Host.Model(out SimDocument doc);
+        SimEntity x = doc.AddParameter("x", "1.5", "", "x").OfferUnits();
+        RibbonExcel ribbon = Host.Start(app, out Excel.Application excel);
+        Excel.Worksheet sheet = excel.ActiveWorkbook.ActiveSheet;
+        object[,] rows = { { "Name", "Description", "Unit", "Value" }, { "x", "x", null, 15.0 } };
+        sheet.Range[sheet.Cells[1, 1], sheet.Cells[2, 4]] = rows;
+        var culture = Thread.CurrentThread.CurrentCulture;
+        Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+        try
+        {
+            ribbon.buttonPublish.PerformClick();
+        }
+        finally
+        {
+            Thread.CurrentThread.CurrentCulture = culture;
+        }
+
+        Assert.Equal("15", x.Value);
+    }
+
+    [Fact]
     public void Publish_WhileACellIsEdited_WarnsAndChangesNothing()
     {
         RibbonExcel ribbon = Host.Start(Host.Model(out SimDocument doc), out Excel.Application excel);
