@@ -168,12 +168,12 @@ namespace SimXExcelAddIn
                         try
                         {
                             // Compare converted strings due to floating point innacuracry
-                            var excelValue = Convert.ToDouble(val1, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
+                            var modelValue = Convert.ToDouble(val1, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
                             // Both sides are parsed and then printed again, so that text like
                             // "1.50" and "1.5" counts as equal and no write happens. Text that is
                             // not numeric throws FormatException, and the value is then written
                             // without comparison.
-                            var modelValue = Convert.ToDouble(cellValueFormatted, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
+                            var excelValue = Convert.ToDouble(cellValueFormatted, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
                             if (excelValue != modelValue)
                             {
                                 parameter.Value = cellValueFormatted;
