@@ -27,7 +27,7 @@ namespace AddInCommons
                         if (fileVersion != null && fileVersion.ProductMajorPart == 3)
                         {
                             // 3.x maps by minor offset: 3.6 gives 1, 3.8 gives 3.
-                            return (EnumSimXVersion)(1 + fileVersion.ProductMinorPart - 6);
+                            return EnumSimXVersion.SimX36 + (fileVersion.ProductMinorPart - 6);
                         }
                     }
                     else if (string.Equals(item.Name, "SimulationX.exe", StringComparison.InvariantCultureIgnoreCase)) // v4.x
@@ -37,7 +37,7 @@ namespace AddInCommons
                         {
                             // 4.0 gives 5, 4.3 gives 8. A matching executable with any other major
                             // version is skipped.
-                            return (EnumSimXVersion)(5 + fileVersion.ProductMinorPart);
+                            return EnumSimXVersion.SimulationX40 + fileVersion.ProductMinorPart;
                         }
                     }
                 }
