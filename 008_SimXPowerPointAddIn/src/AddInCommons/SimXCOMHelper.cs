@@ -63,7 +63,7 @@ namespace AddInCommons
                             case 3:
                                 // The minor version selects the member: 3.7 gives SimX36 + 1 =
                                 // SimX37 (2).
-                                return (EnumSimXVersion)(EnumSimXVersion.SimX36 + (versionInfo.ProductMinorPart - 6));
+                                return EnumSimXVersion.SimX36 + (versionInfo.ProductMinorPart - 6);
                         }
                     }
                     else if (String.Equals(process.Name, "SimulationX.exe", StringComparison.InvariantCultureIgnoreCase))
@@ -74,7 +74,7 @@ namespace AddInCommons
                         {
                             case 4:
                                 // Example: 4.3 gives SimulationX40 + 3 = SimulationX43 (8).
-                                return (EnumSimXVersion)(EnumSimXVersion.SimulationX40 + versionInfo.ProductMinorPart);
+                                return EnumSimXVersion.SimulationX40 + versionInfo.ProductMinorPart;
                         }
                     }
                 }

@@ -32,7 +32,7 @@ namespace AddInCommons
 
                         // The enum value is reached from the minor version: 3.6 maps to SimX36 and
                         // 3.9 to SimX39. This relies on the enum order.
-                        return (EnumSimXVersion)(EnumSimXVersion.SimX36 + (version.ProductMinorPart - 6));
+                        return EnumSimXVersion.SimX36 + (version.ProductMinorPart - 6);
                     }
                     if (string.Equals(entry.Name, "SimulationX.exe", StringComparison.InvariantCultureIgnoreCase))
                     {
@@ -42,7 +42,7 @@ namespace AddInCommons
 
                         // Minor version 0 maps to SimulationX40 and minor 7 to SimulationX47. This
                         // relies on the enum order.
-                        return (EnumSimXVersion)(EnumSimXVersion.SimulationX40 + version.ProductMinorPart);
+                        return EnumSimXVersion.SimulationX40 + version.ProductMinorPart;
                     }
                 }
             }
