@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Validation;
@@ -87,6 +89,25 @@ namespace TVAReport.Tests
                 Assert.Equal("CylBore=bore,Stroke=stroke,RecMass=mRec,Lambda=lambda,NoStrokes=nStrokes,NoCyl=nCyl", conf.LEngine["TVA.LEngine"]);
                 Assert.Equal("PSI1=psi", conf.EngineCylinders["TVA.Cylinder"]);
             }
+        }
+
+        [Fact]
+        public void DotDecimalsOfTheConfigurationReadAlikeOnACommaLocale()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var conf = new ConfigFile("[Settings]\nMinFrequency=0.5\nOrderStepSize=0.5\n", false);
+                conf.Read();
+                // the report reads the settings back with the machine's culture
+                Assert.Equal(new[] { 0.5, 0.5 }, new[] { Convert.ToDouble(conf.fMin), Convert.ToDouble(conf.OrderStep) });
+                Assert.Equal(0.3, new LEngine(new object(), "RodRatio=x:0.6").Lambda, 10);
+                var c = new Cylinder(new LEngine(new object(), "NoStrokes=x:4"), null);
+                c.SetParameter("PSI1", "0.5");   // as AddCylinder passes "PSI1=x:0.5"
+                Assert.Equal(0.5, c.PSI[0]);
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
         }
 
         static IEnumerable<TreeNode> All(TreeNodeCollection nodes) => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(All(n.Nodes)));
