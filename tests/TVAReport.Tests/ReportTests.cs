@@ -206,6 +206,35 @@ namespace TVAReport.Tests
         }
 
         [Fact]
+        public void ModesWithoutEnergiesOrWithOtherElementsKeepTheirTables()
+        {
+            using (var stand = new Stand())
+            {
+                // mode 1 (5 Hz): one potential energy (cyl2), no kinetic energy; mode 6 (70 Hz): none
+                SimHost.SimEntity cyl2 = stand.Model.Descendants().First(e => e.Ident.EndsWith("cyl2.phi"));
+                SimHost.SimEnergy energy = stand.Model.NaturalFrequencies.AddMode(-1, 2 * Math.PI * 5).PotentialEnergies.Add(cyl2.Ident, 0.3);
+                energy.Owner = cyl2;
+                energy.ip = 0.01;
+                stand.Model.NaturalFrequencies.AddMode(-1, 2 * Math.PI * 70);
+                stand.ReadBehindLicence();
+                string target = stand.PathOf("report.docx");
+                stand.Generate(target);
+
+                using (var doc = WordprocessingDocument.Open(target, false))
+                {
+                    List<W.Table> tables = doc.MainDocumentPart.Document.Body.Elements<W.Table>().ToList();
+                    Assert.Equal(11, tables.Count); // torsional, engine x2, potential x3, kinetic x3, resonance speeds
+                    // modes 1 and 2: mode 2's shaft1 gets a row of its own, not cyl2's row of mode 1
+                    List<string[]> pot = Rows(tables[3]);
+                    Assert.Equal(new[] { "engine.cyl2", "1", "0.0000e+0", "0.3", "1", "1.0000e+4", "0.1" }, pot[4]);
+                    Assert.Contains(new[] { "shaft1", "", "", "", "0.333", "3.3333e+3", "0.3" }, pot);
+                    Assert.Equal(new[] { "Max. Angle", "engine.cyl2", "-" }, Rows(tables[5])[7]);
+                    Assert.Equal(new[] { "Max. Deviation", "-", "engine.cyl1" }, Rows(tables[6])[8]);
+                }
+            }
+        }
+
+        [Fact]
         public void BatchRunSavesTheVariantBesideTheTargetAndAppendAddsToTheTarget()
         {
             using (var stand = new Stand(new CliOptions { BatchMode = true }))
