@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Office.Tools.Ribbon;
 using SafetyDesignerExcelAddIn.Commands;
@@ -38,6 +40,18 @@ namespace SafetyDesignerExcelAddIn.Tests
             // a cut set naming an event the table lacks stops the reading
             var unknown = XMLInterface.GetCutSets(Xml, basic);
             Assert.Equal("The cut set refers to the unknown event '4'.", Assert.Throws<Exception>(() => unknown.ToList()).Message);
+        }
+
+        [Fact]
+        public void XmlInterface_ReadsTheUnavailabilityAlikeOnACommaLocale()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal(new[] { 0.5, 0.25 }, XMLInterface.GetCutSets(Xml).Select(c => c.Unavailability));
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
         }
 
         [Fact]
