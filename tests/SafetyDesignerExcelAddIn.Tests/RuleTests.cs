@@ -55,6 +55,19 @@ namespace SafetyDesignerExcelAddIn.Tests
         }
 
         [Fact]
+        public void CutSetSummary_ReadsNoHeadersOrUnavailabilitiesBackAsCutSetsOrFailures()
+        {
+            Excel.Worksheet sheet = Excel.Workbooks.Add().Sheets[1];
+            CutSetSummarySheet.Write(sheet, new List<CutSet>(), Dir);
+            Assert.Empty(CutSetSummarySheet.GetCutSets(sheet));
+            Assert.Empty(CutSetSummarySheet.GetFailures(sheet));
+
+            // a cut set without failures: the data ends in the unavailability column
+            CutSetSummarySheet.Write(sheet, new List<CutSet> { new CutSet { TopEvent = "No flow", CutSetSize = 0, Severity = "Critical", Unavailability = 0.5 } }, Dir);
+            Assert.Empty(CutSetSummarySheet.GetFailures(sheet));
+        }
+
+        [Fact]
         public void Failure_SplitsItsNameChecksParameterNamesAndGivesItsValue()
         {
             var failure = new Failure { FullName = "plant.pump.Leak" };
