@@ -235,6 +235,35 @@ namespace TVAReport.Tests
         }
 
         [Fact]
+        public void AppendToATargetNotYetThereStartsFromTheTemplate()
+        {
+            using (var stand = new Stand())
+            {
+                stand.ReadBehindLicence();
+                stand.Panel.bAppendToReport.Checked = true;
+                string target = stand.PathOf("new.docx");
+                var shown = new List<string>();
+                using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    // a message box would block the run: note and close it
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != stand.Form).ToList())
+                        {
+                            shown.Add(box.Text);
+                            box.DialogResult = DialogResult.OK;
+                        }
+                    };
+                    timer.Start();
+                    stand.Generate(target);
+                }
+                Assert.Empty(shown);
+                using (var doc = WordprocessingDocument.Open(target, false))
+                    Assert.Contains("Report for ACME", doc.MainDocumentPart.Document.Body.InnerText);
+            }
+        }
+
+        [Fact]
         public void BatchRunSavesTheVariantBesideTheTargetAndAppendAddsToTheTarget()
         {
             using (var stand = new Stand(new CliOptions { BatchMode = true }))
