@@ -14,8 +14,8 @@ namespace TVAReport
         /// </summary>
         private int GetTorsionalElement(object ent, bool bIsEngine)
         {
-            int num = 0;
-            bool flag = false;
+            int nNumOfParam = 0;
+            bool bIsInSI = false;
             Element element = new Element(((dynamic)ent).Ident, ((dynamic)ent).BasedOn.Ident);
             if (bWriteCompleteIdentsToTable.Checked)
             {
@@ -36,7 +36,7 @@ namespace TVAReport
                 {
                     // Lookup key is the base type's ident plus the parameter name, so the
                     // configuration applies to every component of the same type.
-                    string item2 = $"{((dynamic)ent).BasedOn.Ident.ToString()}.{item.Name}";
+                    string key = $"{((dynamic)ent).BasedOn.Ident.ToString()}.{item.Name}";
                     double result;
                     try
                     {
@@ -46,7 +46,7 @@ namespace TVAReport
                             // parsing; other non-numeric text throws FormatException and is then
                             // evaluated as a formula.
                             result = ((item.Value != null && !string.IsNullOrEmpty(item.Value.ToString()) && !item.Value.ToString().StartsWith("{")) ? Convert.ToDouble(item.Value) : double.NaN);
-                            flag = false;
+                            bIsInSI = false;
                         }
                         catch (FormatException)
                         {
@@ -55,7 +55,7 @@ namespace TVAReport
                                 result = Convert.ToDouble(item.Eval());
                                 // A value obtained by evaluation is marked as being in SI units
                                 // for inertia, stiffness and b-damping.
-                                flag = true;
+                                bIsInSI = true;
                             }
                             catch (FormatException)
                             {
@@ -64,12 +64,12 @@ namespace TVAReport
                         }
                         // Damping is checked first, so a key also listed under inertia, stiffness
                         // or speed ratio is only counted once, as damping.
-                        if (_conf.Damping.ContainsKey(item2))
+                        if (_conf.Damping.ContainsKey(key))
                         {
-                            switch (_conf.Damping[item2].KindOfDamping)
+                            switch (_conf.Damping[key].KindOfDamping)
                             {
                                 case DampingKind.b:
-                                    element.DampingIsInSI = flag;
+                                    element.DampingIsInSI = bIsInSI;
                                     element.Damping = result;
                                     element.UnitDamping = item.Unit;
                                     break;
@@ -80,27 +80,27 @@ namespace TVAReport
                                     element.PsiDamping = result;
                                     break;
                             }
-                            num++;
+                            nNumOfParam++;
                         }
-                        else if (_conf.Inertias.Contains(item2))
+                        else if (_conf.Inertias.Contains(key))
                         {
-                            element.InertiaIsInSI = flag;
+                            element.InertiaIsInSI = bIsInSI;
                             element.Inertia = result;
                             element.UnitInertia = item.Unit;
-                            num++;
+                            nNumOfParam++;
                         }
-                        else if (_conf.Stiffnesses.Contains(item2))
+                        else if (_conf.Stiffnesses.Contains(key))
                         {
-                            element.StiffnessIsInSI = flag;
+                            element.StiffnessIsInSI = bIsInSI;
                             element.Stiffness = result;
                             element.UnitStiffness = item.Unit;
-                            num++;
+                            nNumOfParam++;
                         }
-                        else if (_conf.SpeedRatio.ContainsKey(item2))
+                        else if (_conf.SpeedRatio.ContainsKey(key))
                         {
                             element.SpeedRatio = result;
-                            element.KindOfRatio = _conf.SpeedRatio[item2].KindOfRatio;
-                            num++;
+                            element.KindOfRatio = _conf.SpeedRatio[key].KindOfRatio;
+                            nNumOfParam++;
                         }
                     }
                     catch (InvalidCastException)
@@ -110,11 +110,11 @@ namespace TVAReport
                 }
             }
             // Components with no matching parameter are left out of the table.
-            if (num > 0)
+            if (nNumOfParam > 0)
             {
                 _torsionalTable.Elements.Add(element);
             }
-            return num;
+            return nNumOfParam;
         }
     }
 }
