@@ -115,26 +115,26 @@ namespace TVAReport
             Cylinder c = new Cylinder(this, obj);
             foreach (var item in sLine.Split(Char.Parse(",")))
             {
-                var itt = item.Split(Char.Parse("="));
+                var pair = item.Split(Char.Parse("="));
                 // Both the name and the value of a pair are scanned. A part containing ":" sets
                 // the parameter named before the ":" directly.
-                foreach (var element in itt)
+                foreach (var element in pair)
                 {
                     if (element.IndexOf(":") > -1)
                     {
-                        var i4 = element.Split(Char.Parse(":"));
-                        c.SetParameter(i4[0].ToString(), i4[1].ToString());
+                        var constant = element.Split(Char.Parse(":"));
+                        c.SetParameter(constant[0].ToString(), constant[1].ToString());
 
                     }
                     else
-                        foreach (dynamic eee in obj.Parameters)
+                        foreach (dynamic param in obj.Parameters)
                         {
                             // Otherwise the value is looked up as a sub-parameter of obj,
                             // identified as obj's ident plus "." plus the value, and the first
                             // match is evaluated. If no match is found, nothing is set.
-                            if (eee.Ident == obj.Ident + "." + itt[1].ToString())
+                            if (param.Ident == obj.Ident + "." + pair[1].ToString())
                             {
-                                c.SetParameter(itt[0].ToString(), eee.Eval());
+                                c.SetParameter(pair[0].ToString(), param.Eval());
                                 break;
                             }
                         }
