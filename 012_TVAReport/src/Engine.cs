@@ -123,7 +123,7 @@ namespace TVAReport
                     if (element.IndexOf(":") > -1)
                     {
                         var constant = element.Split(Char.Parse(":"));
-                        c.SetParameter(constant[0].ToString(), constant[1].ToString());
+                        c.SetParameter(constant[0], constant[1]);
 
                     }
                     else
@@ -132,9 +132,9 @@ namespace TVAReport
                             // Otherwise the value is looked up as a sub-parameter of obj,
                             // identified as obj's ident plus "." plus the value, and the first
                             // match is evaluated. If no match is found, nothing is set.
-                            if (param.Ident == obj.Ident + "." + pair[1].ToString())
+                            if (param.Ident == obj.Ident + "." + pair[1])
                             {
-                                c.SetParameter(pair[0].ToString(), param.Eval());
+                                c.SetParameter(pair[0], param.Eval());
                                 break;
                             }
                         }
