@@ -129,7 +129,7 @@ namespace TVAReport.Tables
             {
                 // There is one row for each order step plus four header rows (mode, frequency,
                 // order labels, units). With OrderMax 12 and step 0.5, that is 24 + 4 = 28 rows.
-                int count = Convert.ToInt32((double)iOrderMax / dOrderStep) + 4;
+                int count = Convert.ToInt32(iOrderMax / dOrderStep) + 4;
                 // There are two columns per mode (resonance speed and vector sum) plus two leading
                 // columns for the order and its label.
                 int columnCount = modesPerTable * 2 + 2;
@@ -157,7 +157,7 @@ namespace TVAReport.Tables
                 order = dOrderStep;
                 // Order values start at one step, not zero, so the first data row is order 0.5 (or
                 // 1). Any row overflow ends the loop instead of throwing.
-                while (order <= (double)iOrderMax)
+                while (order <= iOrderMax)
                 {
                     try
                     {
@@ -261,7 +261,7 @@ namespace TVAReport.Tables
                     }
 
                     row = 4;
-                    for (order = dOrderStep; order <= (double)iOrderMax; order += dOrderStep)
+                    for (order = dOrderStep; order <= iOrderMax; order += dOrderStep)
                     {
                         // This is the resonance speed for the order: mode frequency in Hz * 60
                         // gives rpm, divided by the order. For 10 Hz at order 2 it is 600 / 2 =
@@ -271,7 +271,7 @@ namespace TVAReport.Tables
                     }
 
                     row = 4;
-                    for (order = dOrderStep; order <= (double)iOrderMax; order += dOrderStep)
+                    for (order = dOrderStep; order <= iOrderMax; order += dOrderStep)
                     {
                         sumReal = 0.0;
                         sumImaginary = 0.0;
