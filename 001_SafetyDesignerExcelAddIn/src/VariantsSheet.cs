@@ -76,19 +76,19 @@ namespace SafetyDesignerExcelAddIn
                     row++;
                 }
 
-                // Despite the name this is the bottom-right cell: data rows start at sheet row 2,
+                // The bottom-right cell of the data: data rows start at sheet row 2,
                 // so the last row is count + 1, e.g. 5 variants end at row 6.
-                var topLeft = ws.Cells[data.GetLength(0) + 1, data.GetLength(1)];
-                ws.Range[failuresHeadCell, topLeft] = data;
+                var bottomRight = ws.Cells[data.GetLength(0) + 1, data.GetLength(1)];
+                ws.Range[failuresHeadCell, bottomRight] = data;
 
                 ws.Range[ws.Cells[2, 1], ws.Cells[data.GetLength(0) + 1, 1]].NumberFormat = Resources.ExcelTextFormat;
                 ws.Range[ws.Cells[2, 2], ws.Cells[data.GetLength(0) + 1, 2]].NumberFormat = Resources.ExcelIntegerFormat;
-                ws.Range[ws.Cells[2, 3], topLeft].NumberFormat = Resources.ExcelTextFormat;
+                ws.Range[ws.Cells[2, 3], bottomRight].NumberFormat = Resources.ExcelTextFormat;
 
                 // The conditional-format range starts at the condition column, so its relative
                 // formula tests each cell's own column against the column header.Length + 1 on the
                 // same row, shading it when empty.
-                dynamic failureValues = ws.Range[conditionHeadCell, topLeft];
+                dynamic failureValues = ws.Range[conditionHeadCell, bottomRight];
                 failureValues.HorizontalAlignment = xlHAlignCenter;
 
                 var formatConditions = failureValues.FormatConditions.Add(
@@ -97,7 +97,7 @@ namespace SafetyDesignerExcelAddIn
                     formulaLocal);
                 formatConditions.Interior.Color = ColorTranslator.ToOle(Color.Silver);
 
-                ws.Range[ws.Cells[1, 1], topLeft].Columns.AutoFit();
+                ws.Range[ws.Cells[1, 1], bottomRight].Columns.AutoFit();
             }
 
             failuresHeadCell.Select();
