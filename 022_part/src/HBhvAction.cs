@@ -62,7 +62,7 @@ public class HBhvAction : IDisposable {
   }
 
   public static IntPtr XMLCallback(HUtilityXMLTag xt, bool open, IntPtr m_pExtraData) {
-    IntPtr ret = new IntPtr((long)HCSMVOPINVOKE.HBhvAction_XMLCallback(HUtilityXMLTag.getCPtr(xt), open, m_pExtraData));
+    IntPtr ret = HCSMVOPINVOKE.HBhvAction_XMLCallback(HUtilityXMLTag.getCPtr(xt), open, m_pExtraData);
     return ret;
   }
 

@@ -84,8 +84,7 @@ public class HBhvInterpolatorAttSwitch : HBhvInterpolator {
   }
 
   public static IntPtr XMLCallback(HUtilityXMLTag xt, bool open, IntPtr m_pExtraData) {
-    // Casting to long keeps the full width of a 64-bit pointer.
-    return new IntPtr((long)HCSMVOPINVOKE.HBhvInterpolatorAttSwitch_XMLCallback(HUtilityXMLTag.getCPtr(xt), open, m_pExtraData));
+    return HCSMVOPINVOKE.HBhvInterpolatorAttSwitch_XMLCallback(HUtilityXMLTag.getCPtr(xt), open, m_pExtraData);
   }
 
   public override void Interpolate(int keyframe, float fraction) {

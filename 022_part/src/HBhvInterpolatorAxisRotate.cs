@@ -95,8 +95,7 @@ public class HBhvInterpolatorAxisRotate : HBhvInterpolator {
   }
 
   public static IntPtr XMLCallback(HUtilityXMLTag xt, bool open, IntPtr m_pExtraData) {
-    // The long cast keeps the full native pointer when the process is 64-bit.
-    return new IntPtr((long)HCSMVOPINVOKE.HBhvInterpolatorAxisRotate_XMLCallback(HUtilityXMLTag.getCPtr(xt), open, m_pExtraData));
+    return HCSMVOPINVOKE.HBhvInterpolatorAxisRotate_XMLCallback(HUtilityXMLTag.getCPtr(xt), open, m_pExtraData);
   }
 
   public override void Serialize(HUtilityXMLGenerator xmlgen) {

@@ -88,8 +88,7 @@ public class HBhvInterpolatorColor : HBhvInterpolator {
   }
 
   public static IntPtr XMLCallback(HUtilityXMLTag xt, bool open, IntPtr m_pExtraData) {
-    // The returned pointer is kept at full width on 64-bit processes.
-    return new IntPtr((long)HCSMVOPINVOKE.HBhvInterpolatorColor_XMLCallback(HUtilityXMLTag.getCPtr(xt), open, m_pExtraData));
+    return HCSMVOPINVOKE.HBhvInterpolatorColor_XMLCallback(HUtilityXMLTag.getCPtr(xt), open, m_pExtraData);
   }
 
   public void SetGeomType(string geomtype) {

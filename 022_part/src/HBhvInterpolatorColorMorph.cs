@@ -102,8 +102,7 @@ public class HBhvInterpolatorColorMorph : HBhvInterpolator {
   }
 
   public static IntPtr XMLCallback(HUtilityXMLTag xt, bool open, IntPtr m_pExtraData) {
-    // The native result is cast to long before it is wrapped, so the full pointer width is kept.
-    return new IntPtr((long)HCSMVOPINVOKE.HBhvInterpolatorColorMorph_XMLCallback(HUtilityXMLTag.getCPtr(xt), open, m_pExtraData));
+    return HCSMVOPINVOKE.HBhvInterpolatorColorMorph_XMLCallback(HUtilityXMLTag.getCPtr(xt), open, m_pExtraData);
   }
 
   public override void Interpolate(int keyframe, float fraction) {

@@ -96,11 +96,8 @@ public class HBhvInterpolatorInstanceCreate : HBhvInterpolator {
     HCSMVOPINVOKE.HBhvInterpolatorInstanceCreate_Serialize(swigCPtr, HUtilityXMLGenerator.getCPtr(xmlgen));
   }
 
-  /// <summary>
-  /// The native result is cast to long before becoming an IntPtr, so its full width is kept.
-  /// </summary>
   public static IntPtr XMLCallback(HUtilityXMLTag xt, bool open, IntPtr m_pExtraData) {
-    return new IntPtr((long)HCSMVOPINVOKE.HBhvInterpolatorInstanceCreate_XMLCallback(HUtilityXMLTag.getCPtr(xt), open, m_pExtraData));
+    return HCSMVOPINVOKE.HBhvInterpolatorInstanceCreate_XMLCallback(HUtilityXMLTag.getCPtr(xt), open, m_pExtraData);
   }
 
   public override void Interpolate(int keyframe, float fraction) {

@@ -117,11 +117,8 @@ public class HBhvInterpolatorPosition : HBhvInterpolator {
     HCSMVOPINVOKE.HBhvInterpolatorPosition_Serialize(swigCPtr, HUtilityXMLGenerator.getCPtr(xmlgen));
   }
 
-  /// <summary>
-  /// The full width of the native result is kept by the long cast.
-  /// </summary>
   public static IntPtr XMLCallback(HUtilityXMLTag xt, bool open, IntPtr m_pExtraData) {
-    return new IntPtr((long)HCSMVOPINVOKE.HBhvInterpolatorPosition_XMLCallback(HUtilityXMLTag.getCPtr(xt), open, m_pExtraData));
+    return HCSMVOPINVOKE.HBhvInterpolatorPosition_XMLCallback(HUtilityXMLTag.getCPtr(xt), open, m_pExtraData);
   }
 
   public override void Interpolate(int keyframe, float fraction) {

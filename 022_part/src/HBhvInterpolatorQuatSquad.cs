@@ -111,11 +111,8 @@ public class HBhvInterpolatorQuatSquad : HBhvInterpolator {
     HCSMVOPINVOKE.HBhvInterpolatorQuatSquad_Serialize(swigCPtr, HUtilityXMLGenerator.getCPtr(xmlgen));
   }
 
-  /// <summary>
-  /// The full width of the native result is kept through the long cast.
-  /// </summary>
   public static IntPtr XMLCallback(HUtilityXMLTag xt, bool open, IntPtr m_pExtraData) {
-    return new IntPtr((long)HCSMVOPINVOKE.HBhvInterpolatorQuatSquad_XMLCallback(HUtilityXMLTag.getCPtr(xt), open, m_pExtraData));
+    return HCSMVOPINVOKE.HBhvInterpolatorQuatSquad_XMLCallback(HUtilityXMLTag.getCPtr(xt), open, m_pExtraData);
   }
 
   public override void Interpolate(int keyframe, float fraction) {

@@ -167,7 +167,7 @@ public class HBhvTargetObject : IDisposable {
   }
 
   public static IntPtr XMLCallback(HUtilityXMLTag xt, bool open, IntPtr m_pExtraData) {
-    IntPtr ret = new IntPtr((long)HCSMVOPINVOKE.HBhvTargetObject_XMLCallback(HUtilityXMLTag.getCPtr(xt), open, m_pExtraData));
+    IntPtr ret = HCSMVOPINVOKE.HBhvTargetObject_XMLCallback(HUtilityXMLTag.getCPtr(xt), open, m_pExtraData);
     return ret;
   }
 

@@ -133,7 +133,7 @@ public class HBhvTimeline : IDisposable {
   }
 
   public static IntPtr XMLCallback(HUtilityXMLTag xt, bool open, IntPtr m_pExtraData) {
-    IntPtr ret = new IntPtr((long)HCSMVOPINVOKE.HBhvTimeline_XMLCallback(HUtilityXMLTag.getCPtr(xt), open, m_pExtraData));
+    IntPtr ret = HCSMVOPINVOKE.HBhvTimeline_XMLCallback(HUtilityXMLTag.getCPtr(xt), open, m_pExtraData);
     return ret;
   }
 

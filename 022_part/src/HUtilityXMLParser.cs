@@ -81,7 +81,7 @@ public class HUtilityXMLParser : IDisposable {
   }
 
   public IntPtr GetStackData() {
-    IntPtr ret = new IntPtr((long)HCSMVOPINVOKE.HUtilityXMLParser_GetStackData(swigCPtr));
+    IntPtr ret = HCSMVOPINVOKE.HUtilityXMLParser_GetStackData(swigCPtr);
     return ret;
   }
 

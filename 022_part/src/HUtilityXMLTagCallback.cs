@@ -73,7 +73,7 @@ public class HUtilityXMLTagCallback : IDisposable {
     } 
     get {
       // Extra data is an opaque pointer. This wrapper never reads or frees what it points at.
-      IntPtr ret = new IntPtr((long)HCSMVOPINVOKE.HUtilityXMLTagCallback_m_pExtraData_get(swigCPtr));
+      IntPtr ret = HCSMVOPINVOKE.HUtilityXMLTagCallback_m_pExtraData_get(swigCPtr);
       return ret;
     } 
   }
