@@ -120,6 +120,36 @@ public class WizardTests
         }
     }
 
+    /// <summary>A wizard of two pages whose page change can be refused.</summary>
+    private class TwoPageWizard : GUILib.Wizard.Wizard
+    {
+        public bool Refuse;
+        public readonly GUILib.Wizard.WizardPage First = new GUILib.Wizard.WizardPage(), Second = new GUILib.Wizard.WizardPage();
+        protected override void InitializePages() { AddPage(First); AddPage(Second); }
+        protected override bool OnWizardPageChanging(GUILib.Wizard.WizardPage newPage, GUILib.Wizard.WizardPage previousPage) { return !Refuse; }
+    }
+
+    [Fact]
+    public void WizardWithoutPagesFinishes()
+    {
+        using (var wizard = new GUILib.Wizard.Wizard())
+            Assert.Equal(DialogResult.OK, Drive(wizard, 1));
+    }
+
+    [Fact]
+    public void RefusedPageChangeKeepsThePageShown()
+    {
+        using (var wizard = new TwoPageWizard())
+        {
+            Drive(wizard, 0);
+            wizard.Refuse = true;
+            Drive(wizard, 1);
+            wizard.Refuse = false;
+            Assert.NotEqual(DialogResult.OK, Drive(wizard, 1));   // Next, not Finish: the first page was still shown
+            Assert.True(wizard.Second.Parent != null && wizard.First.Parent == null);
+        }
+    }
+
     [Fact]
     public void ParameterExportWizardKeepsItsFlags()
     {
