@@ -134,6 +134,21 @@ public class FilterTests
     }
 
     [Fact]
+    public void ModelicaLiteralReadsDotDecimalsUnderACommaCulture()
+    {
+        var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+        System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+        try
+        {
+            Assert.Equal(new object[] { 1.5, 0.25 }, Import(new ModelicaIOFilter(), "{1.5, 0.25}", Env.Real(0)).Rows.Cast<System.Data.DataRow>().Select(r => r[0]));
+        }
+        finally
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+        }
+    }
+
+    [Fact]
     public void MatlabConcatenationLiteralRoundTrip()
     {
         var text = Export(new MatlabConcatIOFilter(), Table(), Type2D);
