@@ -182,7 +182,6 @@ public class TableEditorTests
 
             var fullView = area.AxisX.ScaleView.ViewMaximum - area.AxisX.ScaleView.ViewMinimum;
             // in zoom mode, drag a box from x=0.2 to x=1.2; the chart repaints while the box is dragged
-            // (no events pumped here: a repaint still pending on a busy machine would end zoom mode before the box starts)
             diagram.EnableZooming = true;
             foreach (var step in new[] { Tuple.Create("OnMouseDown", 0.2), Tuple.Create("OnMouseMove", 0.7), Tuple.Create("OnMouseUp", 1.2) })
             {
@@ -193,9 +192,26 @@ public class TableEditorTests
             Assert.Equal(0.2, area.AxisX.ScaleView.ViewMinimum, 1);
             Assert.Equal(1.2, area.AxisX.ScaleView.ViewMaximum, 1);
             Assert.True(area.AxisX.ScrollBar.IsVisible);
+            Assert.True(diagram.EnableZooming);   // zoom mode stays on after the chart repaints
             diagram.UndoZoom();
             Assert.False(area.AxisX.ScrollBar.IsVisible);
             Assert.Equal(fullView, area.AxisX.ScaleView.ViewMaximum - area.AxisX.ScaleView.ViewMinimum);
+            editor.Close();
+        }
+    }
+
+    [Fact]
+    public void EditingTheXColumnMovesThePointsAlongX()
+    {
+        using (var editor = Open(2, "{{0,5,0},{1,7,1},{2,8,4}}"))
+        {
+            Field<ComboBox>(editor, "comboBoxPresentation").SelectedIndex = (int)EnumDiagramStyle.Curve;
+            Field<TextBox>(editor, "textBoxXArgument").Text = "2";
+            Field<TextBox>(editor, "textBoxYValues").Text = "3";
+            Click(editor, "ChartSetupChanged");
+            View(editor).SetCellValue(1, 1, 6.5);
+            var chart = Field<System.Windows.Forms.DataVisualization.Charting.Chart>(Field<ModelicaMatrixDiagramView>(editor, "diagramView"), "msChart2D");
+            Assert.Equal(new[] { 5.0, 6.5, 8.0 }, chart.Series[0].Points.Select(p => p.XValue));
             editor.Close();
         }
     }
