@@ -102,6 +102,25 @@ public class WizardTests
     }
 
     [Fact]
+    public void CellRangePagePreselectsTheFixedNumberOfRecordItems()
+    {
+        var record = new ModelicaType { ValueType = EnumValueType.Record, RecordName = "R", RecordComponents = new[] { "M.a", "M.b" }.Select(n => { var c = Env.Real(); c.FullIdent = n; return c; }).ToArray(),
+            DefaultValue = "", Dimension = new DimensionRequirements(new[] { 0, 2 }) };
+        var m = new ModelicaMatrix("T", record);
+        m.Fill(Enumerable.Range(0, 12).Select(i => (object)(double)i), 2, 3);   // 3 items of 2 grid columns
+        using (var form = new Form())
+        {
+            var page = new CellRangeSelectionPage(record) { Dock = DockStyle.Fill };
+            form.Controls.Add(page);
+            page.Matrix = m;   // as the wizard passes it on before it shows the page
+            form.Show();
+            Application.DoEvents();
+            Assert.True(page.Check(true));   // the first 2 of 3 items, 4 grid columns
+            Assert.Equal(new object[] { 0.0, 1.0, 2.0, 3.0 }, page.Matrix.Rows[0].ItemArray);
+        }
+    }
+
+    [Fact]
     public void ImportWizard3DReadsEveryTableOfAWorkbook()
     {
         var type = Env.Real(0, 0, 0);
