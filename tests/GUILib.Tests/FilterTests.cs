@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Spreadsheet;
 using GUILib.ImportWizard;
 using GUILib.ImportWizard.Filter;
 using Xunit;
@@ -70,6 +72,38 @@ public class FilterTests
         var back = xlsx.Import(file, new XLSXImportSetup(Type2D, "second", new RangeRef(2, 1, 3, 2)));
         Assert.Equal(new[] { new object[] { "5", "6" }, new object[] { "7", "8" } }, Env.Cells(back));   // typed later by the import page
         Assert.Null(xlsx.GetRange(file, "missing", null));
+        using (var document = SpreadsheetDocument.Open(file, false))   // table ids are unique in a workbook
+            Assert.Equal(new uint[] { 1, 2 }, document.WorkbookPart.WorksheetParts.SelectMany(w => w.TableDefinitionParts).Select(t => t.Table.Id.Value).OrderBy(i => i));
+    }
+
+    [Fact]
+    public void XlsxWithAChartSheetAndNumbersWithoutType()
+    {
+        // as a spreadsheet program saves it: a chart sheet first, numbers without a cell type
+        var file = Env.File("program.xlsx");
+        using (var document = SpreadsheetDocument.Create(file, DocumentFormat.OpenXml.SpreadsheetDocumentType.Workbook))
+        {
+            var workbook = document.AddWorkbookPart();
+            workbook.Workbook = new Workbook(new Sheets());
+            var chart = workbook.AddNewPart<ChartsheetPart>();
+            chart.Chartsheet = new Chartsheet();
+            var data = workbook.AddNewPart<WorksheetPart>();
+            data.Worksheet = new Worksheet(new SheetData(new Row(new Cell { CellReference = "A1", CellValue = new CellValue("1.5") }, new Cell { CellReference = "B1", CellValue = new CellValue("2") }) { RowIndex = 1 }));
+            workbook.Workbook.Sheets.Append(new Sheet { Id = workbook.GetIdOfPart(chart), SheetId = 1, Name = "chart" }, new Sheet { Id = workbook.GetIdOfPart(data), SheetId = 2, Name = "data" });
+        }
+        var xlsx = new XLSXIOFilter();
+        Assert.Equal(new[] { "data" }, xlsx.GetAvailableTables(file).Keys);
+        var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+        System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+        try
+        {
+            var back = xlsx.Import(file, new XLSXImportSetup(Type2D, "data", new RangeRef(1, 1, 1, 2)));
+            Assert.Equal(new[] { 1.5, 2.0 }, back.Rows[0].ItemArray.Select(Convert.ToDouble));   // as the import page types the cells
+        }
+        finally
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+        }
     }
 
     [Fact]
