@@ -112,6 +112,10 @@ public class FilterTests
         var file = Env.File("rt.xml");
         new XMLIOFilter().Export(file, Table(), null);
         Assert.Equal(Env.Cells(Table()), Env.Cells(new XMLIOFilter().Import(file, new IOSetup(Type2D))));
+        var table = Table();
+        new XMLIOFilter().MultipleExport(file, new[] { table }, null);
+        new XMLIOFilter().MultipleExport(file, new[] { table }, null);   // the same table a second time
+        Assert.Equal(Env.Cells(Table()), Env.Cells(new XMLIOFilter().MultipleImport(file, new IOSetup(Type2D)).Single()));
     }
 
     [Fact]
