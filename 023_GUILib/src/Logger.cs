@@ -104,7 +104,7 @@ namespace GUILib;
     /// </summary>
     public int CountMessages(LogPriority prio)
     {
-      return this.messageList.Count<LogMessage>((Func<LogMessage, bool>) (m => (m.Priority & prio) != 0));
+      return this.messageList.Count(m => (m.Priority & prio) != 0);
     }
 
     public string FormatMessages(string format, LogPriority prio)
@@ -113,7 +113,7 @@ namespace GUILib;
       foreach (LogMessage message in this.messageList)
       {
         if ((message.Priority & prio) != 0)
-          stringBuilder.AppendFormat(format, (object) message.Message, (object) message.Priority, (object) message.TimeStamp).AppendLine();
+          stringBuilder.AppendFormat(format, message.Message, message.Priority, message.TimeStamp).AppendLine();
       }
       return stringBuilder.ToString();
     }
@@ -156,6 +156,6 @@ namespace GUILib;
 
     public override string ToString()
     {
-      return string.Format("[{1}] {2:yyyy-MM-dd hh:mm:ss.fff}: {0}", (object) this.Message, (object) this.Priority, (object) this.TimeStamp);
+      return string.Format("[{1}] {2:yyyy-MM-dd hh:mm:ss.fff}: {0}", this.Message, this.Priority, this.TimeStamp);
     }
   }
