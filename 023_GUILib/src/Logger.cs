@@ -56,7 +56,7 @@ namespace GUILib;
       get
       {
         // The combined mask selects every message holding any of the three priorities.
-        return this.FormatMessages("[{1}] {2:yyyy-MM-dd hh:mm:ss.fff}: {0}", LogPriority.Error | LogPriority.Warning | LogPriority.Information);
+        return this.FormatMessages(Logger.FullFormat, LogPriority.Error | LogPriority.Warning | LogPriority.Information);
       }
     }
 
@@ -64,7 +64,7 @@ namespace GUILib;
     {
       get
       {
-        return this.FormatMessages("{0}", LogPriority.Error | LogPriority.Warning | LogPriority.Information);
+        return this.FormatMessages(Logger.ShortFormat, LogPriority.Error | LogPriority.Warning | LogPriority.Information);
       }
     }
 
@@ -156,6 +156,6 @@ namespace GUILib;
 
     public override string ToString()
     {
-      return string.Format("[{1}] {2:yyyy-MM-dd hh:mm:ss.fff}: {0}", this.Message, this.Priority, this.TimeStamp);
+      return string.Format(Logger.FullFormat, this.Message, this.Priority, this.TimeStamp);
     }
   }
