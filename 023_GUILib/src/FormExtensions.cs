@@ -76,7 +76,7 @@ namespace GUILib;
 
         public static string SerializeDimensions(this Form form)
         {
-            return string.Format("{0}|{1}|{2}|{3}|{4}", (object) form.WindowState, (object) form.Location.X, (object) form.Location.Y, (object) form.Size.Width, (object) form.Size.Height);
+            return string.Format("{0}|{1}|{2}|{3}|{4}", form.WindowState, form.Location.X, form.Location.Y, form.Size.Width, form.Size.Height);
         }
 
         /// <summary>

@@ -39,7 +39,7 @@ namespace GUILib;
     /// </summary>
     private static T GetExecutingAssemblyAttribute<T>() where T : Attribute
     {
-      return (T) Enumerable.FirstOrDefault<object>((IEnumerable<object>) Assembly.GetExecutingAssembly().GetCustomAttributes(typeof (T), false));
+      return (T) Assembly.GetExecutingAssembly().GetCustomAttributes(typeof (T), false).FirstOrDefault();
     }
 
     private static string AssemblyProduct
@@ -84,12 +84,12 @@ namespace GUILib;
         RegistrySettingsAdapter.AssemblyProduct + " " + RegistrySettingsAdapter.AssemblyVersion,
         subKeyName
       });
-      settings.SettingsLoaded += (SettingsLoadedEventHandler) ((o, e) =>
+      settings.SettingsLoaded += (o, e) =>
       {
         RegistryKey registryKey = Registry.CurrentUser.OpenSubKey(fullKeyName, false);
         if (registryKey == null)
           return;
-        HashSet<string> keyNames = new HashSet<string>((IEnumerable<string>) registryKey.GetValueNames());
+        HashSet<string> keyNames = new HashSet<string>(registryKey.GetValueNames());
         // The key is disposed when loading ends; values missing from the registry keep their
         // defaults.
         using (RegistryKey registryKey1 = registryKey)
@@ -100,8 +100,8 @@ namespace GUILib;
               settings[property.Name] = RegistrySettingsAdapter.Deserialize(property, registryKey1.GetValue(property.Name));
           }
         }
-      });
-      settings.SettingsSaving += (SettingsSavingEventHandler) ((o, e) =>
+      };
+      settings.SettingsSaving += (o, e) =>
       {
         if (e.Cancel)
           return;
@@ -117,7 +117,7 @@ namespace GUILib;
           foreach (SettingsProperty property in settings.Properties)
             registryKey.SetValue(property.Name, RegistrySettingsAdapter.Serialize(property, settings[property.Name]));
         }
-      });
+      };
     }
 
     private static object Deserialize(SettingsProperty property, object value)
@@ -133,36 +133,36 @@ namespace GUILib;
       if (propertyType == typeof (bool))
         return (int) value != 0;
       if (propertyType == typeof (sbyte))
-        return (object) (sbyte) (int) value;
+        return (sbyte) (int) value;
       if (propertyType == typeof (byte))
-        return (object) (byte) (int) value;
+        return (byte) (int) value;
       if (propertyType == typeof (short))
-        return (object) (short) (int) value;
+        return (short) (int) value;
       if (propertyType == typeof (ushort))
-        return (object) (ushort) (int) value;
+        return (ushort) (int) value;
       if (propertyType == typeof (char))
-        return (object) (char) (int) value;
+        return (char) (int) value;
       if (propertyType == typeof (uint))
-        return (object) (uint) (int) value;
+        return (uint) (int) value;
       // 64-bit and floating types are stored as binary values in machine byte order, for example
       // long 1 becomes bytes 01 00 00 00 00 00 00 00 on little-endian.
       if (propertyType == typeof (long))
-        return (object) BitConverter.ToInt64((byte[]) value, 0);
+        return BitConverter.ToInt64((byte[]) value, 0);
       if (propertyType == typeof (ulong))
-        return (object) BitConverter.ToUInt64((byte[]) value, 0);
+        return BitConverter.ToUInt64((byte[]) value, 0);
       if (propertyType == typeof (float))
-        return (object) BitConverter.ToSingle((byte[]) value, 0);
+        return BitConverter.ToSingle((byte[]) value, 0);
       if (propertyType == typeof (double))
-        return (object) BitConverter.ToDouble((byte[]) value, 0);
+        return BitConverter.ToDouble((byte[]) value, 0);
       // Other types hold XML text. Enums and elementary types never reach this point because they
       // returned earlier.
       using (MemoryStream memoryStream = new MemoryStream())
       {
-        StreamWriter streamWriter = new StreamWriter((Stream) memoryStream);
+        StreamWriter streamWriter = new StreamWriter(memoryStream);
         streamWriter.Write((string) value);
         streamWriter.Flush();
-        ((Stream) memoryStream).Position = 0L;
-        return RegistrySettingsAdapter.Serializers[propertyType].Deserialize((Stream) memoryStream);
+        memoryStream.Position = 0L;
+        return RegistrySettingsAdapter.Serializers[propertyType].Deserialize(memoryStream);
       }
     }
 
@@ -172,37 +172,37 @@ namespace GUILib;
       // Enums are written as int, yet Deserialize parses value.ToString(). That works because
       // Enum.Parse also accepts the numeric text.
       if (propertyType.IsEnum)
-        return (object) (int) value;
+        return (int) value;
       if (propertyType == typeof (int) || propertyType == typeof (string))
         return value;
       if (propertyType == typeof (bool))
-        return (bool) value ? (object) 1 : (object) 0;
+        return (bool) value ? 1 : 0;
       if (propertyType == typeof (sbyte))
-        return (object) (int) (sbyte) value;
+        return (int) (sbyte) value;
       if (propertyType == typeof (byte))
-        return (object) (int) (byte) value;
+        return (int) (byte) value;
       if (propertyType == typeof (short))
-        return (object) (int) (short) value;
+        return (int) (short) value;
       if (propertyType == typeof (ushort))
-        return (object) (int) (ushort) value;
+        return (int) (ushort) value;
       if (propertyType == typeof (char))
-        return (object) (int) (char) value;
+        return (int) (char) value;
       if (propertyType == typeof (uint))
-        return (object) (int) (uint) value;
+        return (int) (uint) value;
       if (propertyType == typeof (long))
-        return (object) BitConverter.GetBytes((long) value);
+        return BitConverter.GetBytes((long) value);
       if (propertyType == typeof (ulong))
-        return (object) BitConverter.GetBytes((ulong) value);
+        return BitConverter.GetBytes((ulong) value);
       if (propertyType == typeof (float))
-        return (object) BitConverter.GetBytes((float) value);
+        return BitConverter.GetBytes((float) value);
       if (propertyType == typeof (double))
-        return (object) BitConverter.GetBytes((double) value);
+        return BitConverter.GetBytes((double) value);
       using (MemoryStream memoryStream = new MemoryStream())
       {
-        RegistrySettingsAdapter.Serializers[propertyType].Serialize((Stream) memoryStream, value);
-        ((Stream) memoryStream).Position = 0L;
+        RegistrySettingsAdapter.Serializers[propertyType].Serialize(memoryStream, value);
+        memoryStream.Position = 0L;
         // The stream is read back as UTF-8 text, which becomes a registry string value.
-        return (object) new StreamReader((Stream) memoryStream, Encoding.UTF8).ReadToEnd();
+        return new StreamReader(memoryStream, Encoding.UTF8).ReadToEnd();
       }
     }
   }
