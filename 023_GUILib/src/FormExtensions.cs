@@ -13,20 +13,20 @@ namespace GUILib;
         {
             try
             {
-                string[] strArray = dimensions.Split('|');
-                FormWindowState result = (FormWindowState) System.Enum.Parse(typeof (FormWindowState), strArray[0]);
-                int x = int.Parse(strArray[1]);
-                int y = int.Parse(strArray[2]);
-                int num1 = int.Parse(strArray[3]);
-                int num2 = int.Parse(strArray[4]);
-                switch (result)
+                string[] parts = dimensions.Split('|');
+                FormWindowState state = (FormWindowState) System.Enum.Parse(typeof (FormWindowState), parts[0]);
+                int x = int.Parse(parts[1]);
+                int y = int.Parse(parts[2]);
+                int width = int.Parse(parts[3]);
+                int height = int.Parse(parts[4]);
+                switch (state)
                 {
                     // Restoring to Normal first makes the bounds below apply to the restored
                     // window rather than a maximized one.
                     case FormWindowState.Normal:
-                        if (form.WindowState != result)
-                            form.WindowState = result;
-                        Rectangle rectangle = new Rectangle(x, y, num1, num2);
+                        if (form.WindowState != state)
+                            form.WindowState = state;
+                        Rectangle rectangle = new Rectangle(x, y, width, height);
                         Rectangle workingArea = Screen.PrimaryScreen.WorkingArea;
                         Rectangle screen = workingArea;
                         rectangle = FormExtensions.Reshape(rectangle, screen);
@@ -38,7 +38,7 @@ namespace GUILib;
                     // Saved bounds are ignored here, so the restored size of a maximized window is
                     // not kept. Minimized matches no case and only sets Manual.
                     case FormWindowState.Maximized:
-                        form.WindowState = result;
+                        form.WindowState = state;
                         break;
                 }
                 form.StartPosition = FormStartPosition.Manual;
@@ -57,20 +57,20 @@ namespace GUILib;
         {
             form.Width = System.Math.Min(form.Width, screen.Width);
             form.Height = System.Math.Min(form.Height, screen.Height);
-            int num1 = screen.Left - form.Left;
-            if (num1 > 0)
-                form.X += num1;
+            int leftOverflow = screen.Left - form.Left;
+            if (leftOverflow > 0)
+                form.X += leftOverflow;
             // The right and bottom shifts run after the left and top ones; since the width already
             // fits, they cannot push the rectangle back off the left or top.
-            int num2 = form.Right - screen.Right;
-            if (num2 > 0)
-                form.X -= num2;
-            int num3 = screen.Top - form.Top;
-            if (num3 > 0)
-                form.Y += num3;
-            int num4 = form.Bottom - screen.Bottom;
-            if (num4 > 0)
-                form.Y -= num4;
+            int rightOverflow = form.Right - screen.Right;
+            if (rightOverflow > 0)
+                form.X -= rightOverflow;
+            int topOverflow = screen.Top - form.Top;
+            if (topOverflow > 0)
+                form.Y += topOverflow;
+            int bottomOverflow = form.Bottom - screen.Bottom;
+            if (bottomOverflow > 0)
+                form.Y -= bottomOverflow;
             return form;
         }
 
