@@ -27,9 +27,7 @@ namespace GUILib;
                         if (form.WindowState != state)
                             form.WindowState = state;
                         Rectangle rectangle = new Rectangle(x, y, width, height);
-                        Rectangle workingArea = Screen.PrimaryScreen.WorkingArea;
-                        Rectangle screen = workingArea;
-                        rectangle = FormExtensions.Reshape(rectangle, screen);
+                        rectangle = FormExtensions.Reshape(rectangle, Screen.PrimaryScreen.WorkingArea);
                         form.Width = rectangle.Width;
                         form.Height = rectangle.Height;
                         form.Left = rectangle.Left;
