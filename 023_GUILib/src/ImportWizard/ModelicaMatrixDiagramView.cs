@@ -340,10 +340,10 @@ namespace GUILib.ImportWizard
             if (!LockAxes)
                 return;
 
-            double minimuX = chartArea.AxisX.Minimum;
+            double minimumX = chartArea.AxisX.Minimum;
             double maximumX = chartArea.AxisX.Maximum;
 
-            double rangeX = maximumX - minimuX;
+            double rangeX = maximumX - minimumX;
 
             double minimumY = chartArea.AxisY.Minimum;
             double maximumY = chartArea.AxisY.Maximum;
@@ -366,7 +366,7 @@ namespace GUILib.ImportWizard
             // until the chart has real pixel sizes.
             try
             { 
-                x0 = chartArea.AxisX.ValueToPixelPosition(minimuX);
+                x0 = chartArea.AxisX.ValueToPixelPosition(minimumX);
                 x1 = chartArea.AxisX.ValueToPixelPosition(maximumX);
 
                 y0 = chartArea.AxisY.ValueToPixelPosition(minimumY);

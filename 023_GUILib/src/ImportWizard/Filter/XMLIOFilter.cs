@@ -112,10 +112,10 @@ namespace GUILib.ImportWizard.Filter
                     {
                         // An enum cell must match a listed alternative; an unknown value, or a
                         // type without alternatives, throws rather than storing null.
-                        ModelicaEnumAlternative union = type.EnumAlternatives?.Find(row[index] as string);
-                        if (union == null)
+                        ModelicaEnumAlternative alternative = type.EnumAlternatives?.Find(row[index] as string);
+                        if (alternative == null)
                             throw new ArgumentException(string.Format(Resources.IOFilterEnumValueMissing, row[index]));
-                        objects[index] = union;
+                        objects[index] = alternative;
                     };
                 case GUILib.ImportWizard.EnumValueType.Record:
                     // One converter per record component; a cell at column index uses component

@@ -61,9 +61,9 @@ namespace GUILib.ImportWizard.Pages
                         {
                             // For example, with 2 columns per item and items 1 and 3 selected,
                             // source columns 2,3 and 6,7 go to positions 0,1 and 2,3.
-                            var staringIndex = this.columnsPerItem * selectedItemColumnIndeces[j] + c;
-                            var endingIndex = this.columnsPerItem * j + c;
-                            o[endingIndex] = row[staringIndex];
+                            var sourceIndex = this.columnsPerItem * selectedItemColumnIndeces[j] + c;
+                            var targetIndex = this.columnsPerItem * j + c;
+                            o[targetIndex] = row[sourceIndex];
                         }
                     }
                     matrix.Rows.Add(o);
