@@ -115,8 +115,7 @@ namespace GUILib.ImportWizard
 			{
 				// Any exception, including dimension mismatches from DimensionMatch, is shown to
 				// the user and makes Check return false.
-				var error = ex.Message;
-				MessageBox.Show(this, error, Properties.Resources.MessageBoxTitleError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(this, ex.Message, Properties.Resources.MessageBoxTitleError, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return false;
 			}
 		}

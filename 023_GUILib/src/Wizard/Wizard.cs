@@ -47,9 +47,7 @@ namespace GUILib.Wizard
 			{
 				DialogResult = DialogResult.Cancel;
 
-				string sMessage = oEx.Message;
-				
-				MessageBox.Show(this, string.Format(GUILib.Properties.Resources.WizardErrorLoadFailed, sMessage),
+				MessageBox.Show(this, string.Format(GUILib.Properties.Resources.WizardErrorLoadFailed, oEx.Message),
 				                GUILib.Properties.Resources.MessageBoxTitleError, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
@@ -109,9 +107,7 @@ namespace GUILib.Wizard
 			{
 				DialogResult = DialogResult.Cancel;
 
-				string sMessage = oEx.Message;
-				
-				MessageBox.Show(this, string.Format(GUILib.Properties.Resources.WizardPageLoadFailed, sMessage),
+				MessageBox.Show(this, string.Format(GUILib.Properties.Resources.WizardPageLoadFailed, oEx.Message),
 				                GUILib.Properties.Resources.MessageBoxTitleError, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 
