@@ -92,12 +92,12 @@ namespace GUILib;
         HashSet<string> keyNames = new HashSet<string>(registryKey.GetValueNames());
         // The key is disposed when loading ends; values missing from the registry keep their
         // defaults.
-        using (RegistryKey registryKey1 = registryKey)
+        using (registryKey)
         {
           foreach (SettingsProperty property in settings.Properties)
           {
             if (keyNames.Contains(property.Name))
-              settings[property.Name] = RegistrySettingsAdapter.Deserialize(property, registryKey1.GetValue(property.Name));
+              settings[property.Name] = RegistrySettingsAdapter.Deserialize(property, registryKey.GetValue(property.Name));
           }
         }
       };
