@@ -72,6 +72,15 @@ public class AnalysisTests : IDisposable
     }
 
     [Fact]
+    public void OutputsAreReadFromAResultSetWithoutParameters()
+    {
+        var r = new ResultSet(new Dictionary<SimulationXComponent, object[]>(), new Dictionary<SimulationXComponent, object[]> { { w, new object[] { "1", "2" } } });
+        Assert.Equal("2", r.GetOutputValueInRun(w, 1));
+        Assert.Throws<FaultAnalyserException>(() => r.GetVariableValueInRun(w, 0));
+        Assert.Throws<FaultAnalyserException>(() => r.GetParameterValueInRun(faultOn, 0));
+    }
+
+    [Fact]
     public void WithNoConcurrentFaultsTheRunEndsAsAFailedExport()
     {
         analysis.NumIntensityLevels = 2;
