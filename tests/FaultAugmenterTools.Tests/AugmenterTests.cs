@@ -76,6 +76,23 @@ public class AugmenterTests
     }
 
     [Fact]
+    public void FailedSwapIsReportedWithTheErrorFlag()
+    {
+        var m = new Model();
+        m.LoadFaultTypes();
+        m.Data.CheckedDomains.Add("Mechanics");
+        m.Data.IncludeComponents = true;
+        m.Data.CandidateComponents.Add(m.Find("Model1.inertia1"));
+        // The variant rebuilds a parameter the inertia does not have.
+        ((SimEntity)m.App.Lookup("SRA.ComponentFaults.Mechanics.Rotation.Inertia")).AddParameter("d", "ChangeParameter(d, intensity)");
+
+        new FaultAugmenter(m.Data).doAugment();
+
+        Assert.StartsWith("100 error Failed augmentation", m.Status.Last());
+        Assert.Empty(m.Data.getFaultyComponents());
+    }
+
+    [Fact]
     public void FaultTypesAreRecognisedByPrefixClassAndBase()
     {
         var m = new Model();
