@@ -113,6 +113,7 @@ public class AugmenterTests
         Assert.True(FAMEComponentUtilities.isConnectorFault(types["BrokenShaft"]));
         Assert.False(FAMEComponentUtilities.isConnectorFault(types["Friction"]));
         Assert.Equal("Mechanics.Rotation", FAMEComponentUtilities.getPackageOfFAMEType(types["Friction"]));
+        Assert.Equal("Friction", FAMEComponentUtilities.getNameOfFAMEType(types["Friction"]));
     }
 
     [Fact]
