@@ -84,6 +84,21 @@ public class AnalysisTests : IDisposable
     }
 
     [Fact]
+    public void AReopenedModelShowsItsStoredConcurrentFaultCount()
+    {
+        Directory.CreateDirectory(h.Sra);
+        File.WriteAllText(Path.Combine(h.Sra, "parameters.txt"), "faultOn(Model1.brokenShaft1.fault.faultOn)\tintensity(Model1.friction1.fault.intensity)\r\n0\t0\r\n1\t1\r\n");
+        File.WriteAllText(Path.Combine(h.Sra, "outputs1.txt"), "t [s]\tModel1.req1.rf [-]\ttermCond [-]\r\n0\t1\t0\r\n");
+        File.WriteAllText(Path.Combine(h.Sra, "SRASettings.txt"), "MaxNumConcurrentFaults=2\r\n");
+        FaultAugmenterAdapter f = h.Connect();
+        var analysis = Host.Field<AnalysisControl>(h.Panel, "analysisControl");
+        Host.Field<TabControl>(h.Panel, "MainTabControl").SelectedIndex = 1;
+
+        Assert.Equal(2, Host.Field<NumericUpDown>(analysis, "ConcurrentFaultsNumericUpDown").Value);
+        Assert.Equal(2, f.MaxNumConcurrentFaults);
+    }
+
+    [Fact]
     public void RunNeedsAFaultAndAnOutput()
     {
         h.Connect();
