@@ -23,7 +23,7 @@ public partial class VarBrowser : Form
     int imageIndex = 4;
     if ((bool) (modelicaClass == 4))
     {
-      Bitmap bitmap = (Bitmap) null;
+      Bitmap bitmap = null;
       try
       {
         bitmap = this.CreateBitmap(child.TreeItemPicture);
@@ -31,11 +31,11 @@ public partial class VarBrowser : Form
       catch
       {
         // Any failure building the picture keeps the default icon 4.
-        bitmap = (Bitmap) null;
+        bitmap = null;
       }
       if (bitmap != null)
       {
-        this.imageList1.Images.Add((Image) bitmap);
+        this.imageList1.Images.Add(bitmap);
         // The bitmap was just appended, so its index is the last one. Every call appends another
         // image, even for a child seen before.
         imageIndex = this.imageList1.Images.Count - 1;

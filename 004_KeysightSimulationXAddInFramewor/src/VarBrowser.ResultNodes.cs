@@ -36,7 +36,7 @@ namespace Keysight.SimulationX.AddIn.Framework
                     TreeNode subNode = node.Nodes.Add(displayName + text, displayName + text, 2, 2);
                     subNode.ToolTipText = (string)comment;
                     // The element index goes in Tag; the variable's own node has no Tag.
-                    subNode.Tag = (object)iIndex;
+                    subNode.Tag = iIndex;
                 }
             }
         }
