@@ -20,7 +20,7 @@ public partial class VarBrowser : Form
 
   private void MakeChildNode(dynamic child, TreeNode parentNode, dynamic modelicaClass)
   {
-    int imageIndex = 4;
+    int imageIndex = iImageElement;
     if ((bool) (modelicaClass == 4))
     {
       Bitmap bitmap = null;
@@ -48,7 +48,7 @@ public partial class VarBrowser : Form
     tn.ToolTipText = (string) comment;
     // The placeholder child makes the node show an expand marker before its real children are
     // added.
-    tn.Nodes.Add("EmptyNode", "empty node", 1, 1).ToolTipText = "placeholder";
+    tn.Nodes.Add("EmptyNode", "empty node", iImageParameter, iImageParameter).ToolTipText = "placeholder";
   }
   private void DoBaseClasses(dynamic parent, TreeNode parentNode, string find)
   {

@@ -64,7 +64,7 @@ namespace Keysight.SimulationX.AddIn.Framework {
                      s1 = s1.Substring(0,i) + sp;              // damit  bilden
                   }
                   // Aufruf zum Einfügen einer SubItem listView.View ist auf Details gestellt!
-                  ListViewItem listViewItem = listView1.Items.Add(s, s1, this.bParams ? 1 : 2);
+                  ListViewItem listViewItem = listView1.Items.Add(s, s1, this.bParams ? iImageParameter : iImageResult);
                   // The key stays the unshortened name, so DragOver finds duplicates by full name.
                   if (n >= 0 && listViewItem != null) {
                      // The sign-change flag travels with the item for later use.

@@ -23,7 +23,7 @@ namespace Keysight.SimulationX.AddIn.Framework
             var identName = r.Ident;
             var displayName = r.Name;
             var comment = r.Comment;
-            TreeNode node = nodes.Add(identName, displayName, 2, 2);
+            TreeNode node = nodes.Add(identName, displayName, iImageResult, iImageResult);
             node.ToolTipText = (string)comment;
 
             int iSize = r.ValueSize;
@@ -33,7 +33,7 @@ namespace Keysight.SimulationX.AddIn.Framework
                 for (int iIndex = 0; iIndex < iSize; iIndex++)
                 {
                     string text = "[" + r.DimString(iIndex) + "]";
-                    TreeNode subNode = node.Nodes.Add(displayName + text, displayName + text, 2, 2);
+                    TreeNode subNode = node.Nodes.Add(displayName + text, displayName + text, iImageResult, iImageResult);
                     subNode.ToolTipText = (string)comment;
                     // The element index goes in Tag; the variable's own node has no Tag.
                     subNode.Tag = iIndex;

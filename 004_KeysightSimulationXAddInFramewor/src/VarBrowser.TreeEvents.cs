@@ -22,12 +22,11 @@ namespace Keysight.SimulationX.AddIn.Framework
                     continue;
                 }
 
-                const int nIndexFolder = 3;
-                TreeNode newnode = parentNode.Nodes.Add(conn.Ident, name, nIndexFolder, nIndexFolder);  // Knoten mit dem Namen der Connection
+                TreeNode newnode = parentNode.Nodes.Add(conn.Ident, name, iImageConnection, iImageConnection);  // Knoten mit dem Namen der Connection
                 newnode.ToolTipText = conn.Comment;
                 // The placeholder gives the connection an expand glyph. Its image index 1 or 2
                 // matches the index that double-click and drag treat as a selectable entry.
-                TreeNode emptynode = bParams ? newnode.Nodes.Add("EmptyNode", "empty node", 1, 1) : newnode.Nodes.Add("EmptyNode", "empty node", 2, 2);
+                TreeNode emptynode = bParams ? newnode.Nodes.Add("EmptyNode", "empty node", iImageParameter, iImageParameter) : newnode.Nodes.Add("EmptyNode", "empty node", iImageResult, iImageResult);
                 emptynode.ToolTipText = "placeholder";
             }
         }
@@ -92,7 +91,7 @@ namespace Keysight.SimulationX.AddIn.Framework
         {
             if (e.Node != null && e.Node.Nodes.Count == 0)  // nur wenn das Node am unter Ende der Knotenleiter angekommen ist, also ein verdecktes Knoten vorhanden ist
             {
-                if (e.Node.ImageIndex == (bParams ? 1 : 2))  // Variableneintrag
+                if (e.Node.ImageIndex == (bParams ? iImageParameter : iImageResult))  // Variableneintrag
                 {
                     String byRef = e.Node.FullPath;
                     int tag = -1;
@@ -119,7 +118,7 @@ namespace Keysight.SimulationX.AddIn.Framework
                             pos = text.LastIndexOf('.');
                             text = text.Substring(0, pos) + tail;
                         }
-                        var li = listView1.Items.Add(name, text, bParams ? 1 : 2);
+                        var li = listView1.Items.Add(name, text, bParams ? iImageParameter : iImageResult);
                         if (tag >= 0 && li != null)
                         {
                             li.Tag = tag;
@@ -182,7 +181,7 @@ namespace Keysight.SimulationX.AddIn.Framework
                 {
                     if (item.Nodes.Count == 0) // nur wenn das Node am unter Ende der Knotenleiter angekommen ist, also ein verdecktes Knoten vorhanden ist
                     {
-                        if (item.ImageIndex == (bParams ? 1 : 2)) // Variableneintrag
+                        if (item.ImageIndex == (bParams ? iImageParameter : iImageResult)) // Variableneintrag
                         {
                             treeViewVar.DoDragDrop(item, DragDropEffects.Link);
                         }
