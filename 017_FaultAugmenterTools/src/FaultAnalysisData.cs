@@ -39,7 +39,7 @@ namespace FaultAugmenterTools
     /// <param name="e"></param>
     private void OutputDataReceived(object sender, DataReceivedEventArgs e)
     {
-      AnalysisRunStandardOutUpdateEvent((string)e.Data);
+      AnalysisRunStandardOutUpdateEvent(e.Data);
     }
 
     /// <summary>
@@ -49,7 +49,7 @@ namespace FaultAugmenterTools
     /// <param name="e"></param>
     private void ErrorDataReceived(object sender, DataReceivedEventArgs e)
     {
-      AnalysisRunStandardErrorUpdateEvent((string)e.Data);
+      AnalysisRunStandardErrorUpdateEvent(e.Data);
     }
 
     private HashSet<SimulationXComponent> _analysisParameters = new HashSet<SimulationXComponent>();
@@ -994,7 +994,7 @@ namespace FaultAugmenterTools
         {
           // Integer division: the step is 0 when nIntervals is greater than max-min, and the loop
           // below would then never end.
-          int stepsize = ((int)max - (int)min) / (int)nIntervals;
+          int stepsize = ((int)max - (int)min) / nIntervals;
       
           for (int j = (int)min; j <= (int)max; j += stepsize)
           {
