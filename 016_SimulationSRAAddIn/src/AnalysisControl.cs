@@ -420,7 +420,7 @@ namespace SimulationSRAAddIn
                 }
 
                 // The adapter's stored concurrent-fault count is shown once the Maximum matches the checked faults.
-                ConcurrentFaultsNumericUpDown.Value = Math.Min(Math.Max((decimal)faAdapter.MaxNumConcurrentFaults, ConcurrentFaultsNumericUpDown.Minimum), ConcurrentFaultsNumericUpDown.Maximum);
+                ConcurrentFaultsNumericUpDown.Value = Math.Min(Math.Max(faAdapter.MaxNumConcurrentFaults, ConcurrentFaultsNumericUpDown.Minimum), ConcurrentFaultsNumericUpDown.Maximum);
             }
 
             CheckRunConditionsMet();
@@ -505,7 +505,7 @@ namespace SimulationSRAAddIn
                         FaultsDataGridView.Rows[i].Cells[0].Value = bIsChecked;
                     }
                     MaxNumberConcurrentFaults(FaultsDataGridView);
-                    ConcurrentFaultsNumericUpDown.Value = Math.Min(Math.Max((decimal)faAdapter.MaxNumConcurrentFaults, ConcurrentFaultsNumericUpDown.Minimum), ConcurrentFaultsNumericUpDown.Maximum);
+                    ConcurrentFaultsNumericUpDown.Value = Math.Min(Math.Max(faAdapter.MaxNumConcurrentFaults, ConcurrentFaultsNumericUpDown.Minimum), ConcurrentFaultsNumericUpDown.Maximum);
 
                     // This writes the restored selection back into the adapter so that the adapter
                     // matches the grids.
