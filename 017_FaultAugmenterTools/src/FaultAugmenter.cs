@@ -40,8 +40,8 @@ namespace FaultAugmenterTools
         /// </summary>
         private void addConnectedConnections()
         {
-            HashSet<SimulationXComponent> connectedConn1 = new HashSet<SimulationXComponent>(faultData.CandidateComponents);
-            foreach (SimulationXComponent el in connectedConn1)
+            HashSet<SimulationXComponent> candidatesCopy = new HashSet<SimulationXComponent>(faultData.CandidateComponents);
+            foreach (SimulationXComponent el in candidatesCopy)
             {
                 faultData.CandidateComponents.UnionWith(el.getConnectedConnections());
             }
