@@ -90,6 +90,7 @@ namespace Keysight.SimulationX.InstanceStatusControl.Tests
             control.InitInstancesControl(1, 1, 10.0, 50);
             control.SetInstanceStatusText(1, true, "running", true, false);
             Thread.Sleep(400);
+            Application.DoEvents();
             var cell = Grid.Rows[0].Cells["StatusColumn"];
             Assert.Equal(Color.Orange, cell.Style.BackColor);
 
