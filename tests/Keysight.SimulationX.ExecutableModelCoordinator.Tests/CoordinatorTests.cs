@@ -75,6 +75,23 @@ public class CoordinatorTests : IDisposable
     }
 
     [Fact]
+    public void SecondRunReportsAndShutsItsWorkersDownAgain()
+    {
+        WriteVariants("0\t0", "1\t0");
+        var allFinished = new SemaphoreSlim(0);
+        var c = Start(30, (co, e) => { if (e.Type == JobCoordinatorEventArgs.EventType.AllFinished) allFinished.Release(); });
+        Assert.True(allFinished.Wait(20000));
+        // The first run's workers are cleaned up on a pool thread after AllFinished.
+        Thread.Sleep(500);
+        workFinished.Reset();
+
+        c.RunJobs(2);
+        Assert.True(workFinished.WaitOne(20000), "no report of the second run");
+        Assert.True(allFinished.Wait(20000), "the second run's workers were not shut down");
+        Assert.Contains("Calculated variants: 2\r\n", Events().Last(e => e.Type == JobCoordinatorEventArgs.EventType.WorkFinished).Message);
+    }
+
+    [Fact]
     public void VariantPastItsTimeoutIsMarkedAndOthersGoOn()
     {
         WriteVariants("0\t0", "0\t30", "1\t0", "0.5\t0");
