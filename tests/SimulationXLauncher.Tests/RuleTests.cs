@@ -49,6 +49,18 @@ namespace SimulationXLauncher.Tests
         }
 
         [Fact]
+        public void SamplesLink_ReplacesOnlyItsPrefix_WhateverItsCase()
+        {
+            var host = InstallHost();
+            var model = CreateFile(@"samples45/samples/Motor.isx");
+            Registry.CurrentUser.CreateSubKey(SamplesKey).SetValue("Samples", Path.Combine(Dir, "samples45"));
+
+            var started = RunAndWaitForHost(Launch("sxlauncher4.5:Samples/samples/Motor.isx"), host);
+
+            Assert.Equal(new[] { model }, started);
+        }
+
+        [Fact]
         public void LinkOfAnotherVersion_SwitchesToThatInstalledVersion()
         {
             var host = InstallHost();
