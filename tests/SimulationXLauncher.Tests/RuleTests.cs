@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -72,6 +73,18 @@ namespace SimulationXLauncher.Tests
             var started = RunAndWaitForHost(Launch("sxlauncher4.5:samples/Motor.isx"), host);
 
             Assert.Equal(new[] { model }, started);
+        }
+
+        [Fact]
+        public void Versions38And39_AreFoundByTheirOlderExecutableName()
+        {
+            var installDir = Path.Combine(Dir, "install39");
+            Directory.CreateDirectory(installDir);
+            var exe = Path.Combine(installDir, "simx.exe");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SimHostExe.exe"), exe);
+            Registry.LocalMachine.CreateSubKey(@"SOFTWARE\ZalvoVio\SimulationX 3.9\Setup").SetValue("InstallDir", installDir);
+
+            Assert.Contains(InstalledVersion.InstalledVersions, v => v.FilePath == exe);
         }
 
         [Fact]
