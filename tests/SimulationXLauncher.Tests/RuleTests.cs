@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -85,6 +86,21 @@ namespace SimulationXLauncher.Tests
             Registry.LocalMachine.CreateSubKey(@"SOFTWARE\ZalvoVio\SimulationX 3.9\Setup").SetValue("InstallDir", installDir);
 
             Assert.Contains(InstalledVersion.InstalledVersions, v => v.FilePath == exe);
+        }
+
+        [Fact]
+        public void PreferredProgramWithoutVersionInfo_OpensTheFile()
+        {
+            // a user-defined program with no version resource, so no company name
+            var tool = CreateFile("tool.exe");
+            File.WriteAllText(tool, "#!/bin/sh\nprintf '%s\\n' \"$@\" > \"$0.args.txt\"\n");
+            Process.Start("chmod", "+x \"" + tool + "\"").WaitForExit();
+            var model = CreateFile("Pump.ism");
+            Settings.Default.PreferredVersion = tool;
+
+            var started = RunAndWaitForHost(Launch(model), tool);
+
+            Assert.Equal(new[] { model }, started);
         }
 
         [Fact]
