@@ -106,7 +106,6 @@ namespace WebClientLib.Controls
             RestClient  client = new RestClient(m_baseURL);
             RestRequest request = new RestRequest("/VisualDSS/",Method.Get);
             RestResponse response = client.Execute(request);
-            String response_content = response.Content;
 
             if ( response.ErrorMessage == null)
               {
@@ -228,7 +227,6 @@ namespace WebClientLib.Controls
 
             request.AddJsonBody(Payload);
             RestResponse response = client.Execute(request);
-            String response_content = response.Content;
             if (response.ErrorMessage == null)
             {
                 return true;
@@ -254,7 +252,6 @@ namespace WebClientLib.Controls
 
 
             RestResponse response = client.Execute(request);
-            String response_content = response.Content;
             if (response.ErrorMessage == null)
             {
                 return true;
@@ -304,7 +301,6 @@ namespace WebClientLib.Controls
 
             RestResponse response = client.Execute(request);
             m_modelMetaData = JObject.Parse(response.Content);
-            String response_content = response.Content;
 
 
             return m_modelMetaData;
@@ -336,7 +332,6 @@ namespace WebClientLib.Controls
             request.AddJsonBody(Payload);
 
             RestResponse response = client.Execute(request);
-            String response_content = response.Content;
             if (response.ErrorMessage == null)
             {
                 return true;
@@ -355,7 +350,6 @@ namespace WebClientLib.Controls
             var request = new RestRequest("/VSC/" + m_user + "/dsfdfs/Project/" + project_name + "/Study/" + study_name + "/Model/" + project_name + "." + model_name + "/Associate", Method.Post);
 
             RestResponse response = client.Execute(request);
-            String response_content = response.Content;
 
             if (response.ErrorMessage == null)
 
@@ -380,7 +374,6 @@ namespace WebClientLib.Controls
             request.AddJsonBody(Payload);
 
             RestResponse response = client.Execute(request);
-            String response_content = response.Content;
 
             if (response.ErrorMessage == null)
             {
@@ -408,7 +401,6 @@ namespace WebClientLib.Controls
             RestResponse response = client.Execute(request);
             // The result is stored for submitSimulationRun, which posts it as its request body.
             m_simulationMetaData = JObject.Parse(response.Content);
-            string response_content = response.Content;
 
             return m_simulationMetaData;
         }
@@ -427,8 +419,7 @@ namespace WebClientLib.Controls
             request.AddParameter("application/json", m_simulationMetaData.ToString(), ParameterType.RequestBody);
 
 
-            RestResponse response = client.Execute(request);
-            String response_content = response.Content;
+            client.Execute(request);
         }
 
         /// <summary>
