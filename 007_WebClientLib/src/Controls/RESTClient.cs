@@ -450,8 +450,7 @@ namespace WebClientLib.Controls
             Console.WriteLine(response.Content);
             if (!String.IsNullOrEmpty(response.Content))
             {
-                JObject jsonResponse = new JObject();
-                jsonResponse = JObject.Parse(response.Content);
+                JObject jsonResponse = JObject.Parse(response.Content);
                 if (jsonResponse.HasValues)
                 {
                     var label_temp = from p in jsonResponse["projects"]
@@ -501,8 +500,7 @@ namespace WebClientLib.Controls
             RestResponse response = client.Execute(request);
             if (!String.IsNullOrEmpty(response.Content))
             {
-                JObject jsonResponse = new JObject();
-                jsonResponse = JObject.Parse(response.Content);
+                JObject jsonResponse = JObject.Parse(response.Content);
                 // A response without "children" yields an empty list rather than an error.
                 if (jsonResponse.ContainsKey("children"))
                 {
