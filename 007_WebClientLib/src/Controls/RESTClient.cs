@@ -145,17 +145,17 @@ namespace WebClientLib.Controls
 
             JsonResponseContent jsonResponse =
                       JsonConvert.DeserializeObject<JsonResponseContent>(response.Content);
-            LOGINSTATUS temp = jsonResponse.LOGINSTATUS;
+            LOGINSTATUS loginStatus = jsonResponse.LOGINSTATUS;
             // success is compared as the string "true", so a value like "True" counts as failed.
-            if (temp.success == "true")
+            if (loginStatus.success == "true")
             {
                 m_accessToken = jsonResponse.accessTokens;
                 return LoginStatus.Success;
             }
             else
             {
-                if (temp.DisplayErrorMessage != null)
-                    MessageBox.Show(temp.DisplayErrorMessage, "VDSS login", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                if (loginStatus.DisplayErrorMessage != null)
+                    MessageBox.Show(loginStatus.DisplayErrorMessage, "VDSS login", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 return LoginStatus.Failed;
             }
