@@ -240,7 +240,6 @@ namespace ConfigurationManagementLib
             try
             {
                 StringBuilder sb = new StringBuilder();
-                sb.Clear();
 
 
                 RegistryKey key = OpenCurrentUserSubKey(appRoot, false);
