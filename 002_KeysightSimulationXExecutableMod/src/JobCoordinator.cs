@@ -283,7 +283,7 @@ namespace Keysight.SimulationX.ExecutableModelCoordinator.Parallelization
 
         public void CoordinatorCleanUpWorkers()
         {
-            UnboundWorkers();
+            UnbindWorkers();
 
             foreach (JobWorker worker in workers)
             {
@@ -293,7 +293,7 @@ namespace Keysight.SimulationX.ExecutableModelCoordinator.Parallelization
             workers.Clear();
         }
 
-        private void UnboundWorkers()
+        private void UnbindWorkers()
         {
             foreach (JobWorker worker in workers)
             {
