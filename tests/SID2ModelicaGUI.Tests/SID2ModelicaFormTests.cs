@@ -123,6 +123,23 @@ namespace SID2ModelicaGUI.Tests
             }
         }
 
+        [Fact]
+        public void OpeningAnotherSidFileReplacesTheNodesAndThe3DView()
+        {
+            using (var form = new SID2ModelicaForm(WriteSid("first", twoNodes)))
+            {
+                form.Show();
+                var oldView = Field<SimpleHNForm>(form, "hoopsChildWnd");
+                form.GetType().GetField("sidFilePath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, WriteSid("second", ThreeNodes()));
+                form.GetType().GetMethod("Init", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+
+                Assert.Equal(3, Field<DataGridView>(form, "dataGridViewConnectors").Rows.Count);
+                Assert.Equal(3, Field<List<Node>>(form, "nodes").Count);
+                Assert.True(oldView.IsDisposed);
+                form.Close();
+            }
+        }
+
         [Theory]
         [InlineData("Input", "Input")]   // two inputs
         [InlineData("Input", "None")]    // no output
