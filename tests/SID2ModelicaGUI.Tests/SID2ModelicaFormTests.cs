@@ -220,5 +220,12 @@ namespace SID2ModelicaGUI.Tests
             Assert.DoesNotContain("femVisFile", withoutVis);
             Assert.Equal(200, new ModelBuilder().CalcHeight(3));
         }
+
+        [Fact]
+        public void ModelWithoutConnectorsGetsEmptyIndexLists()
+        {
+            string code = new ModelBuilder().GenerateModel("part", "part");
+            Assert.Contains("ctrI_N={},\n\t\tctrO_N={}", code.Replace("\r\n", "\n"));
+        }
     }
 }
