@@ -151,6 +151,15 @@ end Model1;";
             Assert.Equal(SmallModelica.Replace("\r\n", "\n"), mo);
         }
 
+        [Fact]
+        public void IndexedValuesListedOutOfOrderAreWrittenInIndexOrder()
+        {
+            string path = WriteTemp(SmallSid.Replace("\r\n", "\n").Replace("nelastq = 1\n   ielastq(1) = bending", "nelastq = 2\n   ielastq(2) = torsion\n   ielastq(1) = bending"));
+            typeof(SIDFile).Assembly.EntryPoint.Invoke(null, new object[] { new[] { path } });
+
+            Assert.Contains("ielastq = {\"bending\",\"torsion\"}", File.ReadAllText(path + ".mo"));
+        }
+
         // Order trimming: the order drops while the higher coefficients are all zero, unneeded blocks go,
         // an all-zero m0 turns the structure to zero, zero/identity structures never keep data.
         [Theory]
