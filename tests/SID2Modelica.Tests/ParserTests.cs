@@ -193,6 +193,23 @@ end Model1;";
         }
 
         [Fact]
+        public void DotDecimalsAreReadWhereTheCultureUsesAComma()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal(1.5, new SIDLine("   x = 1.5", 1).DoubleValue);
+                var line = new SIDLine("   x = 0", 1) { DoubleValue = 0.25 };
+                Assert.Equal("0.25", line.Value);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void UnknownKeywordIsReportedAndSkippedWhileTheRestIsConverted()
         {
             var logger = new ListLogger();
