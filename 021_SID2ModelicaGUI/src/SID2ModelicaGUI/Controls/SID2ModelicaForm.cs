@@ -353,7 +353,6 @@ namespace SID2ModelicaGUI.Controls
             SIDBlockNodeVisitor nodeVisitor = new SIDBlockNodeVisitor();
             SIDBlockModeVisitor modesVisitor = new SIDBlockModeVisitor();
             sidFile = new SIDFile();
-            VisitorFilter myFilter = new VisitorFilter();
 
             sidFile.readFile(sidFilePath);
             sidFile.travelBlock(nodeVisitor);
@@ -535,7 +534,6 @@ namespace SID2ModelicaGUI.Controls
             // while the dropdown is still open. The other rows wait for the normal commit.
             if ((cell.ColumnIndex == 1) && (cell.RowIndex == 0) && this.dataGridViewUnits.IsCurrentCellDirty)
             {
-                var value = cell.Value;
                 this.dataGridViewUnits.CommitEdit(DataGridViewDataErrorContexts.Commit);
             }
         }
