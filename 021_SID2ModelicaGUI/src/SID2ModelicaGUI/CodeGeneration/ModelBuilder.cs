@@ -394,16 +394,16 @@ table>tbody>tr:hover th{{color:#000}}table>tbody>tr:hover{{background-color:#eae
 				AppendBlock(modelEquationsOut2, iOutput2 + 1, outputs[iOutput2].ConnectorName);
 			}
 			AppendBlock(modelAnno, PrintExtent(-100, -height / 2, 100, height / 2), PrintExtent(-75, 75, 75, -75), PrintColor(Color.White));
-			// Concatenating onto null works in C#; with no outputs, dac stays null and the {2}
+			// Concatenating onto null works in C#; with no outputs, outputRows stays null and the {2}
 			// slot is formatted as empty.
-			string dac = null;
+			string outputRows = null;
 			for (int iOutput3 = 0; iOutput3 < outputs.Count(); iOutput3++)
 			{
-				dac += string.Format(docTableOutCtr, iOutput3 + 1);
+				outputRows += string.Format(docTableOutCtr, iOutput3 + 1);
 			}
 			// The name is HTML-encoded for the page, then Modelica-escaped because the page sits
 			// inside a quoted string.
-			AppendBlock(docAnno, modelName, ModelicaEncodeString(System.Net.WebUtility.HtmlEncode(sidFileName)), dac);
+			AppendBlock(docAnno, modelName, ModelicaEncodeString(System.Net.WebUtility.HtmlEncode(sidFileName)), outputRows);
 			AppendBlock(modelEnd, modelName);
 
 			return sb.ToString();
