@@ -356,5 +356,7 @@ public class RibbonTests
         Assert.True(rightClick());
         ribbon.buttonSelectFromModel.PerformClick();
         Assert.False(rightClick());
+        tree.SelectedNode = null;
+        Assert.False(rightClick());
     }
 }
