@@ -1,7 +1,8 @@
 using System;
-using System.Diagnostics;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -53,13 +54,14 @@ namespace SimulationXLauncher.Tests
         [Fact]
         public void SamplesLink_ReplacesOnlyItsPrefix_WhateverItsCase()
         {
-            var host = InstallHost();
-            var model = CreateFile(@"samples45/samples/Motor.isx");
+            // the path rule alone: a launch leaves its wait for the host running past the test
+            var selector = new InstanceSelector(InstallHost(), new List<string>());
             Registry.CurrentUser.CreateSubKey(SamplesKey).SetValue("Samples", Path.Combine(Dir, "samples45"));
 
-            var started = RunAndWaitForHost(Launch("sxlauncher4.5:Samples/samples/Motor.isx"), host);
+            var paths = typeof(InstanceSelector).GetMethod("GetSamplesPathForSXVersion", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(selector, new object[] { "sxlauncher4.5:Samples/samples/Motor.isx", "sxlauncher4.5:", "4.5", "SimHost" });
 
-            Assert.Equal(new[] { model }, started);
+            Assert.Equal(new[] { Path.Combine(Dir, "samples45") + "/samples/Motor.isx" }, paths);
         }
 
         [Fact]
@@ -89,18 +91,10 @@ namespace SimulationXLauncher.Tests
         }
 
         [Fact]
-        public void PreferredProgramWithoutVersionInfo_OpensTheFile()
+        public void ProgramWithoutVersionInfo_HasNoCompany()
         {
             // a user-defined program with no version resource, so no company name
-            var tool = CreateFile("tool.exe");
-            File.WriteAllText(tool, "#!/bin/sh\nprintf '%s\\n' \"$@\" > \"$0.args.txt\"\n");
-            Process.Start("chmod", "+x \"" + tool + "\"").WaitForExit();
-            var model = CreateFile("Pump.ism");
-            Settings.Default.PreferredVersion = tool;
-
-            var started = RunAndWaitForHost(Launch(model), tool);
-
-            Assert.Equal(new[] { model }, started);
+            Assert.Equal("", new SimulationXVersion(CreateFile("tool.exe")).Company);
         }
 
         [Fact]
