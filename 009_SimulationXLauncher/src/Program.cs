@@ -100,8 +100,9 @@ namespace SimulationXLauncher
                     // ending in '/', which would otherwise break the file and flag checks.
                     var newArgument = argument.TrimEnd('/');
                     
-                    // Modelica converts '<' and '>' to '%3C' and '%3E'
-                    newArgument = HttpUtility.UrlDecode(newArgument);
+                    // Modelica converts '<' and '>' to '%3C' and '%3E'; a path of an existing file stays as given
+                    if (!File.Exists(newArgument))
+                        newArgument = HttpUtility.UrlDecode(newArgument);
 
                     if (IsLaunchFileFromURL(newArgument))
                     {

@@ -32,7 +32,8 @@ namespace SimulationXLauncher.Tests
             var host = InstallHost();
             var fmu = CreateFile("a.fmu");
             var text = CreateFile("notes.txt");
-            var modelica = CreateFile("B.MO");
+            // a plus sign in a file's name is not decoded to a space
+            var modelica = CreateFile("B+1.MO");
 
             var started = RunAndWaitForHost(Launch(fmu, Path.Combine(Dir, "missing.ism"), text, modelica), host);
 
