@@ -414,9 +414,9 @@ namespace ConfigurationManagementLib
                         xmlReader.Close();
                     }
 
-                    archive.Dispose();
                     key.Close();
                 }
+                archive.Dispose();
 
                 // An empty string means either no differences or an error that was already shown
                 // in a message box.

@@ -110,6 +110,17 @@ namespace ConfigurationManagementLib.Tests
         }
 
         [Fact]
+        public void CompareWithoutTheApplicationKeyReportsItAndReleasesTheBackup()
+        {
+            Assert.True(ConfigurationManagementActions.Store(Zip, appRoot, Settings, AppData));
+            Registry.CurrentUser.DeleteSubKeyTree(appRoot);
+
+            Assert.Contains("Registry key does not exist: " + appRoot, ConfigurationManagementActions.Compare(Zip, appRoot, Settings, AppData));
+
+            using (new FileStream(Zip, FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }
+        }
+
+        [Fact]
         public void LoadSkipsARunningKeyStoredInLowerCase()
         {
             // a zip stored under Mono before the fix holds the key as "running"
