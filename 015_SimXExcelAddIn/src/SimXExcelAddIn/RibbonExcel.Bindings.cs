@@ -73,10 +73,9 @@ namespace SimXExcelAddIn
                     var t = used as Excel.Range;
                     if (t != null)
                     {
-                        // Assigning Value2 back to itself rewrites each cell so dependent formulas
-                        // and bound displays recalculate; cells with formulas lose them and keep
-                        // only the computed value.
-                        t.Value2 = t.Value2;
+                        // Assigning Formula back to itself rewrites each cell so dependent formulas
+                        // and bound displays recalculate; cells with formulas keep them.
+                        t.Formula = t.Formula;
                     }
                 }
             }
