@@ -137,7 +137,7 @@ namespace TVAReport
                         // 2. Add childrens
                         foreach (dynamic e in ele.Children)
                         {
-                            if (_conf.EngineCylinders.ContainsKey(e.Type.Ident))
+                            if (e.Type != null && _conf.EngineCylinders.ContainsKey(e.Type.Ident))
                             {
 
                                 Element entity = _engine.AddCylinder(_conf.EngineCylinders[e.Type.Ident], e, _conf);

@@ -129,6 +129,21 @@ namespace TVAReport.Tests
         }
 
         [Fact]
+        public void VeeEngineWhoseChildrenIncludeParametersGetsItsCylinders()
+        {
+            using (var stand = new Stand())
+            {
+                File.WriteAllText(stand.Ini, Stand.IniText.Replace("[LEngine]", "[VEngine]"));
+                stand.ReadBehindLicence();
+                Assert.Contains("6 Engine Data", All(stand.Panel.tvSections.Nodes).Select(n => n.Text));
+                var engine = (Engine)stand.Get("_engine");
+                Assert.IsType<VEngine>(engine);
+                Assert.Equal(2, engine.Cylinders.Count);
+                Assert.Equal(0.125, engine.Bore);
+            }
+        }
+
+        [Fact]
         public void EnabledNodesOptionLeavesOnlyTheNamedChaptersChecked()
         {
             using (var stand = new Stand(new CliOptions { EnabledTreeNodes = new[] { "5", "6" } }))
