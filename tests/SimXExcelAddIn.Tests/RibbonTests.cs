@@ -283,6 +283,24 @@ public class RibbonTests
     }
 
     [Fact]
+    public void ImportFromFile_AlignsAShorterScalarSeriesAtTheBottomLikeAShorterVector()
+    {
+        string path = Host.WritePackage("Shorter" + Guid.NewGuid().ToString("N") + ".isx", null, "4.5",
+            ("t", "s", "3", "", new[] { 0.0, 1, 2 }),
+            ("y", "m", "2", "", new[] { 8.0, 9 }),
+            ("F", "", "2,2", "", new[] { 81.0, 82, 91, 92 }));
+        RibbonExcel ribbon = Host.Start(Host.Model(out SimDocument doc), out Excel.Application excel);
+
+        using (Host.PickFile(path))
+            ribbon.buttonImportFromFile.PerformClick();
+
+        Excel.Worksheet sheet = excel.ActiveWorkbook.ActiveSheet;
+        Assert.Equal(new object[] { 0.0, null, null, null }, Host.Row(sheet, 2, 4));
+        Assert.Equal(new object[] { 1.0, 8.0, 81.0, 82.0 }, Host.Row(sheet, 3, 4));
+        Assert.Equal(new object[] { 2.0, 9.0, 91.0, 92.0 }, Host.Row(sheet, 4, 4));
+    }
+
+    [Fact]
     public void SelectFromFile_ImportsOnlyTheCheckedResults()
     {
         string path = SavedModel();

@@ -65,7 +65,7 @@ namespace SimXExcelAddIn
 
                                 for (int k = 0; k < dim[0]; k++)
                                 {
-                                    values[k + 1, idx] = rValue[k];
+                                    values[c2 - dim[0] + 1 + k, idx] = rValue[k];
                                 }
                                 idx++;
 
