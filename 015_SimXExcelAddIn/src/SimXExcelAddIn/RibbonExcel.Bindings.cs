@@ -47,7 +47,7 @@ namespace SimXExcelAddIn
 
                 // A Workbook context gives a null filter, binding every class; any other context
                 // restricts binding to the listed types.
-                string bindingFilter = this.Context is Excel.Worksheet ? null : "SimEntityClass;FlexoModel;Float;Int;Bool;InputOutput;SimFileReference;Dimension;String";
+                string bindingFilter = this.Context is Excel.Workbook ? null : "SimEntityClass;FlexoModel;Float;Int;Bool;InputOutput;SimFileReference;Dimension;String";
                 Globals.ThisAddIn.boms = Globals.ThisAddIn.MySx.EvaluateMarkupAndBindClass(Globals.ThisAddIn.MyNode, null, null, null, 0, bindingFilter);
             }
             Globals.ThisAddIn.boms = Globals.ThisAddIn.MySx.RefreshBindingResults();
