@@ -152,9 +152,9 @@ namespace SimXExcelAddIn
 
             Excel.Range activeCell = ((Excel.Range)activeWorksheet.Application.ActiveCell);
 
-            // Only formulas are rewritten; the text between the first pair of double quotes
-            // becomes the new cell content, so a formula with no quote throws here.
-            if (activeCell.FormulaLocal.ToString().StartsWith("="))
+            // Only formulas holding a double quote are rewritten; the text between the first pair
+            // of double quotes becomes the new cell content.
+            if (activeCell.FormulaLocal.ToString().StartsWith("=") && activeCell.FormulaLocal.ToString().Contains("\""))
             {
                 ForeColorActiveCell(activeCell);
 
