@@ -160,6 +160,24 @@ namespace SID2ModelicaGUI.Tests
         }
 
         [Fact]
+        public void FailedImportThatTheUserCancelsClosesWithoutOK()
+        {
+            var captions = new List<string>();
+            using (var form = new SID2ModelicaForm(WriteSid("failing", twoNodes)))
+            {
+                form.Shown += (s, e) =>
+                {
+                    Field<List<Node>>(form, "nodes")[1].R = null; // no orientation: writing the model throws
+                    Import(form, "Yes", captions, "Input", "Output");
+                };
+
+                Assert.Equal(DialogResult.Cancel, form.ShowDialog());
+                Assert.Equal(new[] { "No Visualization", "Import error" }, captions);
+                Assert.Equal("", form.GetModelicaCode());
+            }
+        }
+
+        [Fact]
         public void SidFileWithErrorsShowsTheLogAndAborts()
         {
             var captions = new List<string>();

@@ -688,10 +688,11 @@ namespace SID2ModelicaGUI.Controls
                     if (MessageBox.Show($"The FEM Import failed.\n{cause}\nDo you want to cancel the import?",
                                                "Import error",
                                                MessageBoxButtons.YesNo,
-                                               MessageBoxIcon.Error) == DialogResult.No)
+                                               MessageBoxIcon.Error) == DialogResult.Yes)
                     {
-                        import = false;
+                        this.DialogResult = DialogResult.Cancel;
                     }
+                    import = false;
                 }
 
                 // The cursor is reset on every path. The dialog closes with OK only while import
