@@ -37,8 +37,9 @@ namespace SimXWordAddIn
                 rng = sel.Range;
             }
             rng.InsertAfter(title);
-            // The end is read before the paragraph mark is added, so the picture goes right after
-            // the title text, ahead of the new mark.
+            rng.InsertParagraphAfter();
+            // The end is read after the title's paragraph mark and before the picture's own mark
+            // is added, so the picture goes at the start of the new paragraph.
             start = rng.End;
             rng.InsertParagraphAfter();
             rng.SetRange(start, start);

@@ -116,9 +116,11 @@ namespace SimXWordAddIn.Tests
             w.Import(option);
             Assert.Equal(tables, string.Join(" ", w.Tables.Select(Word1.Tag)));
             Assert.Equal(pictures, w.Shapes(Word.WdInlineShapeType.wdInlineShapePicture).Count);
+            // each picture in a paragraph of its own, below its title
+            Assert.All(w.Shapes(Word.WdInlineShapeType.wdInlineShapePicture), s => Assert.Equal("\r\r", w.Document.Content.Text.Substring(s.Range.Start - 1, 2)));
             if (option == "IncludeDiagramView") Assert.StartsWith("Oscillator\r", w.Document.Content.Text);
             // every page of a result window, counted from 1 as the host's Save takes them
-            if (option == "IncludeResultDiagrams") Assert.StartsWith("Page A\r\rPage B\r", w.Document.Content.Text);
+            if (option == "IncludeResultDiagrams") Assert.StartsWith("Page A\r\r\rPage B\r", w.Document.Content.Text);
         }
 
         [Fact]
