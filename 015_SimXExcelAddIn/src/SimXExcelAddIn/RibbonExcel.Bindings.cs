@@ -176,7 +176,7 @@ namespace SimXExcelAddIn
 
         private void groupExcel_DialogLauncherClick_1(object sender, RibbonControlEventArgs e)
         {
-            Globals.ThisAddIn.MyNode.DeleteChildrenRecursive();
+            Globals.ThisAddIn.MyNode?.DeleteChildrenRecursive();
         }
     }
 }
