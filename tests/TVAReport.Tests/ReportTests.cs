@@ -344,7 +344,7 @@ namespace TVAReport.Tests
 
         [Theory]
         [InlineData(0.0, 0.5)]
-        [InlineData(1.0, 0.5)]
+        [InlineData(1.0, 1.0)]
         [InlineData(2.0, 1.0)]
         public void OrderStepIsHalfOrOne(double given, double kept)
         {

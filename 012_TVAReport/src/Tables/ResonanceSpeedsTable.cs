@@ -81,9 +81,9 @@ namespace TVAReport.Tables
             }
             set
             {
-                // Only two step sizes are kept: any value above 1 becomes 1, and anything else,
-                // including zero or a negative value, becomes 0.5.
-                if (value > 1.0)
+                // Only two step sizes are kept: any value of 1 or above becomes 1, and anything
+                // else, including zero or a negative value, becomes 0.5.
+                if (value >= 1.0)
                 {
                     dOrderStep = 1;
                 }
