@@ -88,7 +88,7 @@ namespace TVAReport
                     {
                         MessageBox.Show(string.Format("Error when I tried to parse configuration for the engine: \"{0}\"", 
                             _conf.LEngine[ele.Type.Ident]));
-
+                        continue;
                     }
                     foreach (dynamic para in ele.Parameters)
                     {
@@ -163,7 +163,7 @@ namespace TVAReport
                     {
                         MessageBox.Show(string.Format("Error when I tried to parse configuration for the engine: \"{0}\"", _conf.VEngine[ele.Type.Ident]));
                         // A VEngine parse error aborts the whole scan and returns null. An LEngine
-                        // error only shows the message and continues with the parameter copy.
+                        // error only shows the message and continues with the next object.
                         return null;
                     }
 

@@ -144,6 +144,32 @@ namespace TVAReport.Tests
         }
 
         [Fact]
+        public void InlineEngineWithAnUnreadableConfigurationIsLeftOutAfterTheMessage()
+        {
+            using (var stand = new Stand())
+            {
+                File.WriteAllText(stand.Ini, Stand.IniText.Replace("TVA.LEngine (CylBore=bore,", "TVA.LEngine (CylBore,"));
+                var shown = new List<string>();
+                using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != stand.Form).ToList())
+                        {
+                            shown.Add(box.Text);
+                            box.DialogResult = DialogResult.OK;
+                        }
+                    };
+                    timer.Start();
+                    stand.ReadBehindLicence();
+                }
+                Assert.Single(shown);
+                Assert.Null(stand.Get("_engine"));
+                Assert.DoesNotContain("Engine Data", string.Join(",", All(stand.Panel.tvSections.Nodes).Select(n => n.Text)));
+            }
+        }
+
+        [Fact]
         public void EnabledNodesOptionLeavesOnlyTheNamedChaptersChecked()
         {
             using (var stand = new Stand(new CliOptions { EnabledTreeNodes = new[] { "5", "6" } }))
