@@ -276,6 +276,30 @@ namespace TVAReport.Tests
         }
 
         [Fact]
+        public void ResonanceSpeedsOfAFifthModeGoToANarrowerLastTable()
+        {
+            using (var stand = new Stand())
+            {
+                stand.Model.NaturalFrequencies.AddMode(-1, 2 * Math.PI * 70);
+                stand.ReadBehindLicence();
+                string target = stand.PathOf("speeds.docx");
+                Novacode.DocX report = Novacode.DocX.Load(stand.Template);
+                ((ResonanceSpeedsTable)stand.Get("_speedTable")).GetTable(report);
+                report.SaveAs(target);
+
+                using (var doc = WordprocessingDocument.Open(target, false))
+                {
+                    List<W.Table> tables = doc.MainDocumentPart.Document.Body.Elements<W.Table>().ToList();
+                    Assert.Equal(2, tables.Count);
+                    List<string[]> speeds = Rows(tables[1]);
+                    Assert.Equal(new[] { "Mode|", "5|" }, speeds[0]);
+                    Assert.Equal(new[] { "Order", "L", "OMRES", "SUM" }, speeds[2]);
+                    Assert.IsType<W.Paragraph>(tables[1].NextSibling());
+                }
+            }
+        }
+
+        [Fact]
         public void AppendToATargetNotYetThereStartsFromTheTemplate()
         {
             using (var stand = new Stand())

@@ -306,7 +306,7 @@ namespace TVAReport.Tables
                 t.Rows[0].MergeCells(column, column + 1);
                 t.Rows[1].MergeCells(column, column + 1);
 
-                for (column = 0, column++; column < modesPerTable + 1; column++)
+                for (column = 0, column++; column < columnCount / 2; column++)
                 {
                     t.Rows[0].MergeCells(column, column + 1);
                     t.Rows[1].MergeCells(column, column + 1);
