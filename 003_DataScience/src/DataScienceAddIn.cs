@@ -871,9 +871,10 @@ namespace DataScience
             {
                 string[] removeJpgfiles = Directory.GetFiles(workingDir + @"\Resources");
                 Boolean res = true;
-                // Deletion is retried until one full pass deletes every file. A file that is still
-                // locked makes the pass start over.
-                while (res)
+                int passes = 0;
+                // Deletion is retried until one full pass deletes every file, for at most 10 passes.
+                // A file that is still locked makes the pass start over; after the last pass it stays.
+                while (res && passes++ < 10)
                 {
                     try
                     {
