@@ -638,6 +638,8 @@ namespace DataScience
                 startInfo.WindowStyle = ProcessWindowStyle.Hidden;
 
                 Process proc = System.Diagnostics.Process.Start(startInfo);
+                // Standard error is read while the scripts run, so a full pipe never blocks them.
+                var stdErr = proc.StandardError.ReadToEndAsync();
                 Progress pr = new Progress(proc, workingDir);
                 if (pr.ShowDialog(this) == DialogResult.Cancel)
                 {
@@ -673,10 +675,10 @@ namespace DataScience
 
                 // Important for messages
                 HashSet<string> exceptions = new HashSet<string>();
-                // Standard error is read only after the progress dialog closes. Each warning line
+                // Standard error is scanned after the progress dialog closes. Each warning line
                 // is added to a HashSet, so a warning repeated across folds or fits is reported
                 // once.
-                using (StreamReader strRdr = proc.StandardError)
+                using (StringReader strRdr = new StringReader(stdErr.Result))
                 {
                     string curParameter = "";
                     string[] problemCodes = new string[] {
@@ -703,7 +705,7 @@ namespace DataScience
                     codeToParam.Add(@"sklearn\tree\_classes.py", "AdaBoost");
                     codeToParam.Add(@"sklearn\ensemble\_base.py", "Decision Tree / Random Forest");
 
-                    while (!strRdr.EndOfStream)
+                    while (strRdr.Peek() >= 0)
                     {
                         string line = strRdr.ReadLine();
                         foreach (KeyValuePair<string, string> valPair in codeToParam)
