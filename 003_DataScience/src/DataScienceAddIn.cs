@@ -1136,8 +1136,8 @@ namespace DataScience
 
             // evtl. wenn beides vollzählig ist, dann Enabled, wenn die Gruppen schon angelegt sind.
             buttonApply.Enabled = true;
-            // Apply stays disabled while no input is checked.
-            if (listInputs.CheckedItems.Count == 0)
+            // Apply stays disabled while no input is checked or no target is offered.
+            if (listInputs.CheckedItems.Count == 0 || cbOutputs.SelectedItem == null)
             {
                 buttonApply.Enabled = false;
             }

@@ -190,6 +190,26 @@ namespace DataScience.Tests
         }
 
         [Fact]
+        public void CheckingAnInputLeavesApplyOffWhileNoTargetIsOffered()
+        {
+            // diagnosability/localization without an on/off fault or class column, criticality/sensitivity without a requirement
+            foreach (var (csv, diagnosability) in new[] { ("sensor.drift.intensity,reqPressure.rf,monTemp.y\n0,1,60\n0.5,0.6,80\n", true),
+                                                          ("pump.leak.faultOn,monTemp.y\n0,60\n1,80\n", false) })
+            {
+                File.WriteAllText(Path.Combine(wd, "SRAFaultData.csv"), csv);
+                using (var form = Open())
+                {
+                    if (diagnosability) Diagnosability(form);
+                    Assert.Empty(Items(Field<ComboBox>(form, "cbOutputs")));
+                    var inputs = Field<CheckedListBox>(form, "listInputs");
+                    inputs.SetItemChecked(0, true);
+                    inputs.SelectedIndex = 0;
+                    Assert.False(Field<Button>(form, "buttonApply").Enabled);
+                }
+            }
+        }
+
+        [Fact]
         public void ApplyWritesTheDataTheGridAndTheConfigWithTheTrainTestSettings()
         {
             using (var form = Open())
