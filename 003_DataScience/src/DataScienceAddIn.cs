@@ -797,9 +797,9 @@ namespace DataScience
                 }
                 else
                 {
-                    StreamReader Reader = new StreamReader(strPicture);
-                    imgIcon = new Bitmap(Reader.BaseStream);
-                    Reader.Close();
+                    // A bitmap needs its stream for as long as it lives, so it gets one in memory;
+                    // the file itself stays free for the delete before the next run.
+                    imgIcon = new Bitmap(new MemoryStream(File.ReadAllBytes(strPicture)));
 
                     // Runs of two or more capitals are removed from the tab title. For example,
                     // "Confusion Matrix DT" becomes "Confusion Matrix " and "Main Metrics SVM"
