@@ -149,21 +149,7 @@ namespace TVAReport.Tests
             using (var stand = new Stand())
             {
                 File.WriteAllText(stand.Ini, Stand.IniText.Replace("TVA.LEngine (CylBore=bore,", "TVA.LEngine (CylBore,"));
-                var shown = new List<string>();
-                using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
-                {
-                    timer.Tick += (s, e) =>
-                    {
-                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != stand.Form).ToList())
-                        {
-                            shown.Add(box.Text);
-                            box.DialogResult = DialogResult.OK;
-                        }
-                    };
-                    timer.Start();
-                    stand.ReadBehindLicence();
-                }
-                Assert.Single(shown);
+                Assert.Single(ClosingMessages(stand, stand.ReadBehindLicence));
                 Assert.Null(stand.Get("_engine"));
                 Assert.DoesNotContain("Engine Data", string.Join(",", All(stand.Panel.tvSections.Nodes).Select(n => n.Text)));
             }
@@ -299,6 +285,26 @@ namespace TVAReport.Tests
             }
         }
 
+        /// <summary>Runs <paramref name="act"/>; a message box would block the run, so each one shown is noted and closed.</summary>
+        static List<string> ClosingMessages(Stand stand, Action act)
+        {
+            var shown = new List<string>();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != stand.Form).ToList())
+                    {
+                        shown.Add(box.Text);
+                        box.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                act();
+            }
+            return shown;
+        }
+
         [Fact]
         public void AppendToATargetNotYetThereStartsFromTheTemplate()
         {
@@ -307,22 +313,7 @@ namespace TVAReport.Tests
                 stand.ReadBehindLicence();
                 stand.Panel.bAppendToReport.Checked = true;
                 string target = stand.PathOf("new.docx");
-                var shown = new List<string>();
-                using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
-                {
-                    // a message box would block the run: note and close it
-                    timer.Tick += (s, e) =>
-                    {
-                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != stand.Form).ToList())
-                        {
-                            shown.Add(box.Text);
-                            box.DialogResult = DialogResult.OK;
-                        }
-                    };
-                    timer.Start();
-                    stand.Generate(target);
-                }
-                Assert.Empty(shown);
+                Assert.Empty(ClosingMessages(stand, () => stand.Generate(target)));
                 using (var doc = WordprocessingDocument.Open(target, false))
                     Assert.Contains("Report for ACME", doc.MainDocumentPart.Document.Body.InnerText);
             }
